@@ -1,0 +1,17 @@
+using System.Drawing;
+
+namespace renbeRen.solvaTor
+{
+    /// <summary>
+    /// A skin: the colour the windows draw their one-pixel borders with.
+    /// </summary>
+    public class SkinTheme
+    {
+        public virtual Color ThemeColor { get { return Color.FromArgb(74, 75, 76); } }
+    }
+
+    public class SkinThemeBlueSea : SkinTheme
+    {
+        public override Color ThemeColor { get { return Color.FromArgb(0, 122, 204); } }
+    }
+}
