@@ -1,6 +1,7 @@
 using System;
 using lmComm;
 using lmCore;
+using lmEQ;
 
 namespace lmUtility
 {
@@ -73,5 +74,17 @@ namespace lmUtility
     {
         public lmMode mode;
         public ModeSelectEventArgs(lmMode mode) { this.mode = mode; }
+    }
+
+    public class EQChangedEventArgs : EventArgs
+    {
+        public lmEQ.lmEQ _eq;
+        public EQChangedEventArgs(lmEQ.lmEQ eq) { _eq = eq; }
+    }
+
+    public class FilterChangedEventArgs : EventArgs
+    {
+        public lmFilterPoint _fPoint;
+        public FilterChangedEventArgs(lmFilterPoint fPoint) { _fPoint = fPoint; }
     }
 }
