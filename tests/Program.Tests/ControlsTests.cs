@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using lmCore;
+using lmUtility;
+using renbeRen.solvaTor;
+using renbeRen.solvaTor.Controls;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class ControlsTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        /// <summary>What a mouse click hands a control: its own OnClick.</summary>
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Runs the Load handlers, as showing the control would.</summary>
+        private static void Load(UserControl c)
+        {
+            typeof(UserControl).GetMethod("OnLoad", Any).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EQResetAndPassPanelTurnsClicksAndIsPassIntoOperations()
+        {
+            var panel = new EQResetAndPassPanel();
+            Load(panel);
+            var ops = new List<EQOperate>();
+            panel.RegisterEQOperateHandler((s, e) => ops.Add(((EQOperateEventArgs)e).operate));
+
+            Click(Field<ChkEQ>(panel, "checkBoxEQPass"));
+            Assert.True(panel.isPass);
+            panel.isPass = false;
+            Click(Field<MButton>(panel, "buttonEQReset"));
+
+            Assert.Equal(new[] { EQOperate.Pass, EQOperate.DisPass, EQOperate.Reset }, ops.ToArray());
+        }
+
+        [Fact]
+        public void DModeSelectReportsTheModeClicked()
+        {
+            var select = new lmDModeSelect();
+            var modes = new List<lmMode>();
+            select.RegisterDMChangedHandler((s, e) => modes.Add(((ModeSelectEventArgs)e).mode));
+
+            Click(Field<RadioButton>(select, "rdoMid"));
+            Click(Field<RadioButton>(select, "rdoSlow"));
+            Click(Field<RadioButton>(select, "rdoFast"));
+            select.dMode = lmMode.Slow;
+
+            Assert.Equal(new[] { lmMode.Mid, lmMode.Slow, lmMode.Fast }, modes.ToArray());
+            Assert.Equal(lmMode.Slow, select.dMode);
+        }
+
+        [Fact]
+        public void MParamRefusesNegativeIndicesAndCapsAtTheLimit()
+        {
+            var param = new MParam();
+            var values = new List<int>();
+            param.ValueChanged += (s, e) => values.Add(param.v);
+            param.upperLimit = 0;
+            param.Init(20, 5, i => i + " dB", t => t.EndsWith(" dB") ? short.Parse(t.Replace(" dB", "")) : (short)-1);
+            Assert.Equal("5 dB", param.Text);
+            Assert.Empty(values);
+
+            param.Text = "-3 dB";
+            SendEnter(param);
+            param.Text = "junk";
+            SendEnter(param);
+            Assert.Equal(5, param.v);
+            Assert.Equal("5 dB", param.Text);
+
+            param.Text = "30 dB";
+            SendEnter(param);
+            Assert.Equal("20 dB", param.Text);
+            param.upperLimit = 12;
+            param.initV = 3;
+
+            Assert.Equal(new[] { 20, 12 }, values);
+            Assert.Equal(3, param.v);
+        }
+
+        private static void SendEnter(Control c)
+        {
+            c.GetType().GetMethod("OnKeyDown", Any).Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void MHSliderFollowsTheSliderRules()
+        {
+            var slider = new MHSlider();
+            int raised = 0;
+            slider.ValueChanged += (s, e) => raised++;
+            slider.Init(10, 20);
+            Assert.Equal(10, slider.v);
+            slider.upperLimit = 6;
+            Assert.Equal(6, slider.v);
+            slider.v = 8;
+            slider.v = 6;
+            slider.maximum = 40;
+            slider.v = 30;
+
+            Assert.Equal(30, slider.v);
+            Assert.Equal(2, raised);
+        }
+
+        [Fact]
+        public void UpDownBoxStepsWithinItsListAndCurrIndexRaisesNothing()
+        {
+            var box = new UpDownBox();
+            int raised = 0;
+            box.SelectedIndexChanged += (s, e) => raised++;
+            box.DoUp();
+            box.BindingList(new[] { "a", "b", "c" });
+            box.currIndex = 2;
+            box.DoUp();
+            Assert.Equal(0, raised);
+
+            box.DoDown();
+            box.SelectedIndex = 7;
+            Assert.Equal(1, box.SelectedIndex);
+            Assert.Equal(1, raised);
+        }
+
+        [Fact]
+        public void RadioControlsKeepOneCheckedPerParent()
+        {
+            var panel = new Panel();
+            var a = new MRadioButton();
+            var b = new MRadioButton();
+            var other = new MRadioButton();
+            panel.Controls.Add(a);
+            panel.Controls.Add(b);
+            new Panel().Controls.Add(other);
+            other.isChecked = true;
+            var seen = new List<string>();
+            a.CheckedChanged += (s, e) => seen.Add("a" + a.isChecked);
+            b.CheckedChanged += (s, e) => seen.Add("b" + b.isChecked);
+
+            Click(a);
+            Click(b);
+            a.isCheckInit = true;
+            Assert.Equal(new[] { "aTrue", "aFalse", "bTrue" }, seen);
+            Assert.False(b.isChecked);
+            Assert.True(other.isChecked);
+
+            var r1 = new RdoBox();
+            var r2 = new RdoBox();
+            panel.Controls.Add(r1);
+            panel.Controls.Add(r2);
+            r1.Check();
+            Click(r2);
+            Assert.False(r1.Checked);
+            Assert.True(a.isChecked);
+        }
+    }
+}
