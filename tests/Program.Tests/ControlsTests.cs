@@ -165,4 +165,30 @@ namespace Program.Tests
             Assert.True(a.isChecked);
         }
     }
+
+    [Collection("Singletons")]
+    public class NavigationBarTests
+    {
+        [Fact]
+        public void NavigationBarRaisesOncePerPageChangeAndNamesPagesFromThePack()
+        {
+            var bar = new MNavigationBar();
+            int raised = 0;
+            bar.CheckedChanged += (s, e) => raised++;
+            bar.initPageItem = PageItem.Effect;
+            bar.pageItem = PageItem.Effect;
+            Assert.Equal(0, raised);
+
+            bar.pageItem = PageItem.System;
+            var mic = (MRadioButton)bar.Controls[(int)PageItem.Mic];
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mic, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mic, new object[] { EventArgs.Empty });
+            Assert.Equal(2, raised);
+            Assert.Equal(PageItem.Mic, bar.pageItem);
+            Assert.False(((MRadioButton)bar.Controls[(int)PageItem.System]).isChecked);
+
+            bar.LoadLanguage();
+            Assert.Equal(lmResource.GetInstance()._strDict["PageMic"], mic.Text);
+        }
+    }
 }
