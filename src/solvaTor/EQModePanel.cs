@@ -93,6 +93,9 @@ namespace renbeRen.solvaTor
         /// </summary>
         private void EQModeChanged(object sender, EventArgs e)
         {
+            // A button being cleared also raises CheckedChanged; only the newly checked one reports.
+            if (!((renbeRen.solvaTor.Controls.MRadioButton)sender).isChecked)
+                return;
             if (sender.Equals(radioButtonManual))
             {
                 EventArgs eventArgs = new EQModeOptionEventArgs(EQModeOption.Manual);
