@@ -167,7 +167,8 @@ namespace lmComm
         }
 
         /// <summary>
-        /// A password as the device keeps it: one byte per digit, other characters are skipped.
+        /// A password as the device keeps it: one byte per digit (its character code, as the
+        /// modules' default passwords hold them), other characters are skipped.
         /// An empty text gives an empty array.
         /// </summary>
         public static byte[] lmPassword2Binary(string password)
@@ -179,7 +180,7 @@ namespace lmComm
                 {
                     if (c >= '0' && c <= '9')
                     {
-                        binary.Add((byte)(c - '0'));
+                        binary.Add((byte)c);
                     }
                 }
             }

@@ -479,6 +479,40 @@ namespace lmComm
             wakeOnline.Set();
         }
 
+        /// <summary>
+        /// Sends an EQ band of a module while online.
+        /// </summary>
+        public void UpdateModuleEQ(lmModuleIndex moduleIndex, lmEQ.lmEQ eq)
+        {
+            lmModuleBase module = lmCommData.Module((byte)moduleIndex);
+            ushort param;
+            if (module != null && eq != null && lmCommData.FindBand(module, eq, out param))
+            {
+                SendParam((byte)moduleIndex, param, lmCommData.BandData(eq));
+            }
+        }
+
+        /// <summary>
+        /// A user's edit of a parameter of a module of lmModules: sent while online. The mode is
+        /// not a parameter: a mode call goes through StartCallDeviceMode.
+        /// </summary>
+        public void ModuleChanged(lmModuleBase module, ModuleCtrlIndex ctrl)
+        {
+            if (!isOnline || lmCommData.Module((byte)module.ModuleIndex) != module)
+            {
+                return;
+            }
+            if (module is lmSystemModule && ctrl == ModuleCtrlIndex.CtrlSysDeviceModeCall)
+            {
+                return;
+            }
+            byte[] value = lmCommData.GetValue(module, ctrl);
+            if (value != null)
+            {
+                SendParam((byte)module.ModuleIndex, (ushort)ctrl, value);
+            }
+        }
+
         #endregion
     }
 }

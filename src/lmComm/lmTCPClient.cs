@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using lmCore;
 
 namespace lmComm
 {
@@ -11,11 +12,21 @@ namespace lmComm
     /// </summary>
     public class lmTCPClient
     {
-        public static IPAddress remoteIpAddress = IPAddress.Loopback;
-        public static int remotePort = 8889;
+        public static IPAddress remoteIpAddress = ConfigAddress();
+        public static int remotePort = lmConfig.GetInstance().port;
 
         public int connectTimeout = 3000;
         public int receiveTimeout = 2000;
+
+        private static IPAddress ConfigAddress()
+        {
+            IPAddress address;
+            if (IPAddress.TryParse(lmConfig.GetInstance().ipAddress, out address))
+            {
+                return address;
+            }
+            return IPAddress.Loopback;
+        }
 
         private TcpClient client;
         private NetworkStream stream;

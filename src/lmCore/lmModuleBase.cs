@@ -25,6 +25,7 @@ namespace lmCore
         /// </summary>
         protected virtual void Changed(ModuleCtrlIndex ctrl)
         {
+            lmComm.lmCommService.GetInstance().ModuleChanged(this, ctrl);
         }
 
         /// <summary>
