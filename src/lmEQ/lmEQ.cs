@@ -113,6 +113,10 @@ namespace lmEQ
         public lmFPointType fType;
         public lmEQ EQ;
 
+        public lmFilterPoint(lmFPointType fType) : this(fType, 0)
+        {
+        }
+
         public lmFilterPoint(lmFPointType fType, int freqIndex)
         {
             this.fType = fType;
