@@ -19,7 +19,7 @@ namespace renbeRen.solvaTor
 
         private IContainer components;
 
-        private ROTextBox textBox;
+        protected ROTextBox textBox;
         protected MHSlider slider;
         public lmSliderDamp()
         {
