@@ -29,14 +29,14 @@ namespace renbeRen.solvaTor
             this.thumbWidth = 18;
             this.thumbHeight = 9;
             this.thumbStartY = 5;
-            this.maximum = (short)lmEQBaseData.maxGainIndex;
+            this.maximum = lmEQBaseData.maxGainIndex;
             this.Relayout();
         }
 
-        public short currIndex
+        public int currIndex
         {
             get { return this.v; }
-            set { this.v = value; }
+            set { this.v = (short)value; }
         }
 
         public int Value
