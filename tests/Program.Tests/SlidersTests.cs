@@ -124,6 +124,41 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void OutputMixerAndLimiterEditsReachTheBoundOutput()
+        {
+            var panel = new lmOutput1();
+            var output = new lmOutputBase(lmModuleIndex.MainOutput);
+            panel.BindingOutputBase(output);
+            Load(panel);
+
+            // step 2: one slider position is two level units.
+            Field<MHSlider>(panel.sliderMixerMusic, "slider").v = 10;
+            Field<MHSlider>(panel.sliderMixerMic, "slider").v = 11;
+            Field<MHSlider>(panel.sliderMixerEcho, "slider").v = 12;
+            Field<MHSlider>(panel.sliderMixerReverb, "slider").v = 13;
+            panel.sliderMixerMic.phase = false;
+            panel.sliderMixerReverb.phase = false;
+            Field<MHSlider>(panel.sliderLimiterThreshold, "slider").v = 40;
+            Field<MHSlider>(panel.sliderLimiterAttack, "slider").v = 5;
+            Field<MHSlider>(panel.sliderLimiterRelease, "slider").v = 6;
+            Field<MHSlider>(panel.sliderLimiterRatio, "slider").v = 7;
+
+            Assert.Equal(new short[] { 20, 22, 24, 26 }, new[] { output.musicLevel, output.micLevel, output.echoLevel, output.reverbLevel });
+            Assert.Equal(new[] { true, false, true, false }, new[] { output.musicLevelPhase, output.micLevelPhase, output.echoLevelPhase, output.reverbLevelPhase });
+            Assert.Equal(new short[] { 40, 5, 6, 7 }, new[] { output.al, output.at, output.rt, output.lr });
+
+            output._isAutoMode = true;
+            output._musicLevel = 30;
+            panel.UpdateLevelParams();
+            Assert.False(panel.sliderMixerMusic.Enabled || panel.sliderMixerMic.Enabled || panel.sliderMixerEcho.Enabled || panel.sliderMixerReverb.Enabled);
+            Assert.True(panel.sliderLimiterRatio.Enabled);
+            Assert.Equal(30, panel.sliderMixerMusic.value);
+            output._isAutoMode = false;
+            panel.UpdateLevelParams();
+            Assert.True(panel.sliderMixerMusic.Enabled);
+        }
+
+        [Fact]
         public void TimeSlidersShowIndexTimesStepAndReportTheIndex()
         {
             var reverbTime = new DelayTime();
