@@ -48,6 +48,32 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void EQModePanelReportsThePickedOptionsAndKeepsEachPairExclusive()
+        {
+            var panel = new EQModePanel();
+            Load(panel);
+            var work = new List<EQModeOption>();
+            var eq = new List<EQModeOption>();
+            panel.RegisterWorkModeChangedHandler((s, e) => work.Add(((EQModeOptionEventArgs)e).option));
+            panel.RegisterEQModeChangedHandler((s, e) => eq.Add(((EQModeOptionEventArgs)e).option));
+            panel.workMode = lmWorkMode.Manual;
+            panel.workSelect = lmWorkSelect.Sing;
+            work.Clear();
+            eq.Clear();
+
+            Click(Field<MRadioButton>(panel, "radioButtonDisco"));
+            Click(Field<MRadioButton>(panel, "radioButtonAuto"));
+            Click(Field<MRadioButton>(panel, "radioButtonAuto"));
+
+            Assert.Equal(new[] { EQModeOption.Auto }, work.ToArray());
+            Assert.Equal(new[] { EQModeOption.Disco, EQModeOption.Auto }, eq.ToArray());
+            Assert.Equal(lmWorkMode.Auto, panel.workMode);
+            Assert.Equal(lmWorkSelect.Disco, panel.workSelect);
+            Assert.False(Field<MRadioButton>(panel, "radioButtonManual").isChecked);
+            Assert.False(Field<MRadioButton>(panel, "radioButtonSing").isChecked);
+        }
+
+        [Fact]
         public void DModeSelectReportsTheModeClicked()
         {
             var select = new lmDModeSelect();
@@ -189,6 +215,39 @@ namespace Program.Tests
 
             bar.LoadLanguage();
             Assert.Equal(lmResource.GetInstance()._strDict["PageMic"], mic.Text);
+        }
+    }
+
+    [Collection("Singletons")]
+    public class VolMgtTests
+    {
+        [Fact]
+        public void VolMgtCapsTheStartVolumeAtItsLimitAndStoresBoth()
+        {
+            lmSystemModule system = lmModules.GetInstance().system;
+            short oldMax = system._musicMaxVolume, oldStart = system._musicStartVolume;
+            try
+            {
+                var vol = new lmVolMgt();
+                typeof(UserControl).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vol, new object[] { EventArgs.Empty });
+                var fader = new lmSliderSysVolume();
+                fader.lmVolumeSlider.Init(82, 82);
+                vol.BindingVolumes(fader, null, null);
+
+                vol.sliderMusicStart.Value = 60;
+                vol.sliderMusicLimit.Value = 40;
+                vol.sliderMusicStart.Value = 70;
+
+                Assert.Equal(40, vol.sliderMusicStart.Value);
+                Assert.Equal(40, fader.Value);
+                Assert.Equal(40, system._musicMaxVolume);
+                Assert.Equal(40, system._musicStartVolume);
+            }
+            finally
+            {
+                system._musicMaxVolume = oldMax;
+                system._musicStartVolume = oldStart;
+            }
         }
     }
 }
