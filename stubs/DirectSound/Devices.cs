@@ -1,0 +1,57 @@
+// Stand-in for Managed DirectX DirectSound (assembly Microsoft.DirectX.DirectSound): device
+// enumeration. One capture device and one output device are listed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.DirectX.DirectSound
+{
+    public struct DeviceInformation
+    {
+        public Guid DriverGuid;
+        public string Description;
+        public string ModuleName;
+    }
+
+    public class CaptureDevicesCollection : IEnumerable
+    {
+        private List<DeviceInformation> list = new List<DeviceInformation>();
+
+        public CaptureDevicesCollection()
+        {
+            DeviceInformation info = new DeviceInformation();
+            info.DriverGuid = Guid.Empty;
+            info.Description = "Stand-in Capture (WAV file)";
+            info.ModuleName = "standin";
+            this.list.Add(info);
+        }
+
+        public int Count { get { return this.list.Count; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return this.list.GetEnumerator();
+        }
+    }
+
+    public class DevicesCollection : IEnumerable
+    {
+        private List<DeviceInformation> list = new List<DeviceInformation>();
+
+        public DevicesCollection()
+        {
+            DeviceInformation info = new DeviceInformation();
+            info.DriverGuid = Guid.Empty;
+            info.Description = "Stand-in Output";
+            info.ModuleName = "standin";
+            this.list.Add(info);
+        }
+
+        public int Count { get { return this.list.Count; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return this.list.GetEnumerator();
+        }
+    }
+}
