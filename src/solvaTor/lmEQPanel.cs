@@ -142,11 +142,7 @@ namespace renbeRen.solvaTor
             }
         }
 
-        internal int activeEQIndex { get { return this._activeEQIndex; } }
-
-        internal int activeFilterIndex { get { return this._activeFilterIndex; } }
-
-        internal int filterCount { get { return this.filters.Count; } }
+        protected int activeFilterIndex { get { return this._activeFilterIndex; } }
 
         #endregion
 
@@ -155,28 +151,23 @@ namespace renbeRen.solvaTor
         public void BindingMusicModule(lmMusicModule module)
         {
             this.bands = module.EQs;
-            this.filters.Clear();
-            // The music module owns its high-pass point; the page keeps its freqIndex equal to
-            // hpfFreq.
-            this.filters.Add(new FilterSlot { point = module.FilterPoints[0], minIndex = 0, maxIndex = ParamLabelHelper.MaxMusicHpfFreqIndex });
-            this.readFilters = () => { this.filters[0].point.EQ.freqIndex = module.hpfFreq; };
+            short[] range = { 0, ParamLabelHelper.MaxMusicHpfFreqIndex };
+            this.readFilters = () => this.ReadFilters(module.FilterPoints, range, null);
             this.Rebound();
         }
 
         public void BindingDEQModule(lmMusicDEQModule module)
         {
             this.bands = module.EQs;
-            this.filters.Clear();
-            this.readFilters = null;
+            this.readFilters = () => this.ReadFilters(new lmFilterPoint[0], null, null);
             this.Rebound();
         }
 
         public void BindingMICModule(lmMICModule module)
         {
             this.bands = module.EQs;
-            this.filters.Clear();
-            this.filters.Add(NewSlot(lmFPointType.Highpass, 0, ParamLabelHelper.MaxMicHpfFreqIndex));
-            this.readFilters = () => { this.filters[0].point.EQ.freqIndex = module.hpf; };
+            short[] range = { 0, ParamLabelHelper.MaxMicHpfFreqIndex };
+            this.readFilters = () => this.ReadFilters(module.FilterPoints, range, null);
             this.Rebound();
         }
 
@@ -187,18 +178,16 @@ namespace renbeRen.solvaTor
         public void BindingEffectModule(lmEchoEffect echo, lmReverbEffect reverb)
         {
             this.bands = echo.EQs;
-            this.filters.Clear();
-            this.filters.Add(NewSlot(lmFPointType.Highpass, 0, ParamLabelHelper.MaxEffectHpfFreqIndex));
-            this.filters.Add(NewSlot(lmFPointType.Lowpass, (short)echo.lpfIndexOffset, (short)(echo.lpfIndexOffset + ParamLabelHelper.MaxEffectLpfFreqIndex)));
-            this.readFilters = () =>
+            short[] range =
             {
-                this.filters[0].point.EQ.freqIndex = echo.echoHPF;
-                this.filters[1].point.EQ.freqIndex = echo.echoLPF + echo.lpfIndexOffset;
+                0, ParamLabelHelper.MaxEffectHpfFreqIndex,
+                echo.lpfIndexOffset, (short)(echo.lpfIndexOffset + ParamLabelHelper.MaxEffectLpfFreqIndex),
             };
+            this.readFilters = () => this.ReadFilters(echo.FilterPoints, range, null);
             this.Rebound();
         }
 
-        public void BindingOutputModule(lmOutputBase module)
+        public void BindingOutputModule(lmOutputModule module)
         {
             this.BindingOutput(module);
         }
@@ -215,29 +204,40 @@ namespace renbeRen.solvaTor
         private void BindingOutput(lmOutputBase module)
         {
             this.bands = module.EQs;
-            this.filters.Clear();
-            this.filters.Add(NewSlot(lmFPointType.Highpass, 0, ParamLabelHelper.MaxOutputHpfFreqIndex));
-            this.filters.Add(NewSlot(lmFPointType.Lowpass, (short)module.lpfIndexOffset, (short)(module.lpfIndexOffset + ParamLabelHelper.MaxOutputLpfFreqIndex)));
-            this.readFilters = () =>
+            short[] range =
             {
-                this.filters[0].point.EQ.freqIndex = module.hpfFreq;
-                this.filters[0].qs = FilterQs(module.hpfType, module.hpfQ);
-                this.filters[1].point.EQ.freqIndex = module.lpfFreq + module.lpfIndexOffset;
-                this.filters[1].qs = FilterQs(module.lpfType, module.lpfQ);
+                0, ParamLabelHelper.MaxOutputHpfFreqIndex,
+                module.lpfIndexOffset, (short)(module.lpfIndexOffset + ParamLabelHelper.MaxOutputLpfFreqIndex),
             };
+            this.readFilters = () => this.ReadFilters(module.FilterPoints, range,
+                new[] { FilterQs(module.hpfType, module.hpfQ), FilterQs(module.lpfType, module.lpfQ) });
             this.Rebound();
         }
 
-        private static FilterSlot NewSlot(lmFPointType type, short minIndex, short maxIndex)
+        /// <summary>
+        /// Takes the module's filter points (read afresh from its stored values), the index range
+        /// a drag may reach (min and max per point) and the Q of each filter's sections
+        /// (one second-order Butterworth section when none are given).
+        /// </summary>
+        private void ReadFilters(lmFilterPoint[] points, short[] range, double[][] qs)
         {
-            return new FilterSlot { point = new lmFilterPoint(type), minIndex = minIndex, maxIndex = maxIndex };
+            this.filters.Clear();
+            for (int i = 0; i < points.Length; i++)
+            {
+                this.filters.Add(new FilterSlot
+                {
+                    point = points[i],
+                    minIndex = range[2 * i],
+                    maxIndex = range[2 * i + 1],
+                    qs = qs != null ? qs[i] : new[] { ButterworthQ },
+                });
+            }
         }
 
         private void Rebound()
         {
             this.dragFilterIndex = -1;
-            if (this.readFilters != null)
-                this.readFilters();
+            this.readFilters();
             this.Invalidate();
         }
 
@@ -308,24 +308,40 @@ namespace renbeRen.solvaTor
         #region Response
 
         /// <summary>
-        /// Q of each second-order section of an output filter. Modes without an own Q are
-        /// Butterworth (12 or 24 dB/oct) or Linkwitz-Riley (two Butterworth sections at 0.5 each).
+        /// Q of each second-order section of an output filter: Butterworth and Bessel are one
+        /// 12 dB/oct section, Linkwitz-Riley is two Butterworth sections (24 dB/oct, -6 dB at the
+        /// corner) and VariableQ is one section with the Q at qIndex in filter_qs.
         /// </summary>
         private static double[] FilterQs(lmFMode mode, int qIndex)
         {
-            switch ((int)mode)
+            switch (mode)
             {
+                case lmFMode.Bessel:
+                    return new[] { 0.57735027 };
+                case lmFMode.LinkwitzRiley:
+                    return new[] { ButterworthQ, ButterworthQ };
+                case lmFMode.VariableQ:
+                    return new double[] { lmEQData.filter_qs[Math.Max(0, Math.Min(qIndex, lmEQData.filter_qs.Length - 1))] };
                 default:
                     return new[] { ButterworthQ };
             }
         }
 
         /// <summary>
-        /// Response of band eq at freq, in dB.
+        /// Response of band eq at freq, in dB: a peaking section with the band's Q, or a shelf
+        /// with the band's slope S.
         /// </summary>
-        internal static double BandDb(lmEQ.lmEQ eq, double freq)
+        protected static double BandDb(lmEQ.lmEQ eq, double freq)
         {
-            return 0;
+            switch (eq.type)
+            {
+                case lmEQType.LowShelf:
+                    return lmEQResponse.SectionDb(lmBiquadShape.LowShelf, eq.freq, eq.gain, eq.QValue, true, freq);
+                case lmEQType.HighShelf:
+                    return lmEQResponse.SectionDb(lmBiquadShape.HighShelf, eq.freq, eq.gain, eq.QValue, true, freq);
+                default:
+                    return lmEQResponse.SectionDb(lmBiquadShape.Peaking, eq.freq, eq.gain, eq.QValue, false, freq);
+            }
         }
 
         /// <summary>
@@ -341,7 +357,7 @@ namespace renbeRen.solvaTor
             return lmEQData.filter_freqs[index];
         }
 
-        internal double FilterDb(int filterIndex, double freq)
+        protected double FilterDb(int filterIndex, double freq)
         {
             FilterSlot slot = this.filters[filterIndex];
             double f0 = FilterFreq(slot);
@@ -353,7 +369,7 @@ namespace renbeRen.solvaTor
         /// <summary>
         /// The sum of every band (unless EQ pass is on) and every filter at freq, in dB.
         /// </summary>
-        internal double TotalDb(double freq)
+        protected double TotalDb(double freq)
         {
             double db = 0;
             if (this.bands != null && !this._isEQPass)
@@ -370,7 +386,7 @@ namespace renbeRen.solvaTor
 
         #region Geometry
 
-        internal Rectangle PlotRect
+        protected Rectangle PlotRect
         {
             get
             {
@@ -379,14 +395,14 @@ namespace renbeRen.solvaTor
             }
         }
 
-        internal float FreqToX(double freq)
+        protected float FreqToX(double freq)
         {
             Rectangle plot = this.PlotRect;
             double t = Math.Log(freq / MinFreq) / Math.Log(MaxFreq / MinFreq);
             return (float)(plot.Left + t * plot.Width);
         }
 
-        internal double XToFreq(float x)
+        protected double XToFreq(float x)
         {
             Rectangle plot = this.PlotRect;
             double t = (x - plot.Left) / plot.Width;
@@ -394,7 +410,7 @@ namespace renbeRen.solvaTor
             return MinFreq * Math.Pow(MaxFreq / MinFreq, t);
         }
 
-        internal float DbToY(double db)
+        protected float DbToY(double db)
         {
             Rectangle plot = this.PlotRect;
             db = Math.Max(MinDb - 3, Math.Min(MaxDb + 3, db));
@@ -405,7 +421,7 @@ namespace renbeRen.solvaTor
         /// Where filter point index is drawn: at its frequency on the 0 dB line, or at the edge of
         /// the axis while the filter is off.
         /// </summary>
-        internal PointF FilterPointLocation(int index)
+        protected PointF FilterPointLocation(int index)
         {
             FilterSlot slot = this.filters[index];
             double f0 = FilterFreq(slot);
@@ -664,7 +680,7 @@ namespace renbeRen.solvaTor
             // lmEQPanel
             // 
             this.BackColor = System.Drawing.Color.Black;
-            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.Name = "lmEQPanel";
             this.Size = new System.Drawing.Size(1252, 388);
             this.ResumeLayout(false);

@@ -12,9 +12,6 @@ namespace renbeRen.solvaTor
         HighShelf,
         HighPass,
         LowPass,
-        BandPass,
-        Notch,
-        AllPass,
     }
 
     /// <summary>
@@ -110,31 +107,6 @@ namespace renbeRen.solvaTor
                     b0 = (1 - cs) / 2;
                     b1 = 1 - cs;
                     b2 = (1 - cs) / 2;
-                    a0 = 1 + alpha;
-                    a1 = -2 * cs;
-                    a2 = 1 - alpha;
-                    break;
-                case lmBiquadShape.BandPass:
-                    // Constant 0 dB peak gain.
-                    b0 = alpha;
-                    b1 = 0;
-                    b2 = -alpha;
-                    a0 = 1 + alpha;
-                    a1 = -2 * cs;
-                    a2 = 1 - alpha;
-                    break;
-                case lmBiquadShape.Notch:
-                    b0 = 1;
-                    b1 = -2 * cs;
-                    b2 = 1;
-                    a0 = 1 + alpha;
-                    a1 = -2 * cs;
-                    a2 = 1 - alpha;
-                    break;
-                case lmBiquadShape.AllPass:
-                    b0 = 1 - alpha;
-                    b1 = -2 * cs;
-                    b2 = 1 + alpha;
                     a0 = 1 + alpha;
                     a1 = -2 * cs;
                     a2 = 1 - alpha;
