@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -38,33 +39,28 @@ namespace Program.Tests
             return doc;
         }
 
-        private static Form MakeForm()
-        {
-            var form = new Form { Name = "FormMain" };
-            var panel = new Panel { Name = "lmPanelConnection" };
-            panel.Controls.Add(new Button { Name = "btnConnect", Text = "联机" });
-            panel.Controls.Add(new TextBox { Name = "txtData", Text = "data" });
-            form.Controls.Add(panel);
-            return form;
-        }
-
         [Fact]
         public void SwitchingLanguageChangesTextsBothWaysAndIsKept()
         {
             lmConfig config = lmConfig.GetInstance();
             lmResource resource = lmResource.GetInstance();
             lmMultiLanguage.ExportLangPackages();
-            Form form = MakeForm();
-            Control button = form.Controls[0].Controls["btnConnect"];
+            var form = new FormShowInfo();
+            form.AppendInfo("data");
+            Control button = form.Controls["btnConfirm"];
             string message;
             try
             {
+                Assert.True(lmMultiLanguage.SetDefaultLanguage(config.LanguageList[0], out message), message);
+                Assert.True(lmMultiLanguage.LoadLanguage(form, out message), message);
+                Assert.Equal("确定", button.Text);
+
                 // The main window's language button path: the setter keeps the choice.
                 config.defaultLanguage = config.LanguageList[1];
                 lmMultiLanguage.LoadDict();
                 Assert.True(lmMultiLanguage.LoadLanguage(form, out message), message);
-                Assert.Equal("Connect", button.Text);
-                Assert.Equal("data", form.Controls[0].Controls["txtData"].Text);
+                Assert.Equal("OK", button.Text);
+                Assert.Equal("data" + Environment.NewLine, form.Controls["textBox"].Text);
                 Assert.Equal("Ask", resource._strDict["Ask"]);
                 Assert.Same(resource, lmResource.GetInstance());
                 Assert.Equal("English", SavedLanguage());
@@ -74,7 +70,7 @@ namespace Program.Tests
                 Assert.True(lmMultiLanguage.SetDefaultLanguage(config.LanguageList[0], out message), message);
                 lmMultiLanguage.LoadDict();
                 Assert.True(lmMultiLanguage.LoadLanguage(form, out message), message);
-                Assert.Equal("联机", button.Text);
+                Assert.Equal("确定", button.Text);
                 Assert.Equal("询问", resource._strDict["Ask"]);
                 Assert.Equal("Chinese", SavedLanguage());
             }
@@ -102,14 +98,14 @@ namespace Program.Tests
             lmConfig config = lmConfig.GetInstance();
             lmMultiLanguage.ExportLangPackages();
             string path = PackPath(config.defaultLanguage);
-            Form form = MakeForm();
+            var form = new FormShowInfo();
             string message;
             try
             {
                 File.WriteAllText(path, "not a pack");
                 Assert.False(lmMultiLanguage.LoadLanguage(form, out message));
                 Assert.Contains(path, message);
-                Assert.Equal("联机", form.Controls[0].Controls["btnConnect"].Text);
+                Assert.Equal("OK", form.Controls["btnConfirm"].Text);
                 // The dictionary still holds every key, from the packs shipped in the program.
                 lmMultiLanguage.LoadDict();
                 Assert.Equal("加载语言包失败。", lmResource.GetInstance()._strDict["LoadLanguageFailed"]);
@@ -120,6 +116,7 @@ namespace Program.Tests
             }
             lmMultiLanguage.ExportLangPackages();
             Assert.True(lmMultiLanguage.LoadLanguage(form, out message), message);
+            Assert.Equal("确定", form.Controls["btnConfirm"].Text);
         }
 
         [Fact]
@@ -150,6 +147,145 @@ namespace Program.Tests
                     .Select(e => ((XmlElement)e.ParentNode).GetAttribute("Name") + "." + e.GetAttribute("Name")).ToArray());
             }
             Assert.Equal(controls[0], controls[1]);
+        }
+
+        // Every stored value of the modules, by path (public fields, as the model keeps them).
+        private static void Flatten(object obj, string path, List<string> values)
+        {
+            if (obj is Array)
+            {
+                int i = 0;
+                foreach (object item in (Array)obj)
+                {
+                    Flatten(item, path + "[" + i++ + "]", values);
+                }
+            }
+            else if (obj is string || obj.GetType().IsPrimitive || obj.GetType().IsEnum)
+            {
+                values.Add(path + "=" + obj);
+            }
+            else
+            {
+                foreach (FieldInfo field in obj.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    Flatten(field.GetValue(obj), path + "." + field.Name, values);
+                }
+            }
+        }
+
+        private static List<string> Snapshot()
+        {
+            var values = new List<string>();
+            Flatten(lmModules.GetInstance(), "", values);
+            return values;
+        }
+
+        private static object Next(object value)
+        {
+            if (value is bool) return !(bool)value;
+            if (value is string) return ((string)value).Trim() + "x";
+            if (value.GetType().IsEnum)
+            {
+                Array all = Enum.GetValues(value.GetType());
+                return all.GetValue((Array.IndexOf(all, value) + 1) % all.Length);
+            }
+            return Convert.ChangeType(Convert.ToInt64(value) % 100 + 1, value.GetType());
+        }
+
+        // Changes every stored value in memory, in place.
+        private static void Mutate(object obj)
+        {
+            foreach (FieldInfo field in obj.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                object value = field.GetValue(obj);
+                if (value is Array) MutateItems((Array)value);
+                else if (value is string || value.GetType().IsValueType) field.SetValue(obj, Next(value));
+                else Mutate(value);
+            }
+        }
+
+        private static void MutateItems(Array array)
+        {
+            for (int i = 0; i < array.Length; i++)
+            {
+                object item = array.GetValue(i);
+                if (item is Array) MutateItems((Array)item);
+                else if (item is string || item.GetType().IsValueType) array.SetValue(Next(item), i);
+                else Mutate(item);
+            }
+        }
+
+        [Fact]
+        public void BackupRestoresEveryModuleValueIntoTheSameInstances()
+        {
+            lmModules modules = lmModules.GetInstance();
+            lmSystemModule system = modules.system;
+            lmEQ.lmEQ band = modules.mic._groups[1][4];
+            string[] names = system._deviceModeNames;
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string original = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string message;
+            lmDataStorage.Save(original);
+            try
+            {
+                Mutate(modules);
+                system.SetDeviceModeNmae(2, "Party");
+                var saved = Snapshot();
+                lmDataStorage.Save(path);
+
+                Mutate(modules);
+                Assert.Empty(saved.Intersect(Snapshot()));
+
+                Assert.True(lmDataStorage.Load(path, out message), message);
+                Assert.Equal(saved, Snapshot());
+                Assert.Same(system, modules.system);
+                Assert.Same(band, modules.mic._groups[1][4]);
+                Assert.Same(names, system._deviceModeNames);
+                Assert.Equal("Party", system.GetDeviceModeNmae(2));
+            }
+            finally
+            {
+                lmDataStorage.Load(original, out message);
+                File.Delete(original);
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void FileThatIsNotABackupLoadsAsFalseAndLeavesTheData()
+        {
+            string good = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string message;
+            try
+            {
+                lmDataStorage.Save(good);
+                var before = Snapshot();
+
+                File.WriteAllText(bad, "not a backup");
+                Assert.False(lmDataStorage.Load(bad, out message));
+                Assert.Contains(bad, message);
+
+                File.WriteAllText(bad, "<Config><port>8889</port></Config>");
+                Assert.False(lmDataStorage.Load(bad, out message));
+                Assert.NotEmpty(message);
+
+                // A backup whose first value is fine but a later one is broken: nothing is kept.
+                var doc = new XmlDocument();
+                doc.Load(good);
+                XmlNode first = doc.SelectSingleNode("/lmDataStorage/music/_hpfFreq");
+                first.InnerText = (int.Parse(first.InnerText) + 7).ToString();
+                doc.SelectSingleNode("/lmDataStorage/system/_deviceModeCall").InnerText = "three";
+                doc.Save(bad);
+                Assert.False(lmDataStorage.Load(bad, out message));
+                Assert.NotEmpty(message);
+                Assert.Equal(before, Snapshot());
+            }
+            finally
+            {
+                File.Delete(good);
+                File.Delete(bad);
+            }
         }
     }
 }
