@@ -123,5 +123,26 @@ namespace Program.Tests
             panel.Drag(panel.FilterAt(0), panel.X(100));
             Assert.Equal(2, raised.Count);
         }
+
+        [Fact]
+        public void Output2WritesADraggedLowPassPointWithoutTheOffset()
+        {
+            var output = new lmOutputModule(lmModuleIndex.MainOutput);
+            var filters = new lmOutput2();
+            filters.BindingOutputBase(output);
+            var panel = new TestPanel { Size = new Size(800, 300) };
+            filters.BindingEQPanel(panel);
+            panel.BindingOutputModule(output);
+            panel.RegisterFilterChangeEventHandler(filters.FilterChanged);
+
+            // The low-pass starts Off (slider index 362, graph index 363) at the right edge.
+            float toX = panel.X(5000);
+            panel.Drag(panel.FilterAt(1), toX);
+
+            int graphIndex = lmEQData.CalcFilterFreqIndex((float)panel.Freq((int)toX));
+            Assert.Equal(graphIndex - output.lpfIndexOffset, output.lpfFreq);
+            Assert.Equal(1, filters.activeFilterIndex);
+            Assert.Equal(graphIndex, output.FilterPoints[1].EQ.freqIndex);
+        }
     }
 }
