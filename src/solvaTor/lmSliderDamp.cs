@@ -64,7 +64,7 @@ namespace renbeRen.solvaTor
 
         protected virtual void Init()
         {
-            slider.Init(10, 0);
+            slider.Init(10, slider.v);
         }
 
         protected virtual void UpdateUI()

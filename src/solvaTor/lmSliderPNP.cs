@@ -33,6 +33,7 @@ namespace renbeRen.solvaTor
         {
             InitializeComponent();
             this.Relayout();
+            this.UpdatePhaseUI();
             this.slider.ValueChanged += this.slider_ValueChanged;
             this.checkPhase.CheckedChanged += this.checkPhase_CheckedChanged;
         }
@@ -136,6 +137,7 @@ namespace renbeRen.solvaTor
 
         private void checkPhase_CheckedChanged(object sender, EventArgs e)
         {
+            this.UpdatePhaseUI();
             if (this.PhaseValueChanged != null)
             {
                 this.PhaseValueChanged(this, new lmPhaseValueEventArgs(this.checkPhase.Checked));
@@ -148,6 +150,14 @@ namespace renbeRen.solvaTor
             {
                 this.SliderValueChanged(this, new lmSliderValueEventArgs(this._value));
             }
+        }
+
+        /// <summary>
+        /// The toggle is filled with the theme colour while phase is set.
+        /// </summary>
+        private void UpdatePhaseUI()
+        {
+            this.checkPhase.BackColor = this.checkPhase.Checked ? SkinManager.CurrentSkin.ThemeColor : System.Drawing.Color.FromArgb(35, 35, 35);
         }
 
         private void UpdateUI()
@@ -228,7 +238,6 @@ namespace renbeRen.solvaTor
             this.checkPhase.Appearance = System.Windows.Forms.Appearance.Button;
             this.checkPhase.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.checkPhase.FlatAppearance.BorderSize = 1;
-            this.checkPhase.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(122)))), ((int)(((byte)(204)))));
             this.checkPhase.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.checkPhase.ForeColor = System.Drawing.Color.White;
             this.checkPhase.Location = new System.Drawing.Point(195, 1);

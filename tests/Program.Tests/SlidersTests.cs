@@ -194,15 +194,19 @@ namespace Program.Tests
             echoDelay.step = 2;
             echoDelay.maxIndex = 175;
             echoDelay.currIndex = 175;
+            var damp = new lmSliderDamp();
+            damp.currIndex = 3;
             int raised = 0;
             threshold.RegisterEventHandler((s, e) => raised++);
 
             Load(threshold);
             Load(echoDelay);
+            Load(damp);
 
             Assert.Equal(36, threshold.currIndex);
             Assert.Equal(175, echoDelay.currIndex);
             Assert.Equal("350", Readout(echoDelay));
+            Assert.Equal(3, damp.currIndex);
             Assert.Equal(0, raised);
         }
 
