@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
+using lmCore;
+using renbeRen.solvaTor;
 
 namespace renbeRen.AudioAnalysis
 {
@@ -23,7 +25,18 @@ namespace renbeRen.AudioAnalysis
             { "96kHz", 96000 },
         };
 
-        public static AudioParams audioParam = new AudioParams();
+        /// <summary>
+        /// The settings, kept in lmConfig's settings file.
+        /// </summary>
+        public static AudioParams audioParam
+        {
+            get { return lmConfig.GetInstance().audioParams; }
+        }
+
+        /// <summary>
+        /// The settings window, made by Start and really closed by Stop.
+        /// </summary>
+        public static FormAudioAnalysisSetting formFFTSetting = null;
 
         private static AudioAnalysis instance = null;
         private static readonly object instanceLock = new object();
@@ -54,6 +67,8 @@ namespace renbeRen.AudioAnalysis
         public event EventHandler MeasDelayCompleted;
 
         private DSAudioIn audioIn = new DSAudioIn();
+        private Form mainForm = null;
+        private lmEQPanel eqPanel = null;
         private Thread thread = null;
         private volatile bool quit = false;
         private volatile bool running = false;
@@ -108,9 +123,60 @@ namespace renbeRen.AudioAnalysis
         }
 
         /// <summary>
-        /// Starts the capture thread; capture itself begins with Resume.
+        /// The main window's EQ graph draws the analyser's views, and the window refreshes its
+        /// RTA status after every start or stop.
+        /// </summary>
+        public void BindEQPanel(Form mainForm)
+        {
+            this.mainForm = mainForm;
+            this.eqPanel = FindEQPanel(mainForm);
+            if (this.eqPanel != null)
+            {
+                this.eqPanel.BindRTADisplay(this._display);
+            }
+            UpdateStatusHandler handler = Delegate.CreateDelegate(typeof(UpdateStatusHandler), mainForm, "UpdateFFTStatus", false, false) as UpdateStatusHandler;
+            if (handler != null)
+            {
+                RegisterUpdateStatusHandler(handler);
+            }
+        }
+
+        private static lmEQPanel FindEQPanel(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                lmEQPanel panel = c as lmEQPanel ?? FindEQPanel(c);
+                if (panel != null)
+                {
+                    return panel;
+                }
+            }
+            return null;
+        }
+
+        public void RegisterUpdateStatusHandler(UpdateStatusHandler handler)
+        {
+            FormAudioAnalysisSetting.RegisterUpdateStatusHandler(handler);
+        }
+
+        /// <summary>
+        /// Makes the settings window (on the EQ graph) and starts the capture thread; capture
+        /// itself begins with Resume.
         /// </summary>
         public void Start()
+        {
+            if (formFFTSetting == null && this.eqPanel != null)
+            {
+                formFFTSetting = new FormAudioAnalysisSetting(this.eqPanel);
+                formFFTSetting.Owner = this.mainForm;
+                this.SignalLevelUpdated += formFFTSetting.UpdateSignalLevelUI;
+                this.RecvDataProgress += formFFTSetting.UpdateRecvDataProgressUI;
+                this.MeasDelayCompleted += formFFTSetting.MeasDelayComplete;
+            }
+            StartThread();
+        }
+
+        private void StartThread()
         {
             if (this.thread != null)
             {
@@ -124,12 +190,21 @@ namespace renbeRen.AudioAnalysis
         }
 
         /// <summary>
-        /// Stops capture, output and the capture thread.
+        /// Stops capture, output and the capture thread, and closes the settings window.
         /// </summary>
         public void Stop()
         {
             Suspend();
             this._audioOutput.StopOutput();
+            if (formFFTSetting != null)
+            {
+                FormAudioAnalysisSetting form = formFFTSetting;
+                this.SignalLevelUpdated -= form.UpdateSignalLevelUI;
+                this.RecvDataProgress -= form.UpdateRecvDataProgressUI;
+                this.MeasDelayCompleted -= form.MeasDelayComplete;
+                formFFTSetting = null;
+                form.ForceClose();
+            }
             if (this.thread != null)
             {
                 this.quit = true;
@@ -202,7 +277,7 @@ namespace renbeRen.AudioAnalysis
                 this._display.isLive = true;
                 this.running = true;
             }
-            Start();
+            StartThread();
             return true;
         }
 

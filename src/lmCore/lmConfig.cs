@@ -41,7 +41,10 @@ namespace lmCore
         /// </summary>
         public int port = 8889;
 
-        // The analyser's AudioParams join the file here, as a public field.
+        /// <summary>
+        /// The analyser's settings.
+        /// </summary>
+        public renbeRen.AudioAnalysis.AudioParams audioParams = new renbeRen.AudioAnalysis.AudioParams();
 
         /// <summary>
         /// For the XML serializer; use GetInstance().
