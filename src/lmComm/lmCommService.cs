@@ -19,7 +19,7 @@ namespace lmComm
         private static readonly object instanceLocker = new object();
 
         /// <summary>Time between two polls while online (ms).</summary>
-        public int pollInterval = 500;
+        private const int pollInterval = 500;
 
         private OutputInfoHandler outputInfoHandler;
         private ConnectEndHandler connectEndHandler;
@@ -57,11 +57,6 @@ namespace lmComm
         public bool deviceIsConnected
         {
             get { return _deviceIsConnected; }
-        }
-
-        public bool isOnlineMode
-        {
-            get { return isOnline; }
         }
 
         #region Handlers
@@ -378,7 +373,7 @@ namespace lmComm
 
         private bool IsCurrent(int generation)
         {
-            return isOnline && generation == onlineGeneration;
+            return isOnline && generation == Volatile.Read(ref onlineGeneration);
         }
 
         private void OnlineLoop(int generation)

@@ -15,8 +15,8 @@ namespace lmComm
         public static IPAddress remoteIpAddress = ConfigAddress();
         public static int remotePort = lmConfig.GetInstance().port;
 
-        public int connectTimeout = 3000;
-        public int receiveTimeout = 2000;
+        private const int connectTimeout = 3000;
+        private const int receiveTimeout = 2000;
 
         private static IPAddress ConfigAddress()
         {
@@ -30,11 +30,6 @@ namespace lmComm
 
         private TcpClient client;
         private NetworkStream stream;
-
-        public bool isConnected
-        {
-            get { return stream != null; }
-        }
 
         /// <summary>
         /// Connects to remoteIpAddress:remotePort; false when nothing answers within the timeout.

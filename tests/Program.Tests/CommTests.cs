@@ -166,13 +166,17 @@ namespace Program.Tests
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
-            lmTCPClient.remotePort = ((IPEndPoint)free.LocalEndpoint).Port;
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            lmTCPClient.remotePort = port;
             free.Stop();
 
             svc.StartConnect();
             End(false, lmCommProcess.Connect);
             Assert.False(svc.deviceIsConnected);
-            Assert.True(info.Count >= 2);
+            string[] lines = info.ToArray();
+            Assert.Equal(2, lines.Length);
+            Assert.Equal(string.Format(lmResource.GetInstance()._strDict["CommConnecting"], "127.0.0.1", port), lines[0]);
+            Assert.Equal(lmResource.GetInstance()._strDict["CommConnectFailed"], lines[1]);
         }
 
         [Fact]
