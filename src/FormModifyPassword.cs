@@ -28,20 +28,24 @@ namespace renbeRen
 
         public FormModifyPassword(PasswordType type)
         {
-            passwordType = type;
+            this.passwordType = type;
             InitializeComponent();
+            this.textBoxOld.MaxLength = this.passwordLength;
+            this.textBoxNew.MaxLength = this.passwordLength;
+            this.textBoxConfirm.MaxLength = this.passwordLength;
+            this.BackColor = renbeRen.solvaTor.SkinManager.CurrentSkin.ThemeColor;
             string message;
             renbeRen.lmMultiLanguage.LoadLanguage(this, out message);
         }
 
         private int passwordLength
         {
-            get { return passwordType == PasswordType.KeyboardLock ? 4 : 6; }
+            get { return this.passwordType == PasswordType.KeyboardLock ? 4 : 6; }
         }
 
         private byte[] currentPassword
         {
-            get { return passwordType == PasswordType.KeyboardLock ? system.keyboardLockPassword : system.systemAuthorityPassword; }
+            get { return this.passwordType == PasswordType.KeyboardLock ? this.system.keyboardLockPassword : this.system.systemAuthorityPassword; }
         }
 
         /// <summary>
@@ -50,25 +54,25 @@ namespace renbeRen
         /// </summary>
         public bool ModifyPassword()
         {
-            byte[] oldPassword = lmCommProtocol.lmPassword2Binary(textBoxOld.Text);
-            if (!lmUtility.lmUtility.BinaryIsEqual(oldPassword, currentPassword))
+            byte[] oldPassword = lmCommProtocol.lmPassword2Binary(this.textBoxOld.Text);
+            if (this.textBoxOld.Text.Length == 0 || !lmUtility.lmUtility.BinaryIsEqual(oldPassword, this.currentPassword))
             {
-                ShowTip(resource._strDict["Error"], resource._strDict["PasswordIsIncorrect"], textBoxOld);
+                ShowTip(this.resource._strDict["Error"], this.resource._strDict["PasswordIsIncorrect"], this.textBoxOld);
                 return false;
             }
-            if (textBoxNew.Text.Length != passwordLength || textBoxNew.Text != textBoxConfirm.Text)
+            byte[] newPassword = lmCommProtocol.lmPassword2Binary(this.textBoxNew.Text);
+            if (this.textBoxNew.Text.Length != this.passwordLength || this.textBoxNew.Text != this.textBoxConfirm.Text || newPassword.Length != this.passwordLength)
             {
-                ShowTip(resource._strDict["InvalidInput"], resource._strDict["InvalidPassword"], textBoxConfirm);
+                ShowTip(this.resource._strDict["InvalidInput"], this.resource._strDict["InvalidPassword"], this.textBoxConfirm);
                 return false;
             }
-            byte[] newPassword = lmCommProtocol.lmPassword2Binary(textBoxNew.Text);
-            if (passwordType == PasswordType.KeyboardLock)
+            if (this.passwordType == PasswordType.KeyboardLock)
             {
-                system.keyboardLockPassword = newPassword;
+                this.system.keyboardLockPassword = newPassword;
             }
             else
             {
-                system.systemAuthorityPassword = newPassword;
+                this.system.systemAuthorityPassword = newPassword;
             }
             return true;
         }
@@ -88,9 +92,11 @@ namespace renbeRen
             }
         }
 
+        /// <summary>
+        /// Digits and backspace only, as on the System page's password boxes.
+        /// </summary>
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Digits and backspace only.
             if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8)
             {
                 e.Handled = true;
@@ -99,63 +105,115 @@ namespace renbeRen
 
         private void InitializeComponent()
         {
-            this.labelOld = new Label();
-            this.labelNew = new Label();
-            this.labelConfirm = new Label();
-            this.textBoxOld = new TextBox();
-            this.textBoxNew = new TextBox();
-            this.textBoxConfirm = new TextBox();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
+            this.labelOld = new System.Windows.Forms.Label();
+            this.labelNew = new System.Windows.Forms.Label();
+            this.labelConfirm = new System.Windows.Forms.Label();
+            this.textBoxOld = new System.Windows.Forms.TextBox();
+            this.textBoxNew = new System.Windows.Forms.TextBox();
+            this.textBoxConfirm = new System.Windows.Forms.TextBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            Label[] labels = { labelOld, labelNew, labelConfirm };
-            TextBox[] boxes = { textBoxOld, textBoxNew, textBoxConfirm };
-            string[] names = { "labelOld", "labelNew", "labelConfirm" };
-            string[] texts = { "Old Password", "New Password", "Confirm Password" };
-            for (int i = 0; i < 3; i++)
-            {
-                labels[i].ForeColor = Color.White;
-                labels[i].Location = new Point(16, 20 + i * 34);
-                labels[i].Name = names[i];
-                labels[i].Size = new Size(120, 20);
-                labels[i].Text = texts[i];
-                boxes[i].Location = new Point(140, 18 + i * 34);
-                boxes[i].MaxLength = passwordLength;
-                boxes[i].Name = "textBox" + (i + 1);
-                boxes[i].PasswordChar = '*';
-                boxes[i].Size = new Size(120, 21);
-                boxes[i].TabIndex = i;
-                boxes[i].KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
-                this.Controls.Add(labels[i]);
-                this.Controls.Add(boxes[i]);
-            }
-            this.btnOK.Location = new Point(64, 124);
+            // 
+            // labelOld
+            // 
+            this.labelOld.ForeColor = System.Drawing.Color.White;
+            this.labelOld.Location = new System.Drawing.Point(16, 20);
+            this.labelOld.Name = "labelOld";
+            this.labelOld.Size = new System.Drawing.Size(120, 20);
+            this.labelOld.TabIndex = 5;
+            this.labelOld.Text = "Old Password";
+            // 
+            // labelNew
+            // 
+            this.labelNew.ForeColor = System.Drawing.Color.White;
+            this.labelNew.Location = new System.Drawing.Point(16, 54);
+            this.labelNew.Name = "labelNew";
+            this.labelNew.Size = new System.Drawing.Size(120, 20);
+            this.labelNew.TabIndex = 6;
+            this.labelNew.Text = "New Password";
+            // 
+            // labelConfirm
+            // 
+            this.labelConfirm.ForeColor = System.Drawing.Color.White;
+            this.labelConfirm.Location = new System.Drawing.Point(16, 88);
+            this.labelConfirm.Name = "labelConfirm";
+            this.labelConfirm.Size = new System.Drawing.Size(120, 20);
+            this.labelConfirm.TabIndex = 7;
+            this.labelConfirm.Text = "Confirm Password";
+            // 
+            // textBoxOld
+            // 
+            this.textBoxOld.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.textBoxOld.Location = new System.Drawing.Point(140, 18);
+            this.textBoxOld.Name = "textBoxOld";
+            this.textBoxOld.PasswordChar = '*';
+            this.textBoxOld.Size = new System.Drawing.Size(120, 21);
+            this.textBoxOld.TabIndex = 0;
+            this.textBoxOld.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            // 
+            // textBoxNew
+            // 
+            this.textBoxNew.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.textBoxNew.Location = new System.Drawing.Point(140, 52);
+            this.textBoxNew.Name = "textBoxNew";
+            this.textBoxNew.PasswordChar = '*';
+            this.textBoxNew.Size = new System.Drawing.Size(120, 21);
+            this.textBoxNew.TabIndex = 1;
+            this.textBoxNew.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            // 
+            // textBoxConfirm
+            // 
+            this.textBoxConfirm.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.textBoxConfirm.Location = new System.Drawing.Point(140, 86);
+            this.textBoxConfirm.Name = "textBoxConfirm";
+            this.textBoxConfirm.PasswordChar = '*';
+            this.textBoxConfirm.Size = new System.Drawing.Size(120, 21);
+            this.textBoxConfirm.TabIndex = 2;
+            this.textBoxConfirm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(64, 124);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(80, 26);
+            this.btnOK.Size = new System.Drawing.Size(80, 26);
             this.btnOK.TabIndex = 3;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(160, 124);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(160, 124);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(80, 26);
+            this.btnCancel.Size = new System.Drawing.Size(80, 26);
             this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // FormModifyPassword
+            // 
             this.AcceptButton = this.btnOK;
-            this.BackColor = Color.FromArgb(35, 35, 35);
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(290, 166);
+            this.ClientSize = new System.Drawing.Size(290, 166);
+            this.Controls.Add(this.labelOld);
+            this.Controls.Add(this.textBoxOld);
+            this.Controls.Add(this.labelNew);
+            this.Controls.Add(this.textBoxNew);
+            this.Controls.Add(this.labelConfirm);
+            this.Controls.Add(this.textBoxConfirm);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormModifyPassword";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Modify Password";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

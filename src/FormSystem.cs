@@ -979,7 +979,8 @@ namespace renbeRen
         private void CheckIPAddress()
         {
             IPAddress ip;
-            if (IPAddress.TryParse(txtIPAddress.Text, out ip))
+            // Four dotted parts only: TryParse alone reads "127.1" as 127.0.0.1.
+            if (IPAddress.TryParse(txtIPAddress.Text, out ip) && txtIPAddress.Text.Split('.').Length == 4)
             {
                 lmTCPClient.remoteIpAddress = ip;
             }
