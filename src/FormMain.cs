@@ -706,12 +706,12 @@ namespace renbeRen
                 mNavigationBar.pageItem == PageItem.CenterOutput ||
                 mNavigationBar.pageItem == PageItem.SurOutput)
             {
-                // Expects EQModeOptionEventArgs from the mode panel. Sing enables work selection
+                // Expects EQModeOptionEventArgs from the mode panel. Manual enables work selection
                 // and EQ editing, Auto disables both. On the Mic, Effect and System pages this
                 // handler changes nothing.
                 lmUtility.EQModeOptionEventArgs e2 = e as lmUtility.EQModeOptionEventArgs;
 
-                if (e2.option == lmUtility.EQModeOption.Sing)
+                if (e2.option == lmUtility.EQModeOption.Manual)
                 {
                     panelEQMode.disabledWorkSelect = false;
                     panelEQOperate.disabled = false;
