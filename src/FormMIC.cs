@@ -38,10 +38,10 @@ namespace renbeRen
         {
             LoadLanguage();
 
-            // Each control gets its control index, the current module value, and a pair of
+            // Each control gets its maximum index, the current module value, and a pair of
             // functions that convert between index and label text.
-            paramFbe.Init((short)ModuleCtrlIndex.CtrlMICFbe, micModule.fbe, ParamLabelHelper.GetMicFbeLabel, ParamLabelHelper.CalcMicFbeIndexFromText);
-            sliderHpfFreq.Init((short)ModuleCtrlIndex.CtrlMICHPF, micModule.hpf, ParamLabelHelper.GetMusicOrMicHpfFreqLabel, ParamLabelHelper.CalcMusicOrMicFilterFreqIndexFromText);
+            paramFbe.Init(ParamLabelHelper.MaxMicFbeIndex, micModule.fbe, ParamLabelHelper.GetMicFbeLabel, ParamLabelHelper.CalcMicFbeIndexFromText);
+            sliderHpfFreq.Init(ParamLabelHelper.MaxMicHpfFreqIndex, micModule.hpf, ParamLabelHelper.GetMusicOrMicHpfFreqLabel, ParamLabelHelper.CalcMusicOrMicFilterFreqIndexFromText);
         }
 
         public void RegisterUpdateEQPassStateHandler(System.EventHandler handler)
@@ -97,6 +97,10 @@ namespace renbeRen
             paramFbe.ValueChanged += new EventHandler<EventArgs>(MICValueChanged);
             sliderHpfFreq.ValueChanged += new EventHandler<EventArgs>(MICValueChanged);
 
+            sliderThreshold.RegisterEventHandler(new EventHandler(MICValueChanged));
+            sliderAttack.RegisterEventHandler(new EventHandler(MICValueChanged));
+            sliderRelease.RegisterEventHandler(new EventHandler(MICValueChanged));
+            sliderRatio.RegisterEventHandler(new EventHandler(MICValueChanged));
         }
 
         private void RemoveMICChangedHandler()
@@ -104,10 +108,10 @@ namespace renbeRen
             paramFbe.ValueChanged -= new EventHandler<EventArgs>(MICValueChanged);
             sliderHpfFreq.ValueChanged -= new EventHandler<EventArgs>(MICValueChanged);
 
-            sliderThreshold.RegisterEventHandler(new EventHandler(MICValueChanged));
-            sliderAttack.RegisterEventHandler(new EventHandler(MICValueChanged));
-            sliderRelease.RegisterEventHandler(new EventHandler(MICValueChanged));
-            sliderRatio.RegisterEventHandler(new EventHandler(MICValueChanged));
+            sliderThreshold.RemoveEventHandler(new EventHandler(MICValueChanged));
+            sliderAttack.RemoveEventHandler(new EventHandler(MICValueChanged));
+            sliderRelease.RemoveEventHandler(new EventHandler(MICValueChanged));
+            sliderRatio.RemoveEventHandler(new EventHandler(MICValueChanged));
         }
 
         private void comboBox_MouseWheel(object sender, MouseEventArgs e)
