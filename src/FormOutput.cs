@@ -127,8 +127,8 @@ namespace renbeRen
         }
 
         /// <summary>
-        /// Work mode (Manual/Auto) and work selection (Sing/Disco) from the bottom bar. They are the
-        /// device's, kept in the music module; the mixer follows the work mode.
+        /// Work mode (Manual/Auto) and work selection (Sing/Disco) from the bottom bar. Auto locks
+        /// this output's mixer; the work selection is the music module's.
         /// </summary>
         public void EQModeChanged(object sender, EventArgs e)
         {
@@ -137,20 +137,19 @@ namespace renbeRen
             {
                 return;
             }
-            lmMusicModule musicModule = lmModules.GetInstance().music;
             switch (args.option)
             {
                 case EQModeOption.Manual:
-                    musicModule.workMode = lmWorkMode.Manual;
+                    this.outputModule.isAutoMode = false;
                     break;
                 case EQModeOption.Auto:
-                    musicModule.workMode = lmWorkMode.Auto;
+                    this.outputModule.isAutoMode = true;
                     break;
                 case EQModeOption.Sing:
-                    musicModule.workSelect = lmWorkSelect.Sing;
+                    lmModules.GetInstance().music.workSelect = lmWorkSelect.Sing;
                     break;
                 case EQModeOption.Disco:
-                    musicModule.workSelect = lmWorkSelect.Disco;
+                    lmModules.GetInstance().music.workSelect = lmWorkSelect.Disco;
                     break;
             }
             this.UpdateWorkStatus();
@@ -165,7 +164,7 @@ namespace renbeRen
         /// </summary>
         protected virtual void BindingModule(lmEQPanel panel)
         {
-            panel.BindingOutputModule(this.outputModule);
+            panel.BindingOutputModule((lmOutputModule)this.outputModule);
         }
 
         /// <summary>
