@@ -103,18 +103,21 @@ namespace renbeRen.AudioAnalysis
                 xi[k] = im;
             }
             FFT.Transform(xr, xi, true);
+            // Negative lags (the reference behind the measured channel) sit at the end of the
+            // circular result; such a peak means no delay the reference can be given.
             int best = 0;
             double bestValue = -1;
-            for (int lag = 0; lag <= Math.Min(maxLag, len - 1); lag++)
+            int range = Math.Min(maxLag, len - 1);
+            for (int lag = -range; lag <= range; lag++)
             {
-                double v = Math.Abs(xr[lag]);
+                double v = Math.Abs(xr[(lag + n) % n]);
                 if (v > bestValue)
                 {
                     bestValue = v;
                     best = lag;
                 }
             }
-            return best;
+            return Math.Max(best, 0);
         }
     }
 

@@ -16,7 +16,14 @@ namespace renbeRen
         /// </summary>
         public static void SetCueText(TextBox textBox, string text)
         {
-            SendMessage(textBox.Handle, EM_SETCUEBANNER, IntPtr.Zero, text);
+            try
+            {
+                SendMessage(textBox.Handle, EM_SETCUEBANNER, IntPtr.Zero, text);
+            }
+            catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+            {
+                // Mono has no user32 cue banner: the box just shows no hint.
+            }
         }
     }
 }

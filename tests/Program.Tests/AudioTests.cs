@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
+using renbeRen;
 using renbeRen.AudioAnalysis;
+using renbeRen.solvaTor;
 using Xunit;
 
 namespace Program.Tests
@@ -103,6 +106,36 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void WindowSwitchRunsCaptureOnTheGraphUntilStop()
+        {
+            lmMultiLanguage.ExportLangPackages();
+            lmMultiLanguage.LoadDict();
+            Environment.SetEnvironmentVariable("DSOUND_CAPTURE_WAV", WriteWav("window.wav", (n, ch) => Sine(n, 1000, 0.5), Fs));
+            using (Form main = new Form())
+            {
+                lmEQPanel panel = new lmEQPanel();
+                main.Controls.Add(panel);
+                this.engine.BindEQPanel(main);
+                this.engine.Start();
+                FormAudioAnalysisSetting form = AudioAnalysis.formFFTSetting;
+                form.ShowSetting();
+
+                form.UpdateRTAState(true);
+                Assert.True(this.engine.isON);
+                Assert.Equal(DisplayMode.RTA_SPECTRUM, panel.displayMode);
+                Assert.Equal(AudioAnalysis.audioParam.fftSize, NextFrame().fftSize);
+
+                form.UpdateRTAState(false);
+                Assert.False(this.engine.isON);
+                Assert.Equal(DisplayMode.EQ, panel.displayMode);
+
+                this.engine.Stop();
+                Assert.Null(AudioAnalysis.formFFTSetting);
+                Assert.True(form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void SineGivesSpectrumPeakInItsBinForEveryWindow()
         {
             string wav = WriteWav("sine1k.wav", (n, ch) => Sine(n, 1000, 0.5), Fs);
@@ -153,6 +186,13 @@ namespace Program.Tests
             }
             Assert.Equal(N, result.delay);
             Assert.Equal(Fs, result.fs);
+
+            // A reference that lags the measured channel cannot be delayed into line: 0.
+            MeasDelayAudioDataBuffer reversed = new MeasDelayAudioDataBuffer(8192);
+            float[] l = new float[8192], r = new float[8192];
+            for (int i = 0; i < l.Length; i++) { l[i] = (float)noise[i]; r[i] = (float)noise[(i - N + Fs) % Fs]; }
+            reversed.Append(l, r, l.Length);
+            Assert.Equal(0, reversed.FindDelay(8192));
             Assert.Equal(this.engine._audioBuffer.measDelayAudioDataBuffer.audioLength, progress);
 
             // Applied as the live delay, the reference lines up with the measured channel.
