@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using lmComm;
 using lmCore;
 using lmUtility;
 
@@ -17,6 +18,11 @@ namespace renbeRen.solvaTor
         /// The shared EQ graph under the page area; null until Init or BandingPanel gives it.
         /// </summary>
         protected lmEQPanel EQPanel;
+
+        /// <summary>
+        /// The device link; UpdateEQ sends the edited band through it.
+        /// </summary>
+        protected lmCommService commSvc = lmCommService.GetInstance();
 
         /// <summary>
         /// The module index the page's bands are sent under; each page sets it after Init.
@@ -269,6 +275,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         protected virtual void UpdateEQ(lmEQ.lmEQ eq)
         {
+            this.commSvc.UpdateModuleEQ(this._currModuleIndex, eq);
         }
 
         /// <summary>

@@ -78,6 +78,59 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void MicCompressorEditsLandInTheModuleBeforeAndAfterARefresh()
+        {
+            modules.mic.Reset();
+            var page = new FormMIC(new lmEQPanel()) { isActive = true };
+            using (Host(page))
+            {
+                page.sliderRatio.currIndex = 3;
+                page.sliderThreshold.currIndex = 20;
+                Assert.Equal(3, modules.mic.ratio);
+                Assert.Equal(20, modules.mic.al);
+
+                // A refresh sets the sliders from the module with the handlers off, then on again:
+                // each slider keeps one handler, so an edit is written once.
+                page.InitUIFormData();
+                page.InitUIFormData();
+                page.sliderRatio.currIndex = 5;
+                Assert.Equal(5, modules.mic.ratio);
+                foreach (lmSliderDamp slider in new lmSliderDamp[] { page.sliderThreshold, page.sliderAttack, page.sliderRelease, page.sliderRatio })
+                {
+                    Assert.Single(Field<EventHandler>(slider, "ValueChanged").GetInvocationList());
+                }
+            }
+            modules.mic._ratio = 0;
+            modules.mic._al = 36;
+        }
+
+        [Fact]
+        public void MicGroupSwitchShowsTheOtherGroupsBands()
+        {
+            modules.mic.Reset();
+            var page = new FormMIC(new lmEQPanel()) { isActive = true };
+            using (Host(page))
+            {
+                lmEQ.lmEQ before = page.EQParams[0].EQ;
+                modules.mic.SwitchGroup();
+                page.SwitchGroup();
+
+                Assert.NotSame(before, page.EQParams[0].EQ);
+                Assert.Equal(modules.mic.EQCount, page.EQParams.Length);
+                for (int i = 0; i < page.EQParams.Length; i++)
+                {
+                    Assert.Same(modules.mic.EQs[i], page.EQParams[i].EQ);
+                }
+
+                Gain(page.EQParams[1]).v = 44;
+                Assert.Equal(44, modules.mic.EQs[1].gainIndex);
+                Assert.NotEqual(44, modules.mic._groups[0][1].gainIndex);
+            }
+            modules.mic.Reset();
+            modules.mic.SwitchGroup();
+        }
+
+        [Fact]
         public void EffectEchoDelayLandsInTheModule()
         {
             var page = new FormEffect(new lmEQPanel()) { isActive = true };
