@@ -217,7 +217,6 @@ namespace renbeRen
             // 
             this.formOutputEQ.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.formOutputEQ.Location = new System.Drawing.Point(0, 0);
-            this.formOutputEQ.Name = "formOutputEQ";
             this.formOutputEQ.Size = new System.Drawing.Size(568, 265);
             this.formOutputEQ.TabIndex = 0;
             this.formOutputEQ.TopLevel = false;
