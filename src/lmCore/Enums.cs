@@ -19,8 +19,7 @@ namespace lmCore
 
     /// <summary>
     /// Names each parameter of a module; with the module's ModuleIndex it names one value on the
-    /// device. FormMIC hands CtrlMICFbe and CtrlMICHPF to its controls as their maximum index, so
-    /// those two equal ParamLabelHelper.MaxMicFbeIndex (7) and MaxMicHpfFreqIndex (143).
+    /// device.
     /// </summary>
     public enum ModuleCtrlIndex : short
     {

@@ -9,7 +9,7 @@ namespace lmCore
     public class lmMICModule : lmModuleBase
     {
         public const int GroupCount = 2;
-        public const int BandCount = 10;
+        public const int BandCount = 15;
 
         public int _fbe;
         public int _hpf;

@@ -7,7 +7,7 @@ namespace lmCore
     /// </summary>
     public class lmMusicModule : lmModuleBase
     {
-        public const int BandCount = 10;
+        public const int BandCount = 9;
 
         public int _hpfFreq;
         public lmWorkMode _workMode = lmWorkMode.Manual;

@@ -133,20 +133,20 @@ namespace Program.Tests
         {
             Connect();
             modules.mainOutput._lpfFreq = 100;
-            modules.music._discoEQs[9].freqIndex = 3;
+            modules.music._discoEQs[8].freqIndex = 3;
             modules.system._micVolume = 33;
             modules.system.SetDeviceModeNmae(8, "Party");
 
             svc.StartDownloadData2Device();
             End(true, lmCommProcess.DownloadData);
             modules.mainOutput._lpfFreq = 1;
-            modules.music._discoEQs[9].freqIndex = 1;
+            modules.music._discoEQs[8].freqIndex = 1;
             modules.system._micVolume = 1;
             modules.system.SetDeviceModeNmae(8, "y");
 
             Reconnect();
             Assert.Equal(100, modules.mainOutput._lpfFreq);
-            Assert.Equal(3, modules.music._discoEQs[9].freqIndex);
+            Assert.Equal(3, modules.music._discoEQs[8].freqIndex);
             Assert.Equal(33, modules.system._micVolume);
             Assert.Equal("Party", modules.system.GetDeviceModeNmae(8));
         }
