@@ -1,0 +1,108 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DeviceStub;
+using lmComm;
+using lmCore;
+using renbeRen;
+using renbeRen.solvaTor;
+using renbeRen.solvaTor.Controls;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The main window as the program starts it, against the device stand-in on a free loopback port.
+    /// </summary>
+    [Collection("Singletons")]
+    public class MainTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly DeviceServer device = new DeviceServer();
+        private readonly lmModules modules = lmModules.GetInstance();
+        private FormMain form;
+
+        public MainTests()
+        {
+            device.Start(0);
+            lmTCPClient.remoteIpAddress = IPAddress.Loopback;
+            lmTCPClient.remotePort = device.port;
+        }
+
+        public void Dispose()
+        {
+            if (form != null)
+            {
+                form.Close();
+                form.Dispose();
+            }
+            device.Stop();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>Opens the window and waits until the connect it starts by itself has ended.</summary>
+        private void StartConnected()
+        {
+            form = new FormMain();
+            form.Show();
+            PumpUntil(() => Field<MButton>(form, "btnDisconnect").Enabled && lmCommService.GetInstance().deviceIsConnected);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void StartConnectsByItselfAndFillsThePagesFromTheDevice()
+        {
+            modules.music._hpfFreq = 77;
+            modules.system._deviceId = new byte[] { 1 };
+
+            StartConnected();
+
+            Assert.Equal(new lmMusicModule()._hpfFreq, modules.music._hpfFreq);
+            Assert.Equal(modules.music._hpfFreq, Field<MSliderParam>(Field<FormMusic>(form, "formMusic"), "sliderHpfFreq").v);
+            Field<MNavigationBar>(form, "mNavigationBar").pageItem = PageItem.System;
+            Application.DoEvents();
+            Assert.Equal(BitConverter.ToString(device.deviceId).Replace("-", ""),
+                Field<TextBox>(Field<FormSystem>(form, "formSystem"), "textBox6").Text.Replace("-", "").Replace(" ", ""));
+        }
+
+        [Fact]
+        public void AutoLocksTheMusicEQAndManualUnlocksIt()
+        {
+            StartConnected();
+            EQModePanel modePanel = Field<EQModePanel>(form, "panelEQMode");
+            EQResetAndPassPanel operatePanel = Field<EQResetAndPassPanel>(form, "panelEQOperate");
+            Control musicEQs = Field<Control>(Field<FormMusic>(form, "formMusic"), "panelEQs");
+            MethodInfo click = typeof(Control).GetMethod("OnClick", Any);
+
+            click.Invoke(Field<MRadioButton>(modePanel, "radioButtonAuto"), new object[] { EventArgs.Empty });
+            Assert.Equal(lmWorkMode.Auto, modules.music._workMode);
+            Assert.False(musicEQs.Enabled);
+            Assert.True(operatePanel.disabled);
+            Assert.True(modePanel.disabledWorkSelect);
+
+            click.Invoke(Field<MRadioButton>(modePanel, "radioButtonManual"), new object[] { EventArgs.Empty });
+            Assert.Equal(lmWorkMode.Manual, modules.music._workMode);
+            Assert.True(musicEQs.Enabled);
+            Assert.False(operatePanel.disabled);
+            Assert.False(modePanel.disabledWorkSelect);
+        }
+    }
+}
