@@ -67,7 +67,9 @@ namespace renbeRen.AudioAnalysis
         public event EventHandler MeasDelayCompleted;
 
         private DSAudioIn audioIn = new DSAudioIn();
-        private Form mainForm = null;
+        private FormMain mainForm = null;
+        private UpdateStatusHandler mainFormStatus = null;
+        private bool isStatusForwarded = false;
         private lmEQPanel eqPanel = null;
         private Thread thread = null;
         private volatile bool quit = false;
@@ -126,32 +128,29 @@ namespace renbeRen.AudioAnalysis
         /// The main window's EQ graph draws the analyser's views, and the window refreshes its
         /// RTA status after every start or stop.
         /// </summary>
-        public void BindEQPanel(Form mainForm)
+        public void BindEQPanel(FormMain mainForm)
         {
             this.mainForm = mainForm;
-            this.eqPanel = FindEQPanel(mainForm);
-            if (this.eqPanel != null)
+            this.eqPanel = mainForm.EQPanel;
+            this.eqPanel.BindRTADisplay(this._display);
+            this.mainFormStatus = mainForm.UpdateFFTStatus;
+            if (!this.isStatusForwarded)
             {
-                this.eqPanel.BindRTADisplay(this._display);
-            }
-            UpdateStatusHandler handler = Delegate.CreateDelegate(typeof(UpdateStatusHandler), mainForm, "UpdateFFTStatus", false, false) as UpdateStatusHandler;
-            if (handler != null)
-            {
-                RegisterUpdateStatusHandler(handler);
+                RegisterUpdateStatusHandler(this.MainFormStatus);
+                this.isStatusForwarded = true;
             }
         }
 
-        private static lmEQPanel FindEQPanel(Control parent)
+        /// <summary>
+        /// The status goes to the window bound last only.
+        /// </summary>
+        private void MainFormStatus()
         {
-            foreach (Control c in parent.Controls)
+            UpdateStatusHandler handler = this.mainFormStatus;
+            if (handler != null)
             {
-                lmEQPanel panel = c as lmEQPanel ?? FindEQPanel(c);
-                if (panel != null)
-                {
-                    return panel;
-                }
+                handler();
             }
-            return null;
         }
 
         public void RegisterUpdateStatusHandler(UpdateStatusHandler handler)

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using lmCore;
 using renbeRen;
 using renbeRen.AudioAnalysis;
 using renbeRen.solvaTor;
@@ -111,10 +113,9 @@ namespace Program.Tests
             lmMultiLanguage.ExportLangPackages();
             lmMultiLanguage.LoadDict();
             Environment.SetEnvironmentVariable("DSOUND_CAPTURE_WAV", WriteWav("window.wav", (n, ch) => Sine(n, 1000, 0.5), Fs));
-            using (Form main = new Form())
+            using (FormMain main = new FormMain())
             {
-                lmEQPanel panel = new lmEQPanel();
-                main.Controls.Add(panel);
+                lmEQPanel panel = main.EQPanel;
                 this.engine.BindEQPanel(main);
                 this.engine.Start();
                 FormAudioAnalysisSetting form = AudioAnalysis.formFFTSetting;
@@ -124,6 +125,8 @@ namespace Program.Tests
                 Assert.True(this.engine.isON);
                 Assert.Equal(DisplayMode.RTA_SPECTRUM, panel.displayMode);
                 Assert.Equal(AudioAnalysis.audioParam.fftSize, NextFrame().fftSize);
+                AudioRTAPanel bottomBar = (AudioRTAPanel)typeof(FormMain).GetField("audioRTAPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                Assert.StartsWith(lmResource.GetInstance()._strDict["RTAON"], bottomBar.Controls[1].Text);
 
                 form.UpdateRTAState(false);
                 Assert.False(this.engine.isON);
