@@ -1002,9 +1002,12 @@ namespace renbeRen
 
         private void Display(PageItem item)
         {
-            // Only one sub-form is hosted at a time. The previous one is removed but not disposed,
+            // Only one sub-form is shown at a time. The previous one is hidden but stays hosted,
             // so its state is kept for the next visit.
-            panelModule.Controls.Clear();
+            foreach (Control page in panelModule.Controls)
+            {
+                page.Visible = false;
+            }
 
             if (item == PageItem.System)
             {
@@ -1095,6 +1098,20 @@ namespace renbeRen
             }
         }
 
+        /// <summary>
+        /// Hosts a page in panelModule on its first visit and shows it. A page is not taken out and
+        /// put back, because Mono makes a form's windows anew each time it gets a parent again and
+        /// its controls then run their Load handlers once more, resetting what they show.
+        /// </summary>
+        private void HostPage(Form page)
+        {
+            if (!panelModule.Controls.Contains(page))
+            {
+                panelModule.Controls.Add(page);
+            }
+            page.Visible = true;
+        }
+
         private void ShowMusic()
         {
             // First visit: the form is created as a borderless child control filling panelModule.
@@ -1123,7 +1140,7 @@ namespace renbeRen
             }
             // Handlers for the shared bottom panels are registered again on every visit, so the
             // operate, mode and filter events reach the page that is now shown.
-            panelModule.Controls.Add(formMusic);
+            HostPage(formMusic);
             formMusic.isActive = true;
             
             // Update Data value and state
@@ -1151,7 +1168,7 @@ namespace renbeRen
 
                 EQPanel.ActiveEQ(formMusicDEQ.activeEQIndex);
             }
-            panelModule.Controls.Add(formMusicDEQ);
+            HostPage(formMusicDEQ);
             formMusicDEQ.isActive = true;
         }
 
@@ -1190,7 +1207,7 @@ namespace renbeRen
                 }
             }
             formMIC.isActive = true;
-            panelModule.Controls.Add(formMIC);
+            HostPage(formMIC);
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formMIC.EQOperate));
             EQPanel.RegisterFilterChangeEventHandler(new EventHandler(formMIC.FilterChanged));
         }
@@ -1230,7 +1247,7 @@ namespace renbeRen
             }
             formEffect.isActive = true;
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formEffect.EQOperate));
-            panelModule.Controls.Add(formEffect);
+            HostPage(formEffect);
 
             EQPanel.RegisterFilterChangeEventHandler(new EventHandler(formEffect.FilterChanged));
         }
@@ -1276,7 +1293,7 @@ namespace renbeRen
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formMainOutput.EQForm.EQOperate));
             panelEQMode.RegisterEQModeChangedHandler(new EventHandler(formMainOutput.EQModeChanged));
 
-            panelModule.Controls.Add(formMainOutput);
+            HostPage(formMainOutput);
 
             formMainOutput.RegisterFilterChangedHandler(EQPanel);
         }
@@ -1319,7 +1336,7 @@ namespace renbeRen
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formAUX1.EQForm.EQOperate));
             panelEQMode.RegisterEQModeChangedHandler(new EventHandler(formAUX1.EQModeChanged));
 
-            panelModule.Controls.Add(formAUX1);
+            HostPage(formAUX1);
 
             formAUX1.RegisterFilterChangedHandler(EQPanel);
         }
@@ -1365,7 +1382,7 @@ namespace renbeRen
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formAUX2.EQForm.EQOperate));
             panelEQMode.RegisterEQModeChangedHandler(new EventHandler(formAUX2.EQModeChanged));
 
-            panelModule.Controls.Add(formAUX2);
+            HostPage(formAUX2);
 
             formAUX2.RegisterFilterChangedHandler(EQPanel);
         }
@@ -1409,7 +1426,7 @@ namespace renbeRen
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formSUROutput.EQForm.EQOperate));
             panelEQMode.RegisterEQModeChangedHandler(new EventHandler(formSUROutput.EQModeChanged));
 
-            panelModule.Controls.Add(formSUROutput);
+            HostPage(formSUROutput);
 
             formSUROutput.RegisterFilterChangedHandler(EQPanel);
         }
@@ -1444,7 +1461,7 @@ namespace renbeRen
             {
                 formSystem.InitUIFormData(true);
             }
-            panelModule.Controls.Add(formSystem);
+            HostPage(formSystem);
         }
 
         #endregion
