@@ -84,6 +84,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void APageVisitedAgainShowsItsModule()
+        {
+            StartConnected();
+            MNavigationBar navigation = Field<MNavigationBar>(form, "mNavigationBar");
+            navigation.pageItem = PageItem.System;
+            Application.DoEvents();
+            modules.system._musicMaxVolume = 40;
+
+            navigation.pageItem = PageItem.Music;
+            Application.DoEvents();
+            navigation.pageItem = PageItem.System;
+            Application.DoEvents();
+
+            lmVolMgt volumes = Field<lmVolMgt>(Field<FormSystem>(form, "formSystem"), "lmVolMgt1");
+            Assert.Equal(40, Field<MHSlider>(volumes.sliderMusicLimit, "slider").v);
+        }
+
+        [Fact]
         public void AutoLocksTheMusicEQAndManualUnlocksIt()
         {
             StartConnected();
