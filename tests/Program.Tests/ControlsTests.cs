@@ -7,30 +7,12 @@ using lmUtility;
 using renbeRen.solvaTor;
 using renbeRen.solvaTor.Controls;
 using Xunit;
+using static Program.Tests.Reach;
 
 namespace Program.Tests
 {
     public class ControlsTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        /// <summary>What a mouse click hands a control: its own OnClick.</summary>
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>Runs the Load handlers, as showing the control would.</summary>
-        private static void Load(UserControl c)
-        {
-            typeof(UserControl).GetMethod("OnLoad", Any).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void EQResetAndPassPanelTurnsClicksAndIsPassIntoOperations()
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Net;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DeviceStub;
@@ -11,6 +10,7 @@ using renbeRen;
 using renbeRen.solvaTor;
 using renbeRen.solvaTor.Controls;
 using Xunit;
+using static Program.Tests.Reach;
 
 namespace Program.Tests
 {
@@ -20,7 +20,6 @@ namespace Program.Tests
     [Collection("Singletons")]
     public class MainTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly DeviceServer device = new DeviceServer();
         private readonly lmModules modules = lmModules.GetInstance();
         private FormMain form;
@@ -40,11 +39,6 @@ namespace Program.Tests
                 form.Dispose();
             }
             device.Stop();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
         }
 
         private static void PumpUntil(Func<bool> done)
@@ -108,15 +102,14 @@ namespace Program.Tests
             EQModePanel modePanel = Field<EQModePanel>(form, "panelEQMode");
             EQResetAndPassPanel operatePanel = Field<EQResetAndPassPanel>(form, "panelEQOperate");
             Control musicEQs = Field<Control>(Field<FormMusic>(form, "formMusic"), "panelEQs");
-            MethodInfo click = typeof(Control).GetMethod("OnClick", Any);
 
-            click.Invoke(Field<MRadioButton>(modePanel, "radioButtonAuto"), new object[] { EventArgs.Empty });
+            Click(Field<MRadioButton>(modePanel, "radioButtonAuto"));
             Assert.Equal(lmWorkMode.Auto, modules.music._workMode);
             Assert.False(musicEQs.Enabled);
             Assert.True(operatePanel.disabled);
             Assert.True(modePanel.disabledWorkSelect);
 
-            click.Invoke(Field<MRadioButton>(modePanel, "radioButtonManual"), new object[] { EventArgs.Empty });
+            Click(Field<MRadioButton>(modePanel, "radioButtonManual"));
             Assert.Equal(lmWorkMode.Manual, modules.music._workMode);
             Assert.True(musicEQs.Enabled);
             Assert.False(operatePanel.disabled);

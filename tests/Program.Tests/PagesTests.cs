@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using lmCore;
 using lmUtility;
@@ -7,32 +6,19 @@ using renbeRen;
 using renbeRen.solvaTor;
 using renbeRen.solvaTor.Controls;
 using Xunit;
+using static Program.Tests.Reach;
 
 namespace Program.Tests
 {
     [Collection("Singletons")]
     public class PagesTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly lmModules modules = lmModules.GetInstance();
 
         public PagesTests()
         {
             // The pages load their texts on Load; with the packs in place no error box opens.
             lmMultiLanguage.ExportLangPackages();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return (T)f.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(name);
         }
 
         /// <summary>

@@ -8,31 +8,12 @@ using lmUtility;
 using renbeRen.solvaTor;
 using renbeRen.solvaTor.Controls;
 using Xunit;
+using static Program.Tests.Reach;
 
 namespace Program.Tests
 {
     public class SlidersTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return (T)f.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(name);
-        }
-
-        /// <summary>Runs the Load handlers, as showing the control would.</summary>
-        private static void Load(UserControl c)
-        {
-            typeof(UserControl).GetMethod("OnLoad", Any).Invoke(c, new object[] { EventArgs.Empty });
-        }
 
         /// <summary>Types text into a box and presses Enter.</summary>
         private static void Type(MParam box, string text)

@@ -10,6 +10,7 @@ using lmUtility;
 using renbeRen;
 using renbeRen.solvaTor.Helper;
 using Xunit;
+using static Program.Tests.Reach;
 
 namespace Program.Tests
 {
@@ -17,16 +18,10 @@ namespace Program.Tests
     [Collection("Singletons")]
     public class SystemTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         private static lmSystemModule System_
         {
             get { return lmModules.GetInstance().system; }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
         }
 
         /// <summary>Opens the page: its Load handler fills it from the data.</summary>
