@@ -83,25 +83,20 @@ namespace Program.Tests
             Assert.Empty(values);
 
             param.Text = "-3 dB";
-            SendEnter(param);
+            PressEnter(param);
             param.Text = "junk";
-            SendEnter(param);
+            PressEnter(param);
             Assert.Equal(5, param.v);
             Assert.Equal("5 dB", param.Text);
 
             param.Text = "30 dB";
-            SendEnter(param);
+            PressEnter(param);
             Assert.Equal("20 dB", param.Text);
             param.upperLimit = 12;
             param.initV = 3;
 
             Assert.Equal(new[] { 20, 12 }, values);
             Assert.Equal(3, param.v);
-        }
-
-        private static void SendEnter(Control c)
-        {
-            c.GetType().GetMethod("OnKeyDown", Any).Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
         }
 
         [Fact]
@@ -189,8 +184,8 @@ namespace Program.Tests
 
             bar.pageItem = PageItem.System;
             var mic = (MRadioButton)bar.Controls[(int)PageItem.Mic];
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mic, new object[] { EventArgs.Empty });
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mic, new object[] { EventArgs.Empty });
+            Click(mic);
+            Click(mic);
             Assert.Equal(2, raised);
             Assert.Equal(PageItem.Mic, bar.pageItem);
             Assert.False(((MRadioButton)bar.Controls[(int)PageItem.System]).isChecked);
@@ -211,7 +206,7 @@ namespace Program.Tests
             try
             {
                 var vol = new lmVolMgt();
-                typeof(UserControl).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vol, new object[] { EventArgs.Empty });
+                Load(vol);
                 var fader = new lmSliderSysVolume();
                 fader.lmVolumeSlider.Init(82, 82);
                 vol.BindingVolumes(fader, null, null);

@@ -32,6 +32,12 @@ namespace Program.Tests
             typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>What pressing Enter in a control hands it: its own OnKeyDown.</summary>
+        internal static void PressEnter(Control c)
+        {
+            typeof(Control).GetMethod("OnKeyDown", Any).Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
         /// <summary>Runs the Load handlers, as showing the control would.</summary>
         internal static void Load(UserControl c)
         {

@@ -19,7 +19,7 @@ namespace Program.Tests
         private static void Type(MParam box, string text)
         {
             box.Text = text;
-            typeof(MParam).GetMethod("OnKeyDown", Any).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            PressEnter(box);
         }
 
         private static string Readout(Control c)

@@ -38,12 +38,12 @@ namespace Program.Tests
         {
             TextBox textBox = Field<TextBox>(page, box);
             textBox.Text = text;
-            typeof(Control).GetMethod("OnKeyDown", Any).Invoke(textBox, new object[] { new KeyEventArgs(Keys.Enter) });
+            PressEnter(textBox);
         }
 
         private static void Click(FormSystem page, string button)
         {
-            typeof(Control).GetMethod("OnClick", Any).Invoke(Field<Control>(page, button), new object[] { EventArgs.Empty });
+            Reach.Click(Field<Control>(page, button));
         }
 
         /// <summary>renbeRen.Program.startupDir (the class is internal).</summary>
