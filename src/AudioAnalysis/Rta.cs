@@ -262,11 +262,33 @@ namespace renbeRen.AudioAnalysis
         }
 
         /// <summary>
+        /// The bands of each rate, FFT size and scale met so far (a handful: the settings offer
+        /// 3 rates, 3 sizes and 6 scales). They depend on nothing else, so every frame maps through
+        /// the table made the first time instead of taking a logarithm of every bin again.
+        /// </summary>
+        private static readonly Dictionary<Tuple<int, int, int>, Band[]> bandCache = new Dictionary<Tuple<int, int, int>, Band[]>();
+
+        private static Band[] Bands(RtaFrame f, int scaleIndex)
+        {
+            Tuple<int, int, int> key = Tuple.Create(f.fs, f.fftSize, OctaveFraction(scaleIndex));
+            lock (bandCache)
+            {
+                Band[] bands;
+                if (!bandCache.TryGetValue(key, out bands))
+                {
+                    bands = new List<Band>(MakeBands(f, scaleIndex)).ToArray();
+                    bandCache.Add(key, bands);
+                }
+                return bands;
+            }
+        }
+
+        /// <summary>
         /// The bin ranges drawn from 20 Hz to the Nyquist frequency (at most 20 kHz). On the log
         /// scale neighbouring bins within 1/192 octave merge into their peak; an octave band
         /// takes the bins inside its edges, or the nearest bin when it is narrower than a bin.
         /// </summary>
-        private static IEnumerable<Band> Bands(RtaFrame f, int scaleIndex)
+        private static IEnumerable<Band> MakeBands(RtaFrame f, int scaleIndex)
         {
             double df = (double)f.fs / f.fftSize;
             int last = Math.Min(f.bins - 1, (int)(Math.Min(20000.0, f.fs / 2.0) / df));
