@@ -75,7 +75,6 @@ namespace renbeRen.AudioAnalysis
         private volatile bool quit = false;
         private volatile bool running = false;
         private volatile bool _isPause = false;
-        private volatile bool refTraceUpdate = false;
         private readonly object captureLock = new object();
         private float[] readL = new float[1 << 16];
         private float[] readR = new float[1 << 16];
@@ -343,7 +342,6 @@ namespace renbeRen.AudioAnalysis
             RtaFrame frame = this._rta.Analyse(this.frameL, this.frameR);
             if (!this._isPause)
             {
-                this.refTraceUpdate = false;
                 this._display.Build(frame, audioParam.scale_index, this._rta.magOffset);
                 this._display.RaiseUpdated();
             }
@@ -373,7 +371,6 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public void RunOnceDisplay()
         {
-            this.refTraceUpdate = false;
             this._display.Build(null, audioParam.scale_index, this._rta.magOffset);
             this._display.RaiseUpdated();
         }
@@ -397,7 +394,6 @@ namespace renbeRen.AudioAnalysis
                 {
                     g.isNeedtoUpdate = g.isShow;
                 }
-                this.refTraceUpdate = true;
             }
         }
 
