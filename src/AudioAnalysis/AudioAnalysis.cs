@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using lmCore;
-using renbeRen.solvaTor;
 
 namespace renbeRen.AudioAnalysis
 {
@@ -68,9 +67,6 @@ namespace renbeRen.AudioAnalysis
 
         private DSAudioIn audioIn = new DSAudioIn();
         private FormMain mainForm = null;
-        private UpdateStatusHandler mainFormStatus = null;
-        private bool isStatusForwarded = false;
-        private lmEQPanel eqPanel = null;
         private Thread thread = null;
         private volatile bool quit = false;
         private volatile bool running = false;
@@ -129,15 +125,12 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public void BindEQPanel(FormMain mainForm)
         {
-            this.mainForm = mainForm;
-            this.eqPanel = mainForm.EQPanel;
-            this.eqPanel.BindRTADisplay(this._display);
-            this.mainFormStatus = mainForm.UpdateFFTStatus;
-            if (!this.isStatusForwarded)
+            if (this.mainForm == null)
             {
                 RegisterUpdateStatusHandler(this.MainFormStatus);
-                this.isStatusForwarded = true;
             }
+            this.mainForm = mainForm;
+            mainForm.EQPanel.BindRTADisplay(this._display);
         }
 
         /// <summary>
@@ -145,10 +138,10 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         private void MainFormStatus()
         {
-            UpdateStatusHandler handler = this.mainFormStatus;
-            if (handler != null)
+            FormMain form = this.mainForm;
+            if (form != null)
             {
-                handler();
+                form.UpdateFFTStatus();
             }
         }
 
@@ -163,9 +156,9 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public void Start()
         {
-            if (formFFTSetting == null && this.eqPanel != null)
+            if (formFFTSetting == null && this.mainForm != null)
             {
-                formFFTSetting = new FormAudioAnalysisSetting(this.eqPanel);
+                formFFTSetting = new FormAudioAnalysisSetting(this.mainForm.EQPanel);
                 formFFTSetting.Owner = this.mainForm;
                 this.SignalLevelUpdated += formFFTSetting.UpdateSignalLevelUI;
                 this.RecvDataProgress += formFFTSetting.UpdateRecvDataProgressUI;
