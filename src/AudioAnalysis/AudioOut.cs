@@ -6,15 +6,8 @@ using Microsoft.DirectX.DirectSound;
 
 namespace renbeRen.AudioAnalysis
 {
-    public class OutputDevice
+    public class OutputDevice : SoundDevice
     {
-        public string description;
-        public Guid guid;
-
-        public override string ToString()
-        {
-            return this.description;
-        }
     }
 
     /// <summary>
@@ -34,15 +27,7 @@ namespace renbeRen.AudioAnalysis
 
         public static List<OutputDevice> GetOutputDevicesInfo()
         {
-            List<OutputDevice> list = new List<OutputDevice>();
-            foreach (DeviceInformation info in new DevicesCollection())
-            {
-                OutputDevice device = new OutputDevice();
-                device.description = info.Description;
-                device.guid = info.DriverGuid;
-                list.Add(device);
-            }
-            return list;
+            return SoundDevice.ListOf<OutputDevice>(new DevicesCollection());
         }
 
         public bool isPlaying

@@ -1,10 +1,14 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using Microsoft.DirectX.DirectSound;
 
 namespace renbeRen.AudioAnalysis
 {
-    public class CaptureDevice
+    /// <summary>
+    /// A sound device as DirectSound lists it.
+    /// </summary>
+    public class SoundDevice
     {
         public string description;
         public Guid guid;
@@ -13,6 +17,26 @@ namespace renbeRen.AudioAnalysis
         {
             return this.description;
         }
+
+        /// <summary>
+        /// The devices of a DirectSound device collection.
+        /// </summary>
+        internal static List<T> ListOf<T>(IEnumerable collection) where T : SoundDevice, new()
+        {
+            List<T> list = new List<T>();
+            foreach (DeviceInformation info in collection)
+            {
+                T device = new T();
+                device.description = info.Description;
+                device.guid = info.DriverGuid;
+                list.Add(device);
+            }
+            return list;
+        }
+    }
+
+    public class CaptureDevice : SoundDevice
+    {
     }
 
     public class CaptureFormat
@@ -38,15 +62,7 @@ namespace renbeRen.AudioAnalysis
 
         public static List<CaptureDevice> GetCaptureDevicesInfo()
         {
-            List<CaptureDevice> list = new List<CaptureDevice>();
-            foreach (DeviceInformation info in new CaptureDevicesCollection())
-            {
-                CaptureDevice device = new CaptureDevice();
-                device.description = info.Description;
-                device.guid = info.DriverGuid;
-                list.Add(device);
-            }
-            return list;
+            return SoundDevice.ListOf<CaptureDevice>(new CaptureDevicesCollection());
         }
 
         public bool isCapturing
