@@ -65,11 +65,6 @@ namespace renbeRen.AudioAnalysis
             return SoundDevice.ListOf<CaptureDevice>(new CaptureDevicesCollection());
         }
 
-        public bool isCapturing
-        {
-            get { return this.buffer != null; }
-        }
-
         public int sampleFreq
         {
             get { return this.format.SamplesPerSecond; }

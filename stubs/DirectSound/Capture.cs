@@ -45,8 +45,6 @@ namespace Microsoft.DirectX.DirectSound
             this.source = WavSource.Open(Environment.GetEnvironmentVariable("DSOUND_CAPTURE_WAV"));
         }
 
-        public bool Capturing { get { return this.clock.Running; } }
-
         public void Start(bool looping)
         {
             lock (this.sync)

@@ -10,7 +10,6 @@ namespace Microsoft.DirectX.DirectSound
     {
         public Guid DriverGuid;
         public string Description;
-        public string ModuleName;
     }
 
     public class CaptureDevicesCollection : IEnumerable
@@ -22,11 +21,8 @@ namespace Microsoft.DirectX.DirectSound
             DeviceInformation info = new DeviceInformation();
             info.DriverGuid = Guid.Empty;
             info.Description = "Stand-in Capture (WAV file)";
-            info.ModuleName = "standin";
             this.list.Add(info);
         }
-
-        public int Count { get { return this.list.Count; } }
 
         public IEnumerator GetEnumerator()
         {
@@ -43,11 +39,8 @@ namespace Microsoft.DirectX.DirectSound
             DeviceInformation info = new DeviceInformation();
             info.DriverGuid = Guid.Empty;
             info.Description = "Stand-in Output";
-            info.ModuleName = "standin";
             this.list.Add(info);
         }
-
-        public int Count { get { return this.list.Count; } }
 
         public IEnumerator GetEnumerator()
         {
