@@ -98,12 +98,11 @@ namespace renbeRen.AudioAnalysis
 
         public RTAMode rtaMode
         {
-            get { return this._display.rtaMode; }
+            get { return this._display.refTrace.rtaMode; }
             set
             {
                 lock (this._display.sync)
                 {
-                    this._display.rtaMode = value;
                     this._display.refTrace.rtaMode = value;
                 }
             }

@@ -10,7 +10,6 @@ namespace renbeRen.AudioAnalysis
     {
         public readonly object sync = new object();
         public ReferenceTrace refTrace = new ReferenceTrace();
-        public RTAMode rtaMode = RTAMode.Spectrum;
         public SpectrumMap displayMap = SpectrumMap.DoubleCh;
         public FreqRespMap freqRespMap = FreqRespMap.AmpRespAndPhaseResp;
         /// <summary>
