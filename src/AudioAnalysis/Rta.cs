@@ -234,7 +234,7 @@ namespace renbeRen.AudioAnalysis
                 p.Add((float)(Math.Atan2(im, re) * 180 / Math.PI));
             }
             mag = Curve(freq, m);
-            phase = Curve(new List<float>(freq), p);
+            phase = Curve(freq, p);
         }
 
         private static float ToDb(double v, double factor)
