@@ -71,23 +71,23 @@ namespace lmUtility
         /// </summary>
         public static string EQFreq2String(short index)
         {
-            float f = lmEQData.freqs[Clamp(index, lmEQData.freqs.Length)];
+            float f = lmEQData.freqs[lmEQData.Clamp(index, lmEQData.freqs.Length)];
             return f < 1000 ? f.ToString("0.#") : (f / 1000).ToString("0.##") + "k";
         }
 
         public static string EQGain2String(short index)
         {
-            return lmEQData.gains[Clamp(index, lmEQData.gains.Length)].ToString("0.0");
+            return lmEQData.gains[lmEQData.Clamp(index, lmEQData.gains.Length)].ToString("0.0");
         }
 
         public static string EQQ2String(short index)
         {
-            return lmEQData.q_values[Clamp(index, lmEQData.q_values.Length)].ToString("0.0");
+            return lmEQData.q_values[lmEQData.Clamp(index, lmEQData.q_values.Length)].ToString("0.0");
         }
 
         public static string EQS2String(short index)
         {
-            return lmEQData.s_values[Clamp(index, lmEQData.s_values.Length)].ToString("0.0");
+            return lmEQData.s_values[lmEQData.Clamp(index, lmEQData.s_values.Length)].ToString("0.0");
         }
 
         /// <summary>
@@ -96,15 +96,6 @@ namespace lmUtility
         public static string lmFreq2String(float freq)
         {
             return freq < 1000 ? freq.ToString("0.#") + " Hz" : (freq / 1000).ToString("0.##") + " kHz";
-        }
-
-        private static int Clamp(int index, int length)
-        {
-            if (index < 0)
-            {
-                return 0;
-            }
-            return index >= length ? length - 1 : index;
         }
 
         private static float[] MakeDRValues()
