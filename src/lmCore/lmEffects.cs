@@ -1,4 +1,5 @@
 using lmEQ;
+using renbeRen.solvaTor;
 
 namespace lmCore
 {
@@ -23,9 +24,9 @@ namespace lmCore
         public const int EchoBandCount = 5;
 
         /// <summary>
-        /// The highest low-pass slider index; it reads "Off" (ParamLabelHelper.MaxEffectLpfFreqIndex).
+        /// The highest low-pass slider index; it reads "Off".
         /// </summary>
-        public const short MaxLPFIndex = 65;
+        public const short MaxLPFIndex = ParamLabelHelper.MaxEffectLpfFreqIndex;
 
         public int _currEQIndex;
         public readonly lmEQ.lmEQ[] _EQs = MakeEQs(EchoBandCount);
@@ -55,12 +56,11 @@ namespace lmCore
         }
 
         /// <summary>
-        /// The low-pass slider index plus this is the index in filter_freqs
-        /// (ParamLabelHelper.EffectLpfFreqIndexOffset).
+        /// The low-pass slider index plus this is the index in filter_freqs.
         /// </summary>
         public short lpfIndexOffset
         {
-            get { return 298; }
+            get { return ParamLabelHelper.EffectLpfFreqIndexOffset; }
         }
 
         public int BandCount

@@ -1,4 +1,5 @@
 using lmEQ;
+using renbeRen.solvaTor;
 
 namespace lmCore
 {
@@ -11,9 +12,9 @@ namespace lmCore
         public const int BandCount = 10;
 
         /// <summary>
-        /// The highest low-pass slider index; it reads "Off" (ParamLabelHelper.MaxOutputLpfFreqIndex).
+        /// The highest low-pass slider index; it reads "Off".
         /// </summary>
-        public const short MaxLPFIndex = 362;
+        public const short MaxLPFIndex = ParamLabelHelper.MaxOutputLpfFreqIndex;
 
         public short _musicLevel;
         public bool _musicLevelPhase = true;
@@ -50,12 +51,11 @@ namespace lmCore
         }
 
         /// <summary>
-        /// The low-pass slider index plus this is the index in filter_freqs
-        /// (ParamLabelHelper.OutputLpfFreqIndexOffset).
+        /// The low-pass slider index plus this is the index in filter_freqs.
         /// </summary>
         public short lpfIndexOffset
         {
-            get { return 1; }
+            get { return ParamLabelHelper.OutputLpfFreqIndexOffset; }
         }
 
         /// <summary>
