@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using renbeRen.solvaTor;
@@ -49,6 +50,17 @@ namespace lmCore
         }
 
         /// <summary>
+        /// One item for each index 0..max: the label of the index, and the index as an int.
+        /// </summary>
+        protected void AddIndices(short max, Func<short, string> label)
+        {
+            for (short i = 0; i <= max; i++)
+            {
+                Add(label(i), (int)i);
+            }
+        }
+
+        /// <summary>
         /// Fills the control with the items, in order, so SelectedIndex is the item's position and
         /// SelectedValue its value. Each control gets its own copy of the list, so two controls
         /// bound from one table do not select together.
@@ -87,10 +99,7 @@ namespace lmCore
     {
         public hpfDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxOutputHpfFreqIndex; i++)
-            {
-                Add(ParamLabelHelper.GetOutputHpfFreqLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxOutputHpfFreqIndex, ParamLabelHelper.GetOutputHpfFreqLabel);
         }
     }
 
@@ -101,10 +110,7 @@ namespace lmCore
     {
         public lpfDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxOutputLpfFreqIndex; i++)
-            {
-                Add(ParamLabelHelper.GetOutputLpfFreqLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxOutputLpfFreqIndex, ParamLabelHelper.GetOutputLpfFreqLabel);
         }
     }
 
@@ -115,10 +121,7 @@ namespace lmCore
     {
         public lmFQValuesDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxOutputXpfQIndex; i++)
-            {
-                Add(ParamLabelHelper.GetOutputXpfQLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxOutputXpfQIndex, ParamLabelHelper.GetOutputXpfQLabel);
         }
     }
 
@@ -129,10 +132,7 @@ namespace lmCore
     {
         public effectHPFDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxEffectHpfFreqIndex; i++)
-            {
-                Add(ParamLabelHelper.GetEffectHpfFreqLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxEffectHpfFreqIndex, ParamLabelHelper.GetEffectHpfFreqLabel);
         }
     }
 
@@ -143,10 +143,7 @@ namespace lmCore
     {
         public effectLPFDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxEffectLpfFreqIndex; i++)
-            {
-                Add(ParamLabelHelper.GetEffectLpfFreqLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxEffectLpfFreqIndex, ParamLabelHelper.GetEffectLpfFreqLabel);
         }
     }
 
@@ -157,10 +154,7 @@ namespace lmCore
     {
         public micfsDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxMicFbeIndex; i++)
-            {
-                Add(ParamLabelHelper.GetMicFbeLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxMicFbeIndex, ParamLabelHelper.GetMicFbeLabel);
         }
     }
 
@@ -171,10 +165,7 @@ namespace lmCore
     {
         public micHPFDT()
         {
-            for (short i = 0; i <= ParamLabelHelper.MaxMicHpfFreqIndex; i++)
-            {
-                Add(ParamLabelHelper.GetMusicOrMicHpfFreqLabel(i), (int)i);
-            }
+            AddIndices(ParamLabelHelper.MaxMicHpfFreqIndex, ParamLabelHelper.GetMusicOrMicHpfFreqLabel);
         }
     }
 
