@@ -154,6 +154,10 @@ namespace lmComm
             thread.Start();
         }
 
+        /// <summary>
+        /// A process that fails on the link closes it and reports CommFailed; one that ends well
+        /// reports CommSucceeded.
+        /// </summary>
         private void RunProcess(lmCommProcess process, short modeIndex)
         {
             bool success = false;
@@ -161,17 +165,29 @@ namespace lmComm
             {
                 lock (ioLock)
                 {
-                    switch (process)
+                    try
                     {
-                        case lmCommProcess.Connect:
-                            success = Connect();
-                            break;
-                        case lmCommProcess.CallDeviceMode:
-                            success = CallDeviceMode(modeIndex);
-                            break;
-                        case lmCommProcess.DownloadData:
-                            success = DownloadData();
-                            break;
+                        switch (process)
+                        {
+                            case lmCommProcess.Connect:
+                                success = Connect();
+                                break;
+                            case lmCommProcess.CallDeviceMode:
+                                success = CallDeviceMode(modeIndex);
+                                break;
+                            case lmCommProcess.DownloadData:
+                                success = DownloadData();
+                                break;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        CloseLink();
+                        OutputInfo("CommFailed", ex.Message);
+                    }
+                    if (success)
+                    {
+                        OutputInfo("CommSucceeded");
                     }
                 }
             }
@@ -195,21 +211,11 @@ namespace lmComm
                 return false;
             }
             OutputInfo("CommConnected");
-            try
-            {
-                OutputInfo("CommReadDeviceId");
-                lmCommFrame answer = client.Request(new lmCommFrame(lmCommProtocol.CmdReadDeviceId, 0, 0, null));
-                lmCommData.SetDeviceId(answer.data);
-                ReadDeviceData();
-            }
-            catch (Exception ex)
-            {
-                CloseLink();
-                OutputInfo("CommFailed", ex.Message);
-                return false;
-            }
+            OutputInfo("CommReadDeviceId");
+            lmCommFrame answer = client.Request(new lmCommFrame(lmCommProtocol.CmdReadDeviceId, 0, 0, null));
+            lmCommData.SetDeviceId(answer.data);
+            ReadDeviceData();
             _deviceIsConnected = true;
-            OutputInfo("CommSucceeded");
             return true;
         }
 
@@ -219,19 +225,9 @@ namespace lmComm
             {
                 return false;
             }
-            try
-            {
-                OutputInfo("CommCallMode", modeIndex + 1);
-                client.Request(new lmCommFrame(lmCommProtocol.CmdCallMode, 0, (ushort)modeIndex, null));
-                ReadDeviceData();
-            }
-            catch (Exception ex)
-            {
-                CloseLink();
-                OutputInfo("CommFailed", ex.Message);
-                return false;
-            }
-            OutputInfo("CommSucceeded");
+            OutputInfo("CommCallMode", modeIndex + 1);
+            client.Request(new lmCommFrame(lmCommProtocol.CmdCallMode, 0, (ushort)modeIndex, null));
+            ReadDeviceData();
             return true;
         }
 
@@ -241,24 +237,14 @@ namespace lmComm
             {
                 return false;
             }
-            try
+            byte[] modules = lmCommData.ModuleIndexes;
+            for (int i = 0; i < modules.Length; ++i)
             {
-                byte[] modules = lmCommData.ModuleIndexes;
-                for (int i = 0; i < modules.Length; ++i)
-                {
-                    OutputInfo("CommWriteModule", i + 1, modules.Length);
-                    WriteModule(modules[i]);
-                }
-                OutputInfo("CommWriteSystem");
-                WriteModule(lmCommData.SystemModuleIndex);
+                OutputInfo("CommWriteModule", i + 1, modules.Length);
+                WriteModule(modules[i]);
             }
-            catch (Exception ex)
-            {
-                CloseLink();
-                OutputInfo("CommFailed", ex.Message);
-                return false;
-            }
-            OutputInfo("CommSucceeded");
+            OutputInfo("CommWriteSystem");
+            WriteModule(lmCommData.SystemModuleIndex);
             return true;
         }
 
