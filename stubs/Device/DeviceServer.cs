@@ -14,11 +14,11 @@ namespace DeviceStub
 {
     public class DeviceServer
     {
-        public const int ModeCount = 9;
+        public const int ModeCount = lmCore.lmSystemModule.DeviceModeCount;
 
         private readonly object dataLock = new object();
         private readonly Dictionary<byte, Dictionary<ushort, byte[]>>[] modes = new Dictionary<byte, Dictionary<ushort, byte[]>>[ModeCount];
-        private readonly Dictionary<ushort, byte[]> system = new Dictionary<ushort, byte[]>();
+        private readonly Dictionary<ushort, byte[]> system;
         private readonly byte systemModuleIndex;
         private short currentMode = 0;
 
@@ -49,10 +49,7 @@ namespace DeviceStub
                     modes[m][module] = ToDictionary(lmCommData.DefaultEntries(module));
                 }
             }
-            foreach (KeyValuePair<ushort, byte[]> entry in lmCommData.DefaultEntries(systemModuleIndex))
-            {
-                system[entry.Key] = entry.Value;
-            }
+            system = ToDictionary(lmCommData.DefaultEntries(systemModuleIndex));
             byte[] id = new byte[6];
             new Random().NextBytes(id);
             deviceId = id;
