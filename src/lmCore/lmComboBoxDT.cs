@@ -39,11 +39,6 @@ namespace lmCore
 
         protected readonly List<Item> items = new List<Item>();
 
-        public int Count
-        {
-            get { return this.items.Count; }
-        }
-
         protected void Add(string text, object value)
         {
             this.items.Add(new Item(text, value));

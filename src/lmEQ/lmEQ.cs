@@ -31,10 +31,6 @@ namespace lmEQ
         public int QIndex = lmEQBaseData.defaultQValueIndex;
         public int SIndex = lmEQBaseData.defaultSValueIndex;
 
-        public lmEQ()
-        {
-        }
-
         public lmEQ(int index, int freqIndex)
         {
             this.index = index;
@@ -91,18 +87,6 @@ namespace lmEQ
                     : lmEQData.s_values[lmEQData.Clamp(this.SIndex, lmEQData.s_values.Length)];
             }
         }
-
-        /// <summary>
-        /// Takes every value of another band except its index.
-        /// </summary>
-        public void CopyFrom(lmEQ eq)
-        {
-            this.type = eq.type;
-            this.freqIndex = eq.freqIndex;
-            this.gainIndex = eq.gainIndex;
-            this.QIndex = eq.QIndex;
-            this.SIndex = eq.SIndex;
-        }
     }
 
     /// <summary>
@@ -112,10 +96,6 @@ namespace lmEQ
     {
         public lmFPointType fType;
         public lmEQ EQ;
-
-        public lmFilterPoint(lmFPointType fType) : this(fType, 0)
-        {
-        }
 
         public lmFilterPoint(lmFPointType fType, int freqIndex)
         {
