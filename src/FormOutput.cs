@@ -325,7 +325,6 @@ namespace renbeRen
                 this.EQParams[i].Name = "EQ" + (i + 1).ToString();
                 this.EQParams[i].TabIndex = 1;
             }
-            this.panelEQ.Controls.Clear();
             this.panelEQ.Controls.AddRange(this.EQParams);
             base.InitEQParams();
         }
@@ -333,15 +332,7 @@ namespace renbeRen
         public override void InitUIFormData()
         {
             this.InitEQs();
-            // The columns are built again only when the number of bands changed.
-            if (this.EQParams == null || this.EQParams.Length != this.EQNum)
-            {
-                this.InitEQParams();
-            }
-            else
-            {
-                base.InitEQParams();
-            }
+            base.InitEQParams();
             this.UpdateEQControlPanel();
         }
 
