@@ -9,10 +9,6 @@ namespace renbeRen
     /// </summary>
     public class FormAUX : FormOutput
     {
-        public FormAUX()
-        {
-        }
-
         protected FormAUX(lmEQPanel panel, lmAUXModule module)
             : base(panel, module)
         {

@@ -23,11 +23,6 @@ namespace renbeRen
         private EventHandler UpdateEQPassStateHandler;
         private bool _isActive;
 
-        public FormOutput()
-        {
-            InitializeComponent();
-        }
-
         protected FormOutput(lmEQPanel panel, lmOutputBase module)
         {
             this.outputModule = module;
