@@ -331,7 +331,7 @@ namespace renbeRen.solvaTor
         /// Response of band eq at freq, in dB: a peaking section with the band's Q, or a shelf
         /// with the band's slope S.
         /// </summary>
-        protected static double BandDb(lmEQ.lmEQ eq, double freq)
+        private static double BandDb(lmEQ.lmEQ eq, double freq)
         {
             switch (eq.type)
             {
@@ -357,7 +357,7 @@ namespace renbeRen.solvaTor
             return lmEQData.filter_freqs[index];
         }
 
-        protected double FilterDb(int filterIndex, double freq)
+        private double FilterDb(int filterIndex, double freq)
         {
             FilterSlot slot = this.filters[filterIndex];
             double f0 = FilterFreq(slot);
@@ -386,7 +386,7 @@ namespace renbeRen.solvaTor
 
         #region Geometry
 
-        protected Rectangle PlotRect
+        private Rectangle PlotRect
         {
             get
             {
@@ -410,7 +410,7 @@ namespace renbeRen.solvaTor
             return MinFreq * Math.Pow(MaxFreq / MinFreq, t);
         }
 
-        protected float DbToY(double db)
+        private float DbToY(double db)
         {
             Rectangle plot = this.PlotRect;
             db = Math.Max(MinDb - 3, Math.Min(MaxDb + 3, db));
