@@ -101,19 +101,12 @@ namespace renbeRen.solvaTor.Controls
         }
 
         /// <summary>
-        /// Stores the limit; a value above it is lowered through v.
+        /// The same as upperLimit here: a value above the limit is lowered through v.
         /// </summary>
         public short initUpperLimit
         {
             get { return this._upperLimit; }
-            set
-            {
-                this._upperLimit = value;
-                if (this.v > this._upperLimit)
-                {
-                    this.v = this._upperLimit;
-                }
-            }
+            set { this.upperLimit = value; }
         }
 
         /// <summary>
