@@ -30,8 +30,7 @@ namespace renbeRen.solvaTor
             set
             {
                 this._maxIndex = value;
-                this.slider.Init(value, this.slider.v);
-                this.UpdateUI();
+                this.Init();
             }
         }
 
@@ -70,7 +69,7 @@ namespace renbeRen.solvaTor
         }
 
         /// <summary>
-        /// Unlike lmSliderDamp, Load keeps the index set before it (designer or data).
+        /// Load applies maxIndex and keeps the index set before it (designer or data).
         /// </summary>
         protected override void Init()
         {
