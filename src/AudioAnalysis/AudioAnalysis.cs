@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using lmCore;
-using renbeRen.solvaTor;
 
 namespace renbeRen.AudioAnalysis
 {
@@ -68,14 +67,10 @@ namespace renbeRen.AudioAnalysis
 
         private DSAudioIn audioIn = new DSAudioIn();
         private FormMain mainForm = null;
-        private UpdateStatusHandler mainFormStatus = null;
-        private bool isStatusForwarded = false;
-        private lmEQPanel eqPanel = null;
         private Thread thread = null;
         private volatile bool quit = false;
         private volatile bool running = false;
         private volatile bool _isPause = false;
-        private volatile bool refTraceUpdate = false;
         private readonly object captureLock = new object();
         private float[] readL = new float[1 << 16];
         private float[] readR = new float[1 << 16];
@@ -103,12 +98,11 @@ namespace renbeRen.AudioAnalysis
 
         public RTAMode rtaMode
         {
-            get { return this._display.rtaMode; }
+            get { return this._display.refTrace.rtaMode; }
             set
             {
                 lock (this._display.sync)
                 {
-                    this._display.rtaMode = value;
                     this._display.refTrace.rtaMode = value;
                 }
             }
@@ -130,15 +124,12 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public void BindEQPanel(FormMain mainForm)
         {
-            this.mainForm = mainForm;
-            this.eqPanel = mainForm.EQPanel;
-            this.eqPanel.BindRTADisplay(this._display);
-            this.mainFormStatus = mainForm.UpdateFFTStatus;
-            if (!this.isStatusForwarded)
+            if (this.mainForm == null)
             {
                 RegisterUpdateStatusHandler(this.MainFormStatus);
-                this.isStatusForwarded = true;
             }
+            this.mainForm = mainForm;
+            mainForm.EQPanel.BindRTADisplay(this._display);
         }
 
         /// <summary>
@@ -146,10 +137,10 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         private void MainFormStatus()
         {
-            UpdateStatusHandler handler = this.mainFormStatus;
-            if (handler != null)
+            FormMain form = this.mainForm;
+            if (form != null)
             {
-                handler();
+                form.UpdateFFTStatus();
             }
         }
 
@@ -164,9 +155,9 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public void Start()
         {
-            if (formFFTSetting == null && this.eqPanel != null)
+            if (formFFTSetting == null && this.mainForm != null)
             {
-                formFFTSetting = new FormAudioAnalysisSetting(this.eqPanel);
+                formFFTSetting = new FormAudioAnalysisSetting(this.mainForm.EQPanel);
                 formFFTSetting.Owner = this.mainForm;
                 this.SignalLevelUpdated += formFFTSetting.UpdateSignalLevelUI;
                 this.RecvDataProgress += formFFTSetting.UpdateRecvDataProgressUI;
@@ -343,7 +334,6 @@ namespace renbeRen.AudioAnalysis
             RtaFrame frame = this._rta.Analyse(this.frameL, this.frameR);
             if (!this._isPause)
             {
-                this.refTraceUpdate = false;
                 this._display.Build(frame, audioParam.scale_index, this._rta.magOffset);
                 this._display.RaiseUpdated();
             }
@@ -373,7 +363,6 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public void RunOnceDisplay()
         {
-            this.refTraceUpdate = false;
             this._display.Build(null, audioParam.scale_index, this._rta.magOffset);
             this._display.RaiseUpdated();
         }
@@ -397,7 +386,6 @@ namespace renbeRen.AudioAnalysis
                 {
                     g.isNeedtoUpdate = g.isShow;
                 }
-                this.refTraceUpdate = true;
             }
         }
 
