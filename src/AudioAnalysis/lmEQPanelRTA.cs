@@ -181,17 +181,7 @@ namespace renbeRen.solvaTor
             using (Brush textBrush = new SolidBrush(textColor))
             using (StringFormat sf = new StringFormat())
             {
-                foreach (double f in gridFreqs)
-                {
-                    float x = this.FreqToX(f);
-                    g.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
-                }
-                sf.Alignment = StringAlignment.Center;
-                foreach (double f in labelFreqs)
-                {
-                    string text = f >= 1000 ? (f / 1000).ToString("0") + "k" : f.ToString("0");
-                    g.DrawString(text, this.Font, textBrush, this.FreqToX(f), plot.Bottom + 3, sf);
-                }
+                this.PaintFreqGrid(g, gridPen, textBrush);
                 sf.LineAlignment = StringAlignment.Center;
                 double step = (max - min) / 6;
                 for (int i = 0; i <= 6; i++)

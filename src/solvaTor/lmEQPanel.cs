@@ -588,6 +588,29 @@ namespace renbeRen.solvaTor
             using (Brush textBrush = new SolidBrush(textColor))
             using (StringFormat sf = new StringFormat())
             {
+                this.PaintFreqGrid(g, gridPen, textBrush);
+
+                sf.Alignment = StringAlignment.Far;
+                sf.LineAlignment = StringAlignment.Center;
+                for (double db = MinDb; db <= MaxDb; db += 6)
+                {
+                    float y = this.DbToY(db);
+                    g.DrawLine(db == 0 ? axisPen : gridPen, plot.Left, y, plot.Right, y);
+                    g.DrawString(db.ToString("0"), this.Font, textBrush, plot.Left - 4, y, sf);
+                }
+
+                g.DrawRectangle(axisPen, plot);
+            }
+        }
+
+        /// <summary>
+        /// The frequency grid and its labels under the plot, which the EQ and RTA views share.
+        /// </summary>
+        private void PaintFreqGrid(Graphics g, Pen gridPen, Brush textBrush)
+        {
+            Rectangle plot = this.PlotRect;
+            using (StringFormat sf = new StringFormat())
+            {
                 foreach (double f in gridFreqs)
                 {
                     float x = this.FreqToX(f);
@@ -601,17 +624,6 @@ namespace renbeRen.solvaTor
                     string text = f >= 1000 ? (f / 1000).ToString("0") + "k" : f.ToString("0");
                     g.DrawString(text, this.Font, textBrush, x, plot.Bottom + 3, sf);
                 }
-
-                sf.Alignment = StringAlignment.Far;
-                sf.LineAlignment = StringAlignment.Center;
-                for (double db = MinDb; db <= MaxDb; db += 6)
-                {
-                    float y = this.DbToY(db);
-                    g.DrawLine(db == 0 ? axisPen : gridPen, plot.Left, y, plot.Right, y);
-                    g.DrawString(db.ToString("0"), this.Font, textBrush, plot.Left - 4, y, sf);
-                }
-
-                g.DrawRectangle(axisPen, plot);
             }
         }
 
