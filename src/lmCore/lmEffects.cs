@@ -73,7 +73,7 @@ namespace lmCore
             get { return this._EQs; }
         }
 
-        public int currEQIndex
+        public override int currEQIndex
         {
             get { return this._currEQIndex; }
             set { this._currEQIndex = value; }
@@ -81,7 +81,7 @@ namespace lmCore
 
         public void ResetEQs()
         {
-            ResetEQs(this._EQs);
+            ResetEQsChanged(this._EQs);
         }
 
         public bool isPass

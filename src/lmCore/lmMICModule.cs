@@ -50,7 +50,7 @@ namespace lmCore
             get { return this.EQs.Length; }
         }
 
-        public int currEQIndex
+        public override int currEQIndex
         {
             get { return this._currEQIndex; }
             set { this._currEQIndex = value; }
@@ -166,7 +166,7 @@ namespace lmCore
         /// </summary>
         public void Reset()
         {
-            ResetEQs(this.EQs);
+            ResetEQsChanged(this.EQs);
         }
     }
 }

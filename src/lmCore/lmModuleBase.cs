@@ -20,12 +20,35 @@ namespace lmCore
         }
 
         /// <summary>
-        /// Called after a user's edit of the parameter ctrl has been stored. The device link joins
-        /// it to the device; until then it does nothing.
+        /// Called after a user's edit of the parameter ctrl has been stored; the device link sends it
+        /// to the device while online.
         /// </summary>
         protected virtual void Changed(ModuleCtrlIndex ctrl)
         {
             lmComm.lmCommService.GetInstance().ModuleChanged(this, ctrl);
+        }
+
+        /// <summary>
+        /// The selected band of the modules that have bands (they override it); the pages store
+        /// and read it here.
+        /// </summary>
+        public virtual int currEQIndex
+        {
+            get { return 0; }
+            set { }
+        }
+
+        /// <summary>
+        /// A user's reset of bands: puts them back to the defaults and sends each to the device
+        /// while online, as Changed does for a parameter.
+        /// </summary>
+        protected void ResetEQsChanged(lmEQ.lmEQ[] eqs)
+        {
+            ResetEQs(eqs);
+            foreach (lmEQ.lmEQ eq in eqs)
+            {
+                lmComm.lmCommService.GetInstance().UpdateModuleEQ(this.ModuleIndex, eq);
+            }
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace lmCore
         /// <summary>
         /// The selected band of the current EQ set.
         /// </summary>
-        public int currEQIndex
+        public override int currEQIndex
         {
             get { return this._currEQIndex < this.EQCount ? this._currEQIndex : 0; }
             set { this._currEQIndex = value; }
@@ -111,7 +111,7 @@ namespace lmCore
         /// </summary>
         public void Reset()
         {
-            ResetEQs(this.EQs);
+            ResetEQsChanged(this.EQs);
         }
     }
 
@@ -145,7 +145,7 @@ namespace lmCore
             get { return this._EQs.Length; }
         }
 
-        public int currEQIndex
+        public override int currEQIndex
         {
             get { return this._currEQIndex; }
             set { this._currEQIndex = value; }
@@ -209,7 +209,7 @@ namespace lmCore
 
         public void Reset()
         {
-            ResetEQs(this._EQs);
+            ResetEQsChanged(this._EQs);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace lmCore
             get { return this._EQs.Length; }
         }
 
-        public int currEQIndex
+        public override int currEQIndex
         {
             get { return this._currEQIndex; }
             set { this._currEQIndex = value; }
@@ -90,7 +90,7 @@ namespace lmCore
 
         public void ResetEQs()
         {
-            ResetEQs(this._EQs);
+            ResetEQsChanged(this._EQs);
         }
 
         public short musicLevel

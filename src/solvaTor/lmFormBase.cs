@@ -318,6 +318,7 @@ namespace renbeRen.solvaTor
             }
             this.activeFilterIndex = -1;
             this.ActiveEQParam(index);
+            lmCommData.Module((byte)this._currModuleIndex).currEQIndex = index;
             if (this.isActive && this.EQPanel != null)
             {
                 this.EQPanel.ActiveEQ(index);

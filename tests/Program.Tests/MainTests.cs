@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
@@ -114,6 +115,30 @@ namespace Program.Tests
             Assert.True(musicEQs.Enabled);
             Assert.False(operatePanel.disabled);
             Assert.False(modePanel.disabledWorkSelect);
+        }
+
+        [Fact]
+        public void EQResetReachesTheDeviceAndTheSelectedBandStaysAfterAVisit()
+        {
+            StartConnected();
+            FormMusic music = Field<FormMusic>(form, "formMusic");
+            lmEQ.lmEQ[] bands = modules.music.EQs;
+            byte[] flat = lmCommData.BandData(bands[1]);
+            Func<int, byte[]> onDevice = b => device.GetValue((byte)lmModuleIndex.Music, lmCommData.BandParam(0, b));
+            Field<MParam>(music.EQParams[0], "paramGain").v = bands[0].gainIndex + 12;
+            Field<MParam>(music.EQParams[1], "paramGain").v = bands[1].gainIndex - 9;
+            PumpUntil(() => !onDevice(1).SequenceEqual(flat));
+
+            Click(Field<MButton>(Field<EQResetAndPassPanel>(form, "panelEQOperate"), "buttonEQReset"));
+            PumpUntil(() => onDevice(0).SequenceEqual(lmCommData.BandData(bands[0])) && onDevice(1).SequenceEqual(flat));
+
+            Field<MParam>(music.EQParams[2], "paramGain").v = bands[2].gainIndex + 3;
+            MNavigationBar navigation = Field<MNavigationBar>(form, "mNavigationBar");
+            navigation.pageItem = PageItem.Mic;
+            Application.DoEvents();
+            navigation.pageItem = PageItem.Music;
+            Application.DoEvents();
+            Assert.Equal(2, music.activeEQIndex);
         }
     }
 }
