@@ -919,11 +919,36 @@ namespace renbeRen
         }
 
         /// <summary>
-        /// 更新EQ控制面板，包括 Mode 和 Work
+        /// 更新EQ控制面板，包括 Mode 和 Work: the shown page's own state, set without raising
+        /// anything. An output page shows its own Manual/Auto and the music module's work select,
+        /// which its Sing/Disco write.
         /// </summary>
         private void UpdateEQControlPanle()
         {
-            panelEQMode.workMode = modules.music._workMode;
+            lmOutputBase output = null;
+            switch (mNavigationBar.pageItem)
+            {
+                case PageItem.MainOutput:
+                    output = modules.mainOutput;
+                    break;
+                case PageItem.SubOutput:
+                    output = modules.aux1;
+                    break;
+                case PageItem.CenterOutput:
+                    output = modules.aux2;
+                    break;
+                case PageItem.SurOutput:
+                    output = modules.surOutput;
+                    break;
+            }
+            if (output == null)
+            {
+                panelEQMode.workMode = modules.music._workMode;
+            }
+            else
+            {
+                panelEQMode.workMode = output._isAutoMode ? lmWorkMode.Auto : lmWorkMode.Manual;
+            }
             panelEQMode.workSelect = modules.music._workSelect;
         }
 
@@ -984,6 +1009,12 @@ namespace renbeRen
             {
                 panelEQMode.disabledWorkSelect = false;
                 panelEQOperate.disabled = false;
+            }
+
+            // A page whose bar shows Auto keeps the lock that WorkModeChanged sets for a click on Auto.
+            if (panelEQMode.workMode == lmWorkMode.Auto)
+            {
+                WorkModeChanged(panelEQMode, new lmUtility.EQModeOptionEventArgs(lmUtility.EQModeOption.Auto));
             }
         }
 
@@ -1059,6 +1090,7 @@ namespace renbeRen
 
             // Runs after the page has been shown, because the Pass state comes from the sub-form
             // or module of that page.
+            UpdateEQControlPanle();
             UpdateEQPassState();
         }
 

@@ -73,6 +73,10 @@ namespace renbeRen
             if (isActive)
             {
                 UpdateEQPanel();
+                // The work mode's lock, as SetWorkMode sets it: the bottom bar is set without
+                // raising, so a mode read from the device locks here.
+                panelEQs.Enabled = !musicModule.isAuto && !musicModule.isPass;
+                EQPanel.isAuto = musicModule.isAuto;
             }
             UpdateMusic();
 

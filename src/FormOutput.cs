@@ -123,7 +123,8 @@ namespace renbeRen
 
         /// <summary>
         /// Work mode (Manual/Auto) and work selection (Sing/Disco) from the bottom bar. Auto locks
-        /// this output's mixer; the work selection is the music module's.
+        /// this output's mixer; the work selection is the music module's, and only its change is
+        /// reported to the pass-state handler, as FormMusic does.
         /// </summary>
         public void EQModeChanged(object sender, EventArgs e)
         {
@@ -148,7 +149,7 @@ namespace renbeRen
                     break;
             }
             this.UpdateWorkStatus();
-            if (this.UpdateEQPassStateHandler != null)
+            if ((args.option == EQModeOption.Sing || args.option == EQModeOption.Disco) && this.UpdateEQPassStateHandler != null)
             {
                 this.UpdateEQPassStateHandler(this, EventArgs.Empty);
             }

@@ -38,12 +38,12 @@ namespace renbeRen.solvaTor
             {
                 if (value == lmWorkMode.Manual)
                 {
-                    radioButtonManual.isChecked = true;
+                    radioButtonManual.isCheckInit = true;
                     disabledWorkSelect = false;//激活音效类型选择
                 }
                 else
                 {
-                    radioButtonAuto.isChecked = true;
+                    radioButtonAuto.isCheckInit = true;
                     // In Auto, the Sing/Disco panel is disabled.
                     disabledWorkSelect = true;//禁止音效类型选择
                 }
@@ -67,11 +67,11 @@ namespace renbeRen.solvaTor
             {
                 if (value == lmWorkSelect.Sing)
                 {
-                    radioButtonSing.isChecked = true;
+                    radioButtonSing.isCheckInit = true;
                 }
                 else
                 {
-                    radioButtonDisco.isChecked = true;
+                    radioButtonDisco.isCheckInit = true;
                 }
              }
         }

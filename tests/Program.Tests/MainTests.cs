@@ -140,5 +140,34 @@ namespace Program.Tests
             Application.DoEvents();
             Assert.Equal(2, music.activeEQIndex);
         }
+
+        [Fact]
+        public void AnOutputsAutoStaysOnTheDeviceAfterAReconnectAndTheBarShowsEachPagesOwnMode()
+        {
+            StartConnected();
+            MNavigationBar navigation = Field<MNavigationBar>(form, "mNavigationBar");
+            EQModePanel bar = Field<EQModePanel>(form, "panelEQMode");
+            Func<lmModuleIndex, ushort, int> onDevice = (m, p) => device.GetValue((byte)m, p)[0];
+            navigation.pageItem = PageItem.SubOutput;
+            Application.DoEvents();
+            Click(Field<MRadioButton>(bar, "radioButtonAuto"));
+            PumpUntil(() => onDevice(lmModuleIndex.AUX1, (ushort)ModuleCtrlIndex.CtrlOutputAutoMode) == 1);
+
+            Click(Field<MButton>(form, "btnDisconnect"));
+            Click(Field<MButton>(form, "btnConnect"));
+            PumpUntil(() => Field<MButton>(form, "btnDisconnect").Enabled && lmCommService.GetInstance().deviceIsConnected);
+            Application.DoEvents();
+            Assert.Equal(lmWorkMode.Auto, bar.workMode);
+            Assert.True(Field<EQResetAndPassPanel>(form, "panelEQOperate").disabled);
+
+            navigation.pageItem = PageItem.Music;
+            Application.DoEvents();
+            Assert.Equal(lmWorkMode.Manual, bar.workMode);
+            // A click on the other radio writes; the writes go in order, so the Auto of the output
+            // was not written back at the reconnect.
+            Click(Field<MRadioButton>(bar, "radioButtonAuto"));
+            PumpUntil(() => onDevice(lmModuleIndex.Music, (ushort)ModuleCtrlIndex.CtrlMusicWorkMode) == 1);
+            Assert.Equal(1, onDevice(lmModuleIndex.AUX1, (ushort)ModuleCtrlIndex.CtrlOutputAutoMode));
+        }
     }
 }
