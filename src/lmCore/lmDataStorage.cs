@@ -10,13 +10,23 @@ namespace lmCore
     /// each value in a public field (the underscore fields, the EQ bands' fields, the mode names,
     /// the passwords); its plain-named properties are views whose changes go to the device. So a
     /// backup writes the public fields and reads them back as plain values, into the same module
-    /// instances, band objects and arrays.
+    /// instances, band objects and arrays, all but KeptSystemFields.
     /// </summary>
     public static class lmDataStorage
     {
         private const string RootName = "lmDataStorage";
 
         private const string ItemName = "Item";
+
+        /// <summary>
+        /// Facts of the connected device (its id and current mode) and what stays behind the
+        /// password checks (the user level and the passwords): a loaded backup leaves them as they were.
+        /// </summary>
+        private static readonly string[] KeptSystemFields =
+        {
+            nameof(lmSystemModule._deviceId), nameof(lmSystemModule._deviceModeCall), nameof(lmSystemModule._user),
+            nameof(lmSystemModule._keyboardLockPassword), nameof(lmSystemModule._systemAuthorityPassword),
+        };
 
         /// <summary>
         /// Writes all module data to filePath (the folder must exist); throws on an IO failure.
@@ -129,6 +139,10 @@ namespace lmCore
         {
             foreach (FieldInfo field in obj.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
+                if (obj is lmSystemModule && Array.IndexOf(KeptSystemFields, field.Name) >= 0)
+                {
+                    continue;
+                }
                 XmlElement element = parent[field.Name];
                 if (element == null)
                 {

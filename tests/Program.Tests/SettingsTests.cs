@@ -216,7 +216,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void BackupRestoresEveryModuleValueIntoTheSameInstances()
+        public void BackupRestoresTheValuesIntoTheSameInstancesAndKeepsTheDevicesIdModeLevelAndPasswords()
         {
             lmModules modules = lmModules.GetInstance();
             lmSystemModule system = modules.system;
@@ -233,11 +233,18 @@ namespace Program.Tests
                 var saved = Snapshot();
                 lmDataStorage.Save(path);
 
+                // The current mode, the user level and the passwords changed since the backup
+                // (the device id too) stay as they are; every other value comes back.
                 Mutate(modules);
-                Assert.Empty(saved.Intersect(Snapshot()));
+                var changed = Snapshot();
+                Assert.Empty(saved.Intersect(changed));
+                string[] keptFields = { "_deviceId", "_deviceModeCall", "_user", "_keyboardLockPassword", "_systemAuthorityPassword" };
+                Func<string, bool> kept = v => keptFields.Any(f => v.StartsWith(".system." + f + "=") || v.StartsWith(".system." + f + "["));
 
                 Assert.True(lmDataStorage.Load(path, out message), message);
-                Assert.Equal(saved, Snapshot());
+                Assert.Equal(saved.Where(v => !kept(v)), Snapshot().Where(v => !kept(v)));
+                Assert.Equal(changed.Where(kept), Snapshot().Where(kept));
+                Assert.All(keptFields, f => Assert.Contains(changed, v => kept(v) && v.Contains(f)));
                 Assert.Same(system, modules.system);
                 Assert.Same(band, modules.mic._groups[1][4]);
                 Assert.Same(names, system._deviceModeNames);
@@ -275,7 +282,7 @@ namespace Program.Tests
                 doc.Load(good);
                 XmlNode first = doc.SelectSingleNode("/lmDataStorage/music/_hpfFreq");
                 first.InnerText = (int.Parse(first.InnerText) + 7).ToString();
-                doc.SelectSingleNode("/lmDataStorage/system/_deviceModeCall").InnerText = "three";
+                doc.SelectSingleNode("/lmDataStorage/system/_micStartVolume").InnerText = "three";
                 doc.Save(bad);
                 Assert.False(lmDataStorage.Load(bad, out message));
                 Assert.NotEmpty(message);
