@@ -1054,6 +1054,8 @@ namespace renbeRen
                 // only the visible page reacts to the shared EQ panel. The System page skips this
                 // step.
                 InitFormActivity();
+                // The graph's Auto lock is the Music page's alone; its refresh sets it again.
+                EQPanel.isAuto = false;
                 panelModule.Height = tabcontrolDefHeight;
                 EQPanel.Visible = true;
                 panelEQOperate.Visible = true;
@@ -1365,6 +1367,7 @@ namespace renbeRen
             }
             formAUX1.isActive = true;
 
+            formAUX1.RegisterUpdateEQPassStateHandler(new EventHandler(UpdateEQPassStateHandler));
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formAUX1.EQForm.EQOperate));
             panelEQMode.RegisterEQModeChangedHandler(new EventHandler(formAUX1.EQModeChanged));
 
@@ -1411,6 +1414,7 @@ namespace renbeRen
             }
             formAUX2.isActive = true;
 
+            formAUX2.RegisterUpdateEQPassStateHandler(new EventHandler(UpdateEQPassStateHandler));
             panelEQOperate.RegisterEQOperateHandler(new EventHandler(formAUX2.EQForm.EQOperate));
             panelEQMode.RegisterEQModeChangedHandler(new EventHandler(formAUX2.EQModeChanged));
 

@@ -36,6 +36,14 @@ namespace renbeRen
             this.EQForm.BindingOutputBase(module);
             this.EQForm.Init(panel);
             this.EQForm.Show();
+            // A band chosen or edited in the editor replaces a filter as the page's selection on
+            // the graph.
+            EventHandler bandSelected = (sender, e) => this.activeFilterIndex = -1;
+            foreach (lmEQParam param in this.EQForm.EQParams)
+            {
+                param.RegisterFocusChanged(bandSelected);
+                param.RegisterValueChanged(bandSelected);
+            }
         }
 
         #region 属性
@@ -74,7 +82,10 @@ namespace renbeRen
         public void InitUIFormData()
         {
             this.lmOutput1.InitUIFormData();
+            // Loading the filters' values selects no filter.
+            int filter = this.activeFilterIndex;
             this.lmOutput2.InitUIFormData();
+            this.activeFilterIndex = filter;
             this.EQForm.InitUIFormData();
             if (this.isActive && this.EQPanel != null)
             {
@@ -123,8 +134,7 @@ namespace renbeRen
 
         /// <summary>
         /// Work mode (Manual/Auto) and work selection (Sing/Disco) from the bottom bar. Auto locks
-        /// this output's mixer; the work selection is the music module's, and only its change is
-        /// reported to the pass-state handler, as FormMusic does.
+        /// this output's mixer; the work selection is the music module's.
         /// </summary>
         public void EQModeChanged(object sender, EventArgs e)
         {
@@ -149,7 +159,7 @@ namespace renbeRen
                     break;
             }
             this.UpdateWorkStatus();
-            if ((args.option == EQModeOption.Sing || args.option == EQModeOption.Disco) && this.UpdateEQPassStateHandler != null)
+            if (this.UpdateEQPassStateHandler != null)
             {
                 this.UpdateEQPassStateHandler(this, EventArgs.Empty);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Threading;
@@ -62,6 +63,16 @@ namespace Program.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Drags a filter point of the graph to a frequency, as the mouse would.</summary>
+        private static void DragFilter(lmEQPanel graph, int filter, double toFreq)
+        {
+            PointF from = (PointF)typeof(lmEQPanel).GetMethod("FilterPointLocation", Any).Invoke(graph, new object[] { filter });
+            int toX = (int)(float)typeof(lmEQPanel).GetMethod("FreqToX", Any).Invoke(graph, new object[] { toFreq });
+            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)from.X, (int)from.Y, 0) });
+            typeof(Control).GetMethod("OnMouseMove", Any).Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 0, toX, (int)from.Y, 0) });
+            typeof(Control).GetMethod("OnMouseUp", Any).Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 1, toX, (int)from.Y, 0) });
+        }
+
         [Fact]
         public void StartConnectsByItselfAndFillsThePagesFromTheDevice()
         {
@@ -110,6 +121,18 @@ namespace Program.Tests
             Assert.True(operatePanel.disabled);
             Assert.True(modePanel.disabledWorkSelect);
 
+            // The graph's lock is the Music page's alone: the Mic page's high-pass point still drags.
+            lmEQPanel graph = Field<lmEQPanel>(form, "EQPanel");
+            MNavigationBar navigation = Field<MNavigationBar>(form, "mNavigationBar");
+            navigation.pageItem = PageItem.Mic;
+            Application.DoEvents();
+            int hpf = modules.mic.hpf;
+            DragFilter(graph, 0, 400);
+            Assert.NotEqual(hpf, modules.mic.hpf);
+            navigation.pageItem = PageItem.Music;
+            Application.DoEvents();
+            Assert.True(graph.isAuto);
+
             Click(Field<MRadioButton>(modePanel, "radioButtonManual"));
             Assert.Equal(lmWorkMode.Manual, modules.music._workMode);
             Assert.True(musicEQs.Enabled);
@@ -139,6 +162,22 @@ namespace Program.Tests
             navigation.pageItem = PageItem.Music;
             Application.DoEvents();
             Assert.Equal(2, music.activeEQIndex);
+
+            // An output page's graph shows its own last selection: its band at the first show, and
+            // a band chosen after a filter edit when shown again.
+            lmEQPanel graph = Field<lmEQPanel>(form, "EQPanel");
+            navigation.pageItem = PageItem.MainOutput;
+            Application.DoEvents();
+            Assert.Equal(-1, Field<int>(graph, "_activeFilterIndex"));
+            FormOutput output = Field<FormOutput>(form, "formMainOutput");
+            Field<MSliderParam>(output.lmOutput2, "sliderHpfFreq").v += 3;
+            Field<MParam>(output.EQForm.EQParams[4], "paramGain").v += 6;
+            navigation.pageItem = PageItem.Mic;
+            Application.DoEvents();
+            navigation.pageItem = PageItem.MainOutput;
+            Application.DoEvents();
+            Assert.Equal(-1, Field<int>(graph, "_activeFilterIndex"));
+            Assert.Equal(4, Field<int>(graph, "_activeEQIndex"));
         }
 
         [Fact]
@@ -168,6 +207,12 @@ namespace Program.Tests
             Click(Field<MRadioButton>(bar, "radioButtonAuto"));
             PumpUntil(() => onDevice(lmModuleIndex.Music, (ushort)ModuleCtrlIndex.CtrlMusicWorkMode) == 1);
             Assert.Equal(1, onDevice(lmModuleIndex.AUX1, (ushort)ModuleCtrlIndex.CtrlOutputAutoMode));
+
+            // With the music in Auto, Manual on an output leaves Sing/Disco disabled.
+            navigation.pageItem = PageItem.SubOutput;
+            Application.DoEvents();
+            Click(Field<MRadioButton>(bar, "radioButtonManual"));
+            Assert.True(bar.disabledWorkSelect);
         }
     }
 }
