@@ -197,9 +197,13 @@ namespace renbeRen
             }
 
             // Old band columns are cleared before adding the new array so that switching groups
-            // does not stack a second set of controls in the panel.
+            // does not stack a second set of controls in the panel, and then disposed.
+            Control[] oldBands = new Control[panelEQ.Controls.Count];
+            panelEQ.Controls.CopyTo(oldBands, 0);
             if (panelEQ.Controls.Count > 0)
                 panelEQ.Controls.Clear();
+            foreach (Control band in oldBands)
+                band.Dispose();
             panelEQ.Controls.AddRange(EQParams);
             // One scroll step moves exactly one band column, control width plus the 6-pixel gap.
             // EQParams[0] exists only when EQNum is at least 1.

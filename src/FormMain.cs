@@ -115,9 +115,9 @@ namespace renbeRen
         #region 窗体接口
         public FormMain()
         {
-            this.BackColor = SkinManager.CurrentSkin.ThemeColor;
-
             InitializeComponent();
+
+            this.BackColor = SkinManager.CurrentSkin.ThemeColor;
 
             // Runs after InitializeComponent because it reads the designer sizes. With the
             // designer values (client 720, EQPanel 388) clientHeight becomes 720 - 388 - 18 = 314,
@@ -158,14 +158,14 @@ namespace renbeRen
         {
             handle = false;
 
-            // While the hook is installed, Tab and the key code equal to Keys.Alt are marked as
+            // While the hook is installed, Tab and Alt (its key code is Keys.Menu) are marked as
             // handled.
             if (hookStruct.vkCode == (int)Keys.Tab)
             {
                 handle = true;
             }
 
-            if (hookStruct.vkCode == (int)Keys.Alt)
+            if (hookStruct.vkCode == (int)Keys.Menu)
             {
                 handle = true;
             }
@@ -707,8 +707,8 @@ namespace renbeRen
                 mNavigationBar.pageItem == PageItem.SurOutput)
             {
                 // Expects EQModeOptionEventArgs from the mode panel. Manual enables work selection
-                // and EQ editing, Auto disables both. On the Mic, Effect and System pages this
-                // handler changes nothing.
+                // and EQ editing; Auto disables work selection, and EQ editing on the Music page
+                // only. On the Mic, Effect and System pages this handler changes nothing.
                 lmUtility.EQModeOptionEventArgs e2 = e as lmUtility.EQModeOptionEventArgs;
 
                 if (e2.option == lmUtility.EQModeOption.Manual)
@@ -719,7 +719,7 @@ namespace renbeRen
                 else if (e2.option == lmUtility.EQModeOption.Auto)
                 {
                     panelEQMode.disabledWorkSelect = true;
-                    panelEQOperate.disabled = true;
+                    panelEQOperate.disabled = mNavigationBar.pageItem == PageItem.Music;
                 }
             }
         }

@@ -322,7 +322,8 @@ namespace renbeRen
         {
             musicModule.isPass = isPass;
             EQPanel.isEQPass = isPass;
-            panelEQs.Enabled = !isPass;
+            // Auto keeps the lock that SetWorkMode applies.
+            panelEQs.Enabled = !musicModule.isAuto && !isPass;
         }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace renbeRen
     {
         public FormShowInfo()
         {
-            this.BackColor = SkinManager.CurrentSkin.ThemeColor;
             InitializeComponent();
+            this.BackColor = SkinManager.CurrentSkin.ThemeColor;
             lmCaption.BindMainForm(this);
             lmCaption.isShowLogo = false;
             // The dialog cannot be closed from its caption until ShowConfirmBtn allows it, so

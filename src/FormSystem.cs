@@ -861,6 +861,7 @@ namespace renbeRen
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
+                    MessageBox.Show(ex.Message, resource._strDict["Error"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

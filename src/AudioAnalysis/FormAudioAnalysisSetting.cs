@@ -52,8 +52,8 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         public FormAudioAnalysisSetting(lmEQPanel panel)
         {
-            BackColor = SkinManager.CurrentSkin.ThemeColor;
             InitializeComponent();
+            BackColor = SkinManager.CurrentSkin.ThemeColor;
             lmCaption.BindMainForm(this);
             lmCaption.isShowLogo = false;
             lmCaption.Font = Font;
@@ -219,9 +219,8 @@ namespace renbeRen.AudioAnalysis
 
             ResetDelayPanel();
             CurrDelayBox.UpdateDelay(audioAnalysis._audioBuffer.Delay);
-            // The slider always starts at 0 here, even though CurrDelayBox above shows the delay
-            // already held by the audio buffer.
-            sliderDelay.Init((short)(SliderDelayMax), 0);
+            // The slider starts at the delay already held by the audio buffer, as CurrDelayBox shows.
+            sliderDelay.Init((short)(SliderDelayMax), (short)audioAnalysis._audioBuffer.Delay.delay);
 
             // These English items are replaced by localized text in LoadLanguage. Only the index
             // matters, and it is cast to SignalType.
@@ -618,15 +617,15 @@ namespace renbeRen.AudioAnalysis
 
         /// <summary>
         /// A new Delay is built at the buffer's current rate. The slider value is taken as a sample
-        /// count at that rate.
+        /// count at that rate; a measured result waiting for Apply is kept.
         /// </summary>
         private void UpdateDelay()
         {
-            currMeasResult = new Delay(audioAnalysis._audioBuffer.Delay.fs);
-            currMeasResult.delay = sliderDelay.v;
+            Delay delay = new Delay(audioAnalysis._audioBuffer.Delay.fs);
+            delay.delay = sliderDelay.v;
 
-            audioAnalysis._audioBuffer.UpdateDelay(currMeasResult);
-            CurrDelayBox.UpdateDelay(currMeasResult);
+            audioAnalysis._audioBuffer.UpdateDelay(delay);
+            CurrDelayBox.UpdateDelay(delay);
         }
 
         /// <summary>
@@ -1086,6 +1085,18 @@ namespace renbeRen.AudioAnalysis
                 audioAnalysis._audioOutput.StopOutput();
                 btnRefreshOutputDevice.Enabled = true;
                 cmbWindowFunction.Enabled = true;
+                // A stopped sweep restarts capture, so TryStart switches back to normal input; the
+                // pause state is kept as OutputSignalFromGenerator keeps it.
+                if (audioAnalysis.isON && AudioAnalysis.audioParam.inputSignal == Signal.Sweep)
+                {
+                    bool isPause = audioAnalysis.isPause;
+                    TryStart();
+                    if (isPause)
+                    {
+                        audioAnalysis.isPause = isPause;
+                        this.chkBoxPause.Check();
+                    }
+                }
             }
         }
 

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace renbeRen.solvaTor
 {
     /// <summary>
-    /// A skin: the colour the windows draw their one-pixel borders with.
+    /// A skin: the colour of the windows' backgrounds and of their one-pixel borders.
     /// </summary>
     public class SkinTheme
     {

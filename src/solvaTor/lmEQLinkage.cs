@@ -18,8 +18,8 @@ namespace renbeRen.solvaTor
 
         public lmEQLinkage()
         {
-            this.BackColor = SkinManager.CurrentSkin.ThemeColor;
             this.InitializeComponent();
+            this.BackColor = SkinManager.CurrentSkin.ThemeColor;
         }
 
         void lmEQLinkage_Load(object sender, EventArgs e)

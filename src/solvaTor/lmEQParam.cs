@@ -298,10 +298,10 @@ namespace renbeRen.solvaTor {
             else if (sender == this.paramGain) {
                 this.SliderGain.initV = (short)this.paramGain.v;
             }
+            this.EQ.freqIndex = paramFreq.v;
+            this.EQ.gainIndex = paramGain.v;
+            this.EQ.currQValueIndex = paramQ.v;
             if (this.ValueChanged != null) {
-                this.EQ.freqIndex = paramFreq.v;
-                this.EQ.gainIndex = paramGain.v;
-                this.EQ.currQValueIndex = paramQ.v;
                 this.ValueChanged(this, new EQChangedEventArgs(this.EQ));
             }
         }

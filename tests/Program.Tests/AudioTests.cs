@@ -7,6 +7,7 @@ using lmCore;
 using renbeRen;
 using renbeRen.AudioAnalysis;
 using renbeRen.solvaTor;
+using renbeRen.solvaTor.Controls;
 using Xunit;
 
 namespace Program.Tests
@@ -127,6 +128,25 @@ namespace Program.Tests
                 Assert.Equal(AudioAnalysis.audioParam.fftSize, NextFrame().fftSize);
                 AudioRTAPanel bottomBar = (AudioRTAPanel)typeof(FormMain).GetField("audioRTAPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
                 Assert.StartsWith(lmResource.GetInstance()._strDict["RTAON"], bottomBar.Controls[1].Text);
+
+                // A measured delay waiting for Apply outlives a slider move, and Apply makes it live.
+                Delay measured = new Delay(Fs);
+                measured.delay = 480;
+                form.MeasDelayComplete(measured, EventArgs.Empty);
+                Reach.Field<MHSlider>(form, "sliderDelay").v = 3000;
+                Assert.Equal(3000, this.engine._audioBuffer.Delay.delay);
+                Reach.Click(Reach.Field<Control>(form, "buttonApplyMeasResult"));
+                Assert.Equal(480, this.engine._audioBuffer.Delay.delay);
+                this.engine._audioBuffer.UpdateDelay(new Delay(Fs));
+
+                // A playing sweep puts capture on sweep input, and stopping it puts it back.
+                ChkBox output = Reach.Field<ChkBox>(form, "chkOutputSignal");
+                Reach.Field<ComboBox>(form, "cmbOutputSignal").SelectedIndex = 1;
+                output.Check();
+                Assert.Equal(Signal.Sweep, AudioAnalysis.audioParam.inputSignal);
+                output.Uncheck();
+                Assert.Equal(Signal.Normal, AudioAnalysis.audioParam.inputSignal);
+                Reach.Field<ComboBox>(form, "cmbOutputSignal").SelectedIndex = 0;
 
                 form.UpdateRTAState(false);
                 Assert.False(this.engine.isON);

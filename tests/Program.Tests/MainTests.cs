@@ -191,13 +191,15 @@ namespace Program.Tests
             Application.DoEvents();
             Click(Field<MRadioButton>(bar, "radioButtonAuto"));
             PumpUntil(() => onDevice(lmModuleIndex.AUX1, (ushort)ModuleCtrlIndex.CtrlOutputAutoMode) == 1);
+            // Only the Music EQ locks in Auto: EQ Reset and Pass stay usable on an output page.
+            Assert.False(Field<EQResetAndPassPanel>(form, "panelEQOperate").disabled);
 
             Click(Field<MButton>(form, "btnDisconnect"));
             Click(Field<MButton>(form, "btnConnect"));
             PumpUntil(() => Field<MButton>(form, "btnDisconnect").Enabled && lmCommService.GetInstance().deviceIsConnected);
             Application.DoEvents();
             Assert.Equal(lmWorkMode.Auto, bar.workMode);
-            Assert.True(Field<EQResetAndPassPanel>(form, "panelEQOperate").disabled);
+            Assert.False(Field<EQResetAndPassPanel>(form, "panelEQOperate").disabled);
 
             navigation.pageItem = PageItem.Music;
             Application.DoEvents();

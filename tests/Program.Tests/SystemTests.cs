@@ -14,7 +14,7 @@ using static Program.Tests.Reach;
 
 namespace Program.Tests
 {
-    /// <summary>The System page on the shared system module (no path here opens a message box).</summary>
+    /// <summary>The System page on the shared system module (only a failed save opens a message box).</summary>
     [Collection("Singletons")]
     public class SystemTests
     {
@@ -277,6 +277,24 @@ namespace Program.Tests
                 Click(page, "btnSave");
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("live", grid.Rows[1].Cells[1].Value);
+
+                // A save that fails (here into a folder that is not there) tells the user.
+                string shown = null;
+                using (Timer closer = new Timer())
+                {
+                    closer.Interval = 50;
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms)
+                        {
+                            if (box.Modal) { shown = box.Text; box.Close(); break; }
+                        }
+                    };
+                    closer.Start();
+                    name.Text = "missing" + Path.DirectorySeparatorChar + "live";
+                    Click(page, "btnSave");
+                }
+                Assert.Equal(lmResource.GetInstance()._strDict["Error"], shown);
 
                 // A name with no file behind it downloads nothing.
                 name.Text = "missing";

@@ -70,8 +70,8 @@ namespace renbeRen.solvaTor.Controls
         public short maximum { get { return this._maximum; } set { this._maximum = value; this._upperLimit = this._maximum; } }
 
         /// <summary>
-        /// Same as upperLimit but without its own ValueChanged call; the assignment to v still
-        /// raises one if it lowers the value.
+        /// Same as upperLimit: the assignment to v raises ValueChanged once if it lowers the
+        /// value.
         /// </summary>
         public short initUpperLimit
         {
@@ -98,10 +98,6 @@ namespace renbeRen.solvaTor.Controls
                 {
                     this.v = this._upperLimit;
                     this.UpdateDisplay();
-                    if (this.ValueChanged != null)
-                    {
-                        ValueChanged(this,EventArgs.Empty);
-                    }
                 }
             }
         }

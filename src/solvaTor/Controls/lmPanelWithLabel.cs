@@ -104,8 +104,7 @@ namespace renbeRen.solvaTor.Controls
             get { return _labelLayout; }
             set 
             {
-                // Position is worked out only when the layout changes or the text changes, so a
-                // later resize keeps the old X.
+                // Position is worked out when the layout, the text or the size changes.
                 if (_labelLayout != value)
                 {
                     _labelLayout = value;
@@ -168,7 +167,11 @@ namespace renbeRen.solvaTor.Controls
             {
                 // Measured with the shared caption font, rounded up, then widened by 6 for
                 // padding; 41.2 x 19.6 becomes 42 x 20, then 48 x 20.
-                Size s = Size.Ceiling(this.CreateGraphics().MeasureString(this.Text, textfont));
+                Size s;
+                using (Graphics g = this.CreateGraphics())
+                {
+                    s = Size.Ceiling(g.MeasureString(this.Text, textfont));
+                }
                 s.Width += 6;
 
                 this.labelRect.Size = s;
@@ -180,6 +183,16 @@ namespace renbeRen.solvaTor.Controls
                 }
             }
    
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+
+            if (LabelLayout == lmLabelLayout.TopCenter)
+            {
+                labelRect.X = (this.Width - this.labelRect.Width) / 2;
+            }
         }
  
         /// <summary>
