@@ -76,15 +76,7 @@ namespace renbeRen.solvaTor.Controls
         public short initUpperLimit
         {
             get { return this._upperLimit; }
-            set
-            {
-                this._upperLimit = value;
-                if (this.v > this._upperLimit)
-                {
-                    this.v = this._upperLimit;
-                    this.UpdateDisplay();
-                }
-            }
+            set { this.upperLimit = value; }
         }
         public short upperLimit
         {
