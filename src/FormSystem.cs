@@ -219,7 +219,7 @@ namespace renbeRen
             // Guards against -1 from an empty or unselected list.
             if (deviceModeIndex >= 0 && deviceModeIndex < 9)
             {
-                textBox5.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
+                textBox5.Text = system.GetDeviceModeName(deviceModeIndex).Trim();
             }
         }
         #endregion
@@ -721,7 +721,7 @@ namespace renbeRen
         private void CallMode()
         {
             short currDeviceMode = (short)comboBox1.SelectedIndex;
-            string modeName = system.GetDeviceModeNmae(currDeviceMode);
+            string modeName = system.GetDeviceModeName(currDeviceMode);
             string tips = string.Format("{0} {1}{2}:{3} ?", resource._strDict["IsSwitchMode"], resource._strDict["DeviceMode"], currDeviceMode + 1, modeName.Trim());
             DialogResult result = MessageBox.Show(tips, resource._strDict["Ask"], MessageBoxButtons.YesNoCancel);
             // Both No and Cancel abort the mode switch.
@@ -765,7 +765,7 @@ namespace renbeRen
             int itemIndex = comboBox1.SelectedIndex;
             comboBox1.Items[itemIndex] = (itemIndex + 1).ToString() + "-" + modeName;
             textBox5.Text = modeName;
-            system.SetDeviceModeNmae((short)itemIndex, modeName);
+            system.SetDeviceModeName((short)itemIndex, modeName);
         }
 
         public void BindingVolumes(lmSliderSysVolume music, lmSliderSysVolume mic, lmSliderSysVolume effect)

@@ -46,7 +46,7 @@ namespace lmCore
         /// <summary>
         /// The name of mode index (0..8) without its padding; "" for an index out of range.
         /// </summary>
-        public string GetDeviceModeNmae(short index)
+        public string GetDeviceModeName(short index)
         {
             if (index < 0 || index >= DeviceModeCount)
             {
@@ -59,7 +59,7 @@ namespace lmCore
         /// Stores the name of mode index (0..8) padded with spaces to DeviceModeNameLength (a longer
         /// name is cut); an index out of range is ignored.
         /// </summary>
-        public void SetDeviceModeNmae(short index, string name)
+        public void SetDeviceModeName(short index, string name)
         {
             if (index < 0 || index >= DeviceModeCount)
             {

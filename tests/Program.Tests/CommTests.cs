@@ -77,7 +77,7 @@ namespace Program.Tests
             Assert.Equal(new lmMICModule()._hpf, mic._hpf);
             Assert.Equal(lmEQ.lmEQBaseData.defaultGainIndex, band.gainIndex);
             Assert.Equal(0, modules.system._deviceModeCall);
-            Assert.Equal("Mode4", modules.system.GetDeviceModeNmae(3));
+            Assert.Equal("Mode4", modules.system.GetDeviceModeName(3));
             Assert.Equal(device.deviceId, modules.system._deviceId);
             Assert.True(info.Count >= 3);
         }
@@ -135,20 +135,20 @@ namespace Program.Tests
             modules.mainOutput._lpfFreq = 100;
             modules.music._discoEQs[8].freqIndex = 3;
             modules.system._micVolume = 33;
-            modules.system.SetDeviceModeNmae(8, "Party");
+            modules.system.SetDeviceModeName(8, "Party");
 
             svc.StartDownloadData2Device();
             End(true, lmCommProcess.DownloadData);
             modules.mainOutput._lpfFreq = 1;
             modules.music._discoEQs[8].freqIndex = 1;
             modules.system._micVolume = 1;
-            modules.system.SetDeviceModeNmae(8, "y");
+            modules.system.SetDeviceModeName(8, "y");
 
             Reconnect();
             Assert.Equal(100, modules.mainOutput._lpfFreq);
             Assert.Equal(3, modules.music._discoEQs[8].freqIndex);
             Assert.Equal(33, modules.system._micVolume);
-            Assert.Equal("Party", modules.system.GetDeviceModeNmae(8));
+            Assert.Equal("Party", modules.system.GetDeviceModeName(8));
         }
 
         [Fact]

@@ -155,19 +155,19 @@ namespace Program.Tests
             for (short i = 0; i < 9; i++)
             {
                 Assert.Equal(lmSystemModule.DeviceModeNameLength, system._deviceModeNames[i].Length);
-                Assert.NotEqual(string.Empty, system.GetDeviceModeNmae(i));
+                Assert.NotEqual(string.Empty, system.GetDeviceModeName(i));
             }
 
-            system.SetDeviceModeNmae(8, " KTV ");
+            system.SetDeviceModeName(8, " KTV ");
             Assert.Equal("KTV".PadRight(lmSystemModule.DeviceModeNameLength), system._deviceModeNames[8]);
-            Assert.Equal("KTV", system.GetDeviceModeNmae(8));
+            Assert.Equal("KTV", system.GetDeviceModeName(8));
 
-            system.SetDeviceModeNmae(0, new string('x', 30));
-            Assert.Equal(new string('x', lmSystemModule.DeviceModeNameLength), system.GetDeviceModeNmae(0));
+            system.SetDeviceModeName(0, new string('x', 30));
+            Assert.Equal(new string('x', lmSystemModule.DeviceModeNameLength), system.GetDeviceModeName(0));
 
-            system.SetDeviceModeNmae(9, "none");
-            Assert.Equal(string.Empty, system.GetDeviceModeNmae(9));
-            Assert.Equal(string.Empty, system.GetDeviceModeNmae(-1));
+            system.SetDeviceModeName(9, "none");
+            Assert.Equal(string.Empty, system.GetDeviceModeName(9));
+            Assert.Equal(string.Empty, system.GetDeviceModeName(-1));
         }
 
         [Fact]

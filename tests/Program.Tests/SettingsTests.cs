@@ -229,7 +229,7 @@ namespace Program.Tests
             try
             {
                 Mutate(modules);
-                system.SetDeviceModeNmae(2, "Party");
+                system.SetDeviceModeName(2, "Party");
                 var saved = Snapshot();
                 lmDataStorage.Save(path);
 
@@ -248,7 +248,7 @@ namespace Program.Tests
                 Assert.Same(system, modules.system);
                 Assert.Same(band, modules.mic._groups[1][4]);
                 Assert.Same(names, system._deviceModeNames);
-                Assert.Equal("Party", system.GetDeviceModeNmae(2));
+                Assert.Equal("Party", system.GetDeviceModeName(2));
             }
             finally
             {
