@@ -897,7 +897,7 @@ namespace renbeRen
             // Expects InputKeyLockPasswordModeEventArgs from FormSystem.
             lmUtility.InputKeyLockPasswordModeEventArgs args = e as lmUtility.InputKeyLockPasswordModeEventArgs;
 
-            bool isLockKey = args._isFlag;
+            bool isLockKey = args._isLockKey;
 
             LockKeys(isLockKey);
         }

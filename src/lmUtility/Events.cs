@@ -47,8 +47,8 @@ namespace lmUtility
 
     public class InputKeyLockPasswordModeEventArgs : EventArgs
     {
-        public bool _isFlag;
-        public InputKeyLockPasswordModeEventArgs(bool isFlag) { _isFlag = isFlag; }
+        public bool _isLockKey;
+        public InputKeyLockPasswordModeEventArgs(bool isLockKey) { _isLockKey = isLockKey; }
     }
 
     public class lmSliderValueEventArgs : EventArgs

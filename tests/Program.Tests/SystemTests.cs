@@ -136,8 +136,8 @@ namespace Program.Tests
                 var flags = new List<bool>();
                 page.RegisterSetKeyLockPasswordModeHandler((s, e) =>
                 {
-                    flags.Add(((InputKeyLockPasswordModeEventArgs)e)._isFlag);
-                    page.SetInputKeyLockPasswordMode(((InputKeyLockPasswordModeEventArgs)e)._isFlag);
+                    flags.Add(((InputKeyLockPasswordModeEventArgs)e)._isLockKey);
+                    page.SetInputKeyLockPasswordMode(((InputKeyLockPasswordModeEventArgs)e)._isLockKey);
                 });
                 page.SetInputKeyLockPasswordMode(true);
                 Control users = Field<Control>(page, "panelUser");
