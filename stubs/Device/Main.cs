@@ -1,6 +1,7 @@
 // Stand-in for the audio processor: Device.exe [port] listens on 127.0.0.1 (port 8889 by default)
 // and answers the program as the device would. Stop it with Ctrl+C.
 using System;
+using System.Net;
 using System.Threading;
 
 namespace DeviceStub
@@ -10,7 +11,7 @@ namespace DeviceStub
         public static int Main(string[] args)
         {
             int port = 8889;
-            if (args.Length > 0 && (!int.TryParse(args[0], out port) || port < 0 || port > 65535))
+            if (args.Length > 0 && (!int.TryParse(args[0], out port) || port < IPEndPoint.MinPort || port > IPEndPoint.MaxPort))
             {
                 Console.Error.WriteLine("usage: Device.exe [port]");
                 return 2;
