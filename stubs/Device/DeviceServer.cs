@@ -19,7 +19,6 @@ namespace DeviceStub
         private readonly object dataLock = new object();
         private readonly Dictionary<byte, Dictionary<ushort, byte[]>>[] modes = new Dictionary<byte, Dictionary<ushort, byte[]>>[ModeCount];
         private readonly Dictionary<ushort, byte[]> system;
-        private readonly byte systemModuleIndex;
         private short currentMode = 0;
 
         private TcpListener listener;
@@ -40,7 +39,6 @@ namespace DeviceStub
         /// </summary>
         public DeviceServer()
         {
-            systemModuleIndex = lmCommData.SystemModuleIndex;
             for (int m = 0; m < ModeCount; ++m)
             {
                 modes[m] = new Dictionary<byte, Dictionary<ushort, byte[]>>();
@@ -49,7 +47,7 @@ namespace DeviceStub
                     modes[m][module] = ToDictionary(lmCommData.DefaultEntries(module));
                 }
             }
-            system = ToDictionary(lmCommData.DefaultEntries(systemModuleIndex));
+            system = ToDictionary(lmCommData.DefaultEntries(lmCommData.SystemModuleIndex));
             byte[] id = new byte[6];
             new Random().NextBytes(id);
             deviceId = id;
@@ -89,7 +87,7 @@ namespace DeviceStub
 
         private Dictionary<ushort, byte[]> Store(byte module)
         {
-            if (module == systemModuleIndex)
+            if (module == lmCommData.SystemModuleIndex)
             {
                 return system;
             }
