@@ -55,7 +55,7 @@ namespace renbeRen.solvaTor
             this.radioButtonManual.isAutoCheck = true;
             this.radioButtonManual.isChecked = false;
             this.radioButtonManual.isCheckInit = false;
-            this.radioButtonManual.isShowCheckedBackWhenDsiabled = true;
+            this.radioButtonManual.isShowCheckedBackWhenDisabled = true;
             this.radioButtonManual.isStretch = false;
             this.radioButtonManual.Location = new System.Drawing.Point(0, 1);
             this.radioButtonManual.Name = "radioButtonManual";
@@ -73,7 +73,7 @@ namespace renbeRen.solvaTor
             this.radioButtonAuto.isAutoCheck = true;
             this.radioButtonAuto.isChecked = false;
             this.radioButtonAuto.isCheckInit = false;
-            this.radioButtonAuto.isShowCheckedBackWhenDsiabled = true;
+            this.radioButtonAuto.isShowCheckedBackWhenDisabled = true;
             this.radioButtonAuto.isStretch = false;
             this.radioButtonAuto.Location = new System.Drawing.Point(108, 1);
             this.radioButtonAuto.Name = "radioButtonAuto";
@@ -91,7 +91,7 @@ namespace renbeRen.solvaTor
             this.radioButtonDisco.isAutoCheck = true;
             this.radioButtonDisco.isChecked = false;
             this.radioButtonDisco.isCheckInit = false;
-            this.radioButtonDisco.isShowCheckedBackWhenDsiabled = true;
+            this.radioButtonDisco.isShowCheckedBackWhenDisabled = true;
             this.radioButtonDisco.isStretch = false;
             this.radioButtonDisco.Location = new System.Drawing.Point(108, 1);
             this.radioButtonDisco.Name = "radioButtonDisco";
@@ -109,7 +109,7 @@ namespace renbeRen.solvaTor
             this.radioButtonSing.isAutoCheck = true;
             this.radioButtonSing.isChecked = false;
             this.radioButtonSing.isCheckInit = false;
-            this.radioButtonSing.isShowCheckedBackWhenDsiabled = true;
+            this.radioButtonSing.isShowCheckedBackWhenDisabled = true;
             this.radioButtonSing.isStretch = false;
             this.radioButtonSing.Location = new System.Drawing.Point(0, 1);
             this.radioButtonSing.Name = "radioButtonSing";

@@ -135,7 +135,7 @@ namespace renbeRen.solvaTor
             this.rdoLinkage.isAutoCheck = true;
             this.rdoLinkage.isChecked = false;
             this.rdoLinkage.isCheckInit = false;
-            this.rdoLinkage.isShowCheckedBackWhenDsiabled = true;
+            this.rdoLinkage.isShowCheckedBackWhenDisabled = true;
             this.rdoLinkage.isStretch = false;
             this.rdoLinkage.Location = new System.Drawing.Point(76, 0);
             this.rdoLinkage.Name = "rdoLinkage";
@@ -154,7 +154,7 @@ namespace renbeRen.solvaTor
             this.rdoRight.isAutoCheck = true;
             this.rdoRight.isChecked = false;
             this.rdoRight.isCheckInit = false;
-            this.rdoRight.isShowCheckedBackWhenDsiabled = true;
+            this.rdoRight.isShowCheckedBackWhenDisabled = true;
             this.rdoRight.isStretch = false;
             this.rdoRight.Location = new System.Drawing.Point(38, 0);
             this.rdoRight.Name = "rdoRight";
@@ -173,7 +173,7 @@ namespace renbeRen.solvaTor
             this.rdoLeft.isAutoCheck = true;
             this.rdoLeft.isChecked = false;
             this.rdoLeft.isCheckInit = false;
-            this.rdoLeft.isShowCheckedBackWhenDsiabled = true;
+            this.rdoLeft.isShowCheckedBackWhenDisabled = true;
             this.rdoLeft.isStretch = false;
             this.rdoLeft.Location = new System.Drawing.Point(0, 0);
             this.rdoLeft.Name = "rdoLeft";

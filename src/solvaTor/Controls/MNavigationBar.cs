@@ -50,7 +50,7 @@ namespace renbeRen.solvaTor.Controls
                 btn.backDisabled = renbeRen.Properties.Resources.rdo_back_normal;
                 btn.BackColor = Color.Transparent;
                 btn.isAutoCheck = true;
-                btn.isShowCheckedBackWhenDsiabled = true;
+                btn.isShowCheckedBackWhenDisabled = true;
                 btn.isStretch = true;
                 btn.Name = "btn" + item;
                 btn.Text = DefaultText(item);

@@ -15,7 +15,7 @@ namespace renbeRen.solvaTor.Controls
         private bool _isChecked;
         private bool hover;
         private bool _isStretch = true;
-        private bool _isShowCheckedBackWhenDsiabled;
+        private bool _isShowCheckedBackWhenDisabled;
 
         public event EventHandler<EventArgs> CheckedChanged;
 
@@ -54,10 +54,10 @@ namespace renbeRen.solvaTor.Controls
         /// <summary>
         /// When set, a disabled button that is checked still shows backChecked.
         /// </summary>
-        public bool isShowCheckedBackWhenDsiabled
+        public bool isShowCheckedBackWhenDisabled
         {
-            get { return this._isShowCheckedBackWhenDsiabled; }
-            set { this._isShowCheckedBackWhenDsiabled = value; this.Invalidate(); }
+            get { return this._isShowCheckedBackWhenDisabled; }
+            set { this._isShowCheckedBackWhenDisabled = value; this.Invalidate(); }
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace renbeRen.solvaTor.Controls
             Image back;
             if (!this.Enabled)
             {
-                back = (this._isChecked && this._isShowCheckedBackWhenDsiabled) ? this.backChecked : this.backDisabled;
+                back = (this._isChecked && this._isShowCheckedBackWhenDisabled) ? this.backChecked : this.backDisabled;
             }
             else if (this._isChecked)
             {
