@@ -82,8 +82,8 @@ namespace renbeRen.solvaTor
         /// </summary>
         private void Relayout()
         {
-            this.thubmCenterX = this.ClientSize.Width / 2;
-            this.backLeftTop = new Point(this.thubmCenterX - 4, 3);
+            this.thumbCenterX = this.ClientSize.Width / 2;
+            this.backLeftTop = new Point(this.thumbCenterX - 4, 3);
             this.ThumbEndY = Math.Max(this.thumbStartY + 1, this.ClientSize.Height - 8);
             if (this.IsHandleCreated)
             {

@@ -117,7 +117,7 @@ namespace renbeRen.solvaTor
             lmVolumeSlider.Size = new Size(18, 188);
             lmVolumeSlider.TabIndex = 13;
             lmVolumeSlider.Text = "mvSlider1";
-            lmVolumeSlider.thubmCenterX = 8;
+            lmVolumeSlider.thumbCenterX = 8;
             lmVolumeSlider.thumbDisabled = Resources.slider_thumb_btn_disabled;
             lmVolumeSlider.ThumbEndY = 180;
             lmVolumeSlider.thumbHeight = 9;

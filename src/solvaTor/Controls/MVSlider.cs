@@ -32,7 +32,7 @@ namespace renbeRen.solvaTor.Controls
         private Point _backLeftTop = new Point(0, 0);
         #region 图片位置
 
-        private int _thubmCenterX = DefThumbCenterX;//thumb center pos
+        private int _thumbCenterX = DefThumbCenterX;//thumb center pos
         private int _thumbWidth = DefThumbWidth;
         private int _thumbHeight = DefThumbHeight;
 
@@ -134,7 +134,7 @@ namespace renbeRen.solvaTor.Controls
         /// happens on a value change.
         /// </summary>
         public Point backLeftTop { get { return this._backLeftTop; } set { this._backLeftTop = value; } }
-        public int thubmCenterX { get { return this._thubmCenterX; } set { this._thubmCenterX = value; } }
+        public int thumbCenterX { get { return this._thumbCenterX; } set { this._thumbCenterX = value; } }
         public int thumbWidth { get { return this._thumbWidth; } set { this._thumbWidth = value; } }
         public int thumbHeight { get { return this._thumbHeight; } set { this._thumbHeight = value; } }
         public int thumbStartY { get { return this._thumbStartY; } set { this._thumbStartY = value; } }
@@ -186,7 +186,7 @@ namespace renbeRen.solvaTor.Controls
         private void UpdateThumbPos()
         {
             //thumb
-            thumbCenter = new Point(thubmCenterX, CalcThumbCenterY(this._value));
+            thumbCenter = new Point(thumbCenterX, CalcThumbCenterY(this._value));
             // Integer halves: an 18 x 9 thumb centred at (8, 180) gets its top-left at (-1, 176).
             thumbLocation = new Point(thumbCenter.X - thumbWidth / 2, thumbCenter.Y - thumbHeight / 2);
 
