@@ -246,8 +246,8 @@ namespace renbeRen.Properties {
             get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("system_slider_background", resourceCulture))); }
         }
 
-        internal static System.Drawing.Bitmap system_slider_background_disabledl {
-            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("system_slider_background_disabledl", resourceCulture))); }
+        internal static System.Drawing.Bitmap system_slider_background_disabled {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("system_slider_background_disabled", resourceCulture))); }
         }
 
         internal static System.Drawing.Bitmap system_slider_background_normal {

@@ -34,7 +34,7 @@ namespace renbeRen.solvaTor
             | System.Windows.Forms.AnchorStyles.Right)));
             this.slider.BackColor = System.Drawing.Color.Transparent;
             this.slider.background = renbeRen.Properties.Resources.system_slider_background;
-            this.slider.backgroundDisabled = renbeRen.Properties.Resources.system_slider_background_disabledl;
+            this.slider.backgroundDisabled = renbeRen.Properties.Resources.system_slider_background_disabled;
             this.slider.backgroundNormal = renbeRen.Properties.Resources.system_slider_background_normal;
             this.slider.backLeftTop = new System.Drawing.Point(3, 3);
             this.slider.initUpperLimit = ((short)(100));
