@@ -56,8 +56,8 @@ namespace renbeRen.solvaTor.Controls
         {
             set
             {
-                value = (short)lmCore.Utils.ConstrainMax(value, this._maximum);
-                value = (short)lmCore.Utils.ConstrainMax(value, this._upperLimit);
+                value = lmCore.Utils.ConstrainMax(value, this._maximum);
+                value = lmCore.Utils.ConstrainMax(value, this._upperLimit);
                 this._value = value;
                 this.UpdateThumbPos();
                 this.UpdateDisplay();
@@ -102,8 +102,8 @@ namespace renbeRen.solvaTor.Controls
         {
             get { return this._value; }
             set {
-                value = (short)lmCore.Utils.ConstrainMax(value, this._maximum);
-                value = (short)lmCore.Utils.ConstrainMax(value, this._upperLimit);
+                value = lmCore.Utils.ConstrainMax(value, this._maximum);
+                value = lmCore.Utils.ConstrainMax(value, this._upperLimit);
                 // Nothing is moved, repainted or raised when the capped value equals the current
                 // one, so dragging within one step fires no event.
                 if (this._value != value)
