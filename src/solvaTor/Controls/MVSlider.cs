@@ -199,11 +199,7 @@ namespace renbeRen.solvaTor.Controls
             // value 20 gives about 137.3, rounded to 137. Maximum must be above zero.
             float k = (float)(_thumbStartY - _thumbEndY) / (float)_maximum;
 
-            float Ylimit = k * value + _thumbEndY;
-
-            float calcResult = (float)Math.Round(Ylimit, 0, MidpointRounding.AwayFromZero);//完成四舍五入
-
-            return (int)calcResult;
+            return (int)Math.Round(k * value + _thumbEndY, 0, MidpointRounding.AwayFromZero);//完成四舍五入
         }
 
         private short CalcValueFromY(int y)
@@ -301,9 +297,7 @@ namespace renbeRen.solvaTor.Controls
             if (this.state == ThumbState.Pressed)
             {
                 // Adding the press offset turns the cursor Y back into a thumb centre Y.
-                int y = this.mouseDownYOffset + e.Y;
-
-                this.v = this.CalcValueFromY(y);
+                this.v = this.CalcValueFromY(this.mouseDownYOffset + e.Y);
             }
             else if (this.thumbRect.Contains(e.Location))
             {

@@ -263,9 +263,7 @@ namespace renbeRen.solvaTor.Controls
             // isShowLabel is set and there is text.
             if (this._isShowLabel == true && this.Text.Length > 0)
             {
-                Rectangle rect = labelRect;
-
-                g.DrawString(this.Text, textfont, textBrush, rect, sf);
+                g.DrawString(this.Text, textfont, textBrush, labelRect, sf);
             }
 
 
