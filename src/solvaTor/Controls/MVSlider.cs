@@ -32,7 +32,7 @@ namespace renbeRen.solvaTor.Controls
         private Point _backLeftTop = new Point(0, 0);
         #region 图片位置
 
-        private int _thubmCenterX = DefThumbCenterX;//thumb center pos
+        private int _thumbCenterX = DefThumbCenterX;//thumb center pos
         private int _thumbWidth = DefThumbWidth;
         private int _thumbHeight = DefThumbHeight;
 
@@ -56,8 +56,8 @@ namespace renbeRen.solvaTor.Controls
         {
             set
             {
-                value = (short)lmCore.Utils.ConstrainMax(value, this._maximum);
-                value = (short)lmCore.Utils.ConstrainMax(value, this._upperLimit);
+                value = lmCore.Utils.ConstrainMax(value, this._maximum);
+                value = lmCore.Utils.ConstrainMax(value, this._upperLimit);
                 this._value = value;
                 this.UpdateThumbPos();
                 this.UpdateDisplay();
@@ -102,8 +102,8 @@ namespace renbeRen.solvaTor.Controls
         {
             get { return this._value; }
             set {
-                value = (short)lmCore.Utils.ConstrainMax(value, this._maximum);
-                value = (short)lmCore.Utils.ConstrainMax(value, this._upperLimit);
+                value = lmCore.Utils.ConstrainMax(value, this._maximum);
+                value = lmCore.Utils.ConstrainMax(value, this._upperLimit);
                 // Nothing is moved, repainted or raised when the capped value equals the current
                 // one, so dragging within one step fires no event.
                 if (this._value != value)
@@ -134,7 +134,7 @@ namespace renbeRen.solvaTor.Controls
         /// happens on a value change.
         /// </summary>
         public Point backLeftTop { get { return this._backLeftTop; } set { this._backLeftTop = value; } }
-        public int thubmCenterX { get { return this._thubmCenterX; } set { this._thubmCenterX = value; } }
+        public int thumbCenterX { get { return this._thumbCenterX; } set { this._thumbCenterX = value; } }
         public int thumbWidth { get { return this._thumbWidth; } set { this._thumbWidth = value; } }
         public int thumbHeight { get { return this._thumbHeight; } set { this._thumbHeight = value; } }
         public int thumbStartY { get { return this._thumbStartY; } set { this._thumbStartY = value; } }
@@ -186,7 +186,7 @@ namespace renbeRen.solvaTor.Controls
         private void UpdateThumbPos()
         {
             //thumb
-            thumbCenter = new Point(thubmCenterX, CalcThumbCenterY(this._value));
+            thumbCenter = new Point(thumbCenterX, CalcThumbCenterY(this._value));
             // Integer halves: an 18 x 9 thumb centred at (8, 180) gets its top-left at (-1, 176).
             thumbLocation = new Point(thumbCenter.X - thumbWidth / 2, thumbCenter.Y - thumbHeight / 2);
 
@@ -199,11 +199,7 @@ namespace renbeRen.solvaTor.Controls
             // value 20 gives about 137.3, rounded to 137. Maximum must be above zero.
             float k = (float)(_thumbStartY - _thumbEndY) / (float)_maximum;
 
-            float Ylimit = k * value + _thumbEndY;
-
-            float calcResult = (float)Math.Round(Ylimit, 0, MidpointRounding.AwayFromZero);//完成四舍五入
-
-            return (int)calcResult;
+            return (int)Math.Round(k * value + _thumbEndY, 0, MidpointRounding.AwayFromZero);//完成四舍五入
         }
 
         private short CalcValueFromY(int y)
@@ -301,9 +297,7 @@ namespace renbeRen.solvaTor.Controls
             if (this.state == ThumbState.Pressed)
             {
                 // Adding the press offset turns the cursor Y back into a thumb centre Y.
-                int y = this.mouseDownYOffset + e.Y;
-
-                this.v = this.CalcValueFromY(y);
+                this.v = this.CalcValueFromY(this.mouseDownYOffset + e.Y);
             }
             else if (this.thumbRect.Contains(e.Location))
             {
