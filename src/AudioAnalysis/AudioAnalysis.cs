@@ -58,7 +58,7 @@ namespace renbeRen.AudioAnalysis
         public AudioOut _audioOutput = new AudioOut();
 
         /// <summary>
-        /// Raised on the capture thread: a SteroLevel, the MeasDelayAudioDataBuffer being filled,
+        /// Raised on the capture thread: a StereoLevel, the MeasDelayAudioDataBuffer being filled,
         /// and the measured Delay, each as the sender.
         /// </summary>
         public event EventHandler SignalLevelUpdated;

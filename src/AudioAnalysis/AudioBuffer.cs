@@ -37,7 +37,7 @@ namespace renbeRen.AudioAnalysis
     /// The signal level of both channels in dB below full scale, an RMS reading referred to a
     /// sine (a full-scale sine reads 0 dB).
     /// </summary>
-    public class SteroLevel
+    public class StereoLevel
     {
         public const float MinLevel = -96;
         public float leftCh = MinLevel;
@@ -273,9 +273,9 @@ namespace renbeRen.AudioAnalysis
         /// <summary>
         /// The level of the newest n samples of each channel.
         /// </summary>
-        public SteroLevel GetLevel(int n)
+        public StereoLevel GetLevel(int n)
         {
-            SteroLevel level = new SteroLevel();
+            StereoLevel level = new StereoLevel();
             lock (this.sync)
             {
                 n = (int)Math.Min(n, this.written);
@@ -297,10 +297,10 @@ namespace renbeRen.AudioAnalysis
         {
             if (n == 0 || sum <= 0)
             {
-                return SteroLevel.MinLevel;
+                return StereoLevel.MinLevel;
             }
             double db = 10 * Math.Log10(2 * sum / n);
-            return (float)Math.Max(SteroLevel.MinLevel, db);
+            return (float)Math.Max(StereoLevel.MinLevel, db);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace renbeRen.AudioAnalysis
         #region 定义信号电平和时延的委托
         private delegate void DelayHandler(Delay dr);
         private delegate void RecvDataProgressHandler(MeasDelayAudioDataBuffer buffer);
-        private delegate void SignalLevelHandler(SteroLevel stero);
+        private delegate void SignalLevelHandler(StereoLevel stereo);
         #endregion
 
         #region 常量定义
@@ -857,27 +857,27 @@ namespace renbeRen.AudioAnalysis
         #region 电平估计
         public void UpdateSignalLevelUI(object sender, EventArgs e)
         {
-            SteroLevel stero = sender as SteroLevel;
-            UpdateSignalLevelHandler(stero);
+            StereoLevel stereo = sender as StereoLevel;
+            UpdateSignalLevelHandler(stereo);
         }
         /// <summary>
         /// Level updates arrive on the capture thread. BeginInvoke marshals them to the UI thread
         /// without blocking it.
         /// </summary>
-        private void UpdateSignalLevelHandler(SteroLevel stero)
+        private void UpdateSignalLevelHandler(StereoLevel stereo)
         {
             if (this.InvokeRequired)
             {
                 SignalLevelHandler handler = UpdateSignalLevelHandler;
-                this.BeginInvoke(handler, new object[] { stero });
+                this.BeginInvoke(handler, new object[] { stereo });
                 return;
             }
 
-            UpdateSignalLevel(stero);
+            UpdateSignalLevel(stereo);
         }
-        private void UpdateSignalLevel(SteroLevel stero)
+        private void UpdateSignalLevel(StereoLevel stereo)
         {
-            signalLevelPanel.UpdateLevel(stero.leftCh, stero.rightCh);
+            signalLevelPanel.UpdateLevel(stereo.leftCh, stereo.rightCh);
         }
 
         private void StopMeasSignalLevel()

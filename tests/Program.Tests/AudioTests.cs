@@ -260,17 +260,17 @@ namespace Program.Tests
         public void FullScaleSineReadsNearZeroDbAndSilenceTheFloor()
         {
             StartCapture(WriteWav("full.wav", (n, ch) => ch == 0 ? Sine(n, 1000, 1) : 0, Fs), 2, WindowFunction.Hann);
-            SteroLevel level = null;
+            StereoLevel level = null;
             using (AutoResetEvent got = new AutoResetEvent(false))
             {
-                EventHandler h = (s, e) => { level = (SteroLevel)s; got.Set(); };
+                EventHandler h = (s, e) => { level = (StereoLevel)s; got.Set(); };
                 this.engine.SignalLevelUpdated += h;
                 Assert.True(got.WaitOne(5000));
                 Assert.True(got.WaitOne(5000));
                 this.engine.SignalLevelUpdated -= h;
             }
             Assert.InRange(level.leftCh, -0.2f, 0.1f);
-            Assert.Equal(SteroLevel.MinLevel, level.rightCh);
+            Assert.Equal(StereoLevel.MinLevel, level.rightCh);
         }
 
         [Fact]
