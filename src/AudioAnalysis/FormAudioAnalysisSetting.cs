@@ -343,10 +343,10 @@ namespace renbeRen.AudioAnalysis
             traceGroupE.GroupShowChangedHandler += new EventHandler(GroupShowChanged);
             traceGroupE.GroupCurrIndexChangedHandler += new EventHandler(GroupCurrIndexChanged);
 
-            RegisterCmbSelectedChangedHandlder();
+            RegisterCmbSelectedChangedHandler();
         }
 
-        private void RegisterCmbSelectedChangedHandlder()
+        private void RegisterCmbSelectedChangedHandler()
         {
             cmbWaveInDevice.SelectedIndexChanged += cmb_SelectedIndexChanged;
             cmbWaveOutDevice.SelectedIndexChanged += cmb_SelectedIndexChanged;
@@ -356,7 +356,7 @@ namespace renbeRen.AudioAnalysis
             cmbScale.SelectedIndexChanged += cmb_SelectedIndexChanged;
             cmbOutputSignal.SelectedIndexChanged += cmb_SelectedIndexChanged;
         }
-        private void RemoveCmbSelectedChangedHnalder()
+        private void RemoveCmbSelectedChangedHandler()
         {
             cmbWaveInDevice.SelectedIndexChanged -= cmb_SelectedIndexChanged;
             cmbWaveOutDevice.SelectedIndexChanged -= cmb_SelectedIndexChanged;
@@ -417,7 +417,7 @@ namespace renbeRen.AudioAnalysis
 
             Text = resource._strDict["RTAOptionCaption"];
 
-            RemoveCmbSelectedChangedHnalder();
+            RemoveCmbSelectedChangedHandler();
 
             // The list is rebuilt only if the count is not the expected seven. Otherwise items are
             // replaced in place so the current selection is kept.
@@ -460,7 +460,7 @@ namespace renbeRen.AudioAnalysis
 
             Win32Utility.SetCueText(txtTraceComment, resource._strDict["TraceComment"]);
 
-            RegisterCmbSelectedChangedHandlder();
+            RegisterCmbSelectedChangedHandler();
         }
         public String FFTONState
         {
