@@ -900,7 +900,7 @@ namespace renbeRen.AudioAnalysis
             }
             else if (sender.Equals(buttonApplyMeasResult))
             {
-                ApplayMeasDelayResult();
+                ApplyMeasDelayResult();
             }
             else if (sender.Equals(buttonDeclineMeasResult))
             {
@@ -941,7 +941,7 @@ namespace renbeRen.AudioAnalysis
         /// The measured delay becomes the slider's initial value and the buffer's live delay. A
         /// null result leaves both unchanged.
         /// </summary>
-        private void ApplayMeasDelayResult()
+        private void ApplyMeasDelayResult()
         {
             buttonApplyMeasResult.Enabled = false;
             buttonDeclineMeasResult.Enabled = false;
