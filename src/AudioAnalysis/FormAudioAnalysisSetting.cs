@@ -70,7 +70,7 @@ namespace renbeRen.AudioAnalysis
         /// initial SelectedIndex values would fire cmb_SelectedIndexChanged and restart capture or
         /// output during load.
         /// </summary>
-        private void FormMICAudioFFTSetting_Load(object sender, EventArgs e)
+        private void FormAudioAnalysisSetting_Load(object sender, EventArgs e)
         {
             InitUI();
             RegisterEvents();
@@ -81,7 +81,7 @@ namespace renbeRen.AudioAnalysis
         /// Closing only hides the window unless ForceClose set the flag, so the form and its
         /// registered handlers stay alive between uses.
         /// </summary>
-        private void FormMICAudioFFTSetting_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormAudioAnalysisSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Hiding happens before the cancel check, so a forced close also leaves the window
             // hidden while it is disposed.
@@ -2774,8 +2774,8 @@ namespace renbeRen.AudioAnalysis
             this.Name = "FormAudioAnalysisSetting";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Audio RTA Options";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMICAudioFFTSetting_FormClosing);
-            this.Load += new System.EventHandler(this.FormMICAudioFFTSetting_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormAudioAnalysisSetting_FormClosing);
+            this.Load += new System.EventHandler(this.FormAudioAnalysisSetting_Load);
             this.panelRTASelect.ResumeLayout(false);
             this.panelRefTrace.ResumeLayout(false);
             this.panelRefTrace.PerformLayout();
