@@ -882,7 +882,7 @@ namespace renbeRen.AudioAnalysis
 
         private void StopMeasSignalLevel()
         {
-            signalLevelPanel.DonotUpdateLevel();
+            signalLevelPanel.DoNotUpdateLevel();
         }
 
         private void StartMeasSignalLevel()

@@ -6,7 +6,7 @@ namespace renbeRen.AudioAnalysis
 {
     /// <summary>
     /// Two horizontal level bars, left channel above right, on a -96..0 dB scale with the value
-    /// in dB beside each. DonotUpdateLevel empties the bars and ignores updates until
+    /// in dB beside each. DoNotUpdateLevel empties the bars and ignores updates until
     /// AllowUpdateLevel.
     /// </summary>
     public class SignalLevelPanel : Control
@@ -33,7 +33,7 @@ namespace renbeRen.AudioAnalysis
             this.Invalidate();
         }
 
-        public void DonotUpdateLevel()
+        public void DoNotUpdateLevel()
         {
             this.isUpdate = false;
             this.leftLevel = MinDb;
