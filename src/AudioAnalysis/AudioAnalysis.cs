@@ -384,7 +384,7 @@ namespace renbeRen.AudioAnalysis
             {
                 foreach (RefTraceGroup g in this._display.refTrace.currGroups)
                 {
-                    g.isNeedtoUpdate = g.isShow;
+                    g.isNeedToUpdate = g.isShow;
                 }
             }
         }
@@ -429,7 +429,7 @@ namespace renbeRen.AudioAnalysis
                 t.magOffset = this._rta.magOffset;
                 t.comment = string.Empty;
                 t.isValid = true;
-                group.isNeedtoUpdate = true;
+                group.isNeedToUpdate = true;
             }
             RunOnceDisplay();
         }

@@ -55,10 +55,10 @@ namespace renbeRen.AudioAnalysis
                 if (!g.CurrTraceIsValid)
                 {
                     g.ClearGraphicData();
-                    g.isNeedtoUpdate = false;
+                    g.isNeedToUpdate = false;
                     continue;
                 }
-                if (!g.isShow || (!g.isNeedtoUpdate && g.graphic != null))
+                if (!g.isShow || (!g.isNeedToUpdate && g.graphic != null))
                 {
                     continue;
                 }
@@ -72,7 +72,7 @@ namespace renbeRen.AudioAnalysis
                 {
                     Rta.MapTransfer(t.frame, scaleIndex, t.magOffset, out g.graphic, out g.graphicPhase);
                 }
-                g.isNeedtoUpdate = false;
+                g.isNeedToUpdate = false;
             }
         }
 

@@ -557,7 +557,7 @@ namespace renbeRen.AudioAnalysis
                         if (refTrace.spGroups[i].isShow
                             && refTrace.spGroups[i].CurrTraceIsValid)
                         {
-                            refTrace.spGroups[i].isNeedtoUpdate = true;
+                            refTrace.spGroups[i].isNeedToUpdate = true;
                         }
                     }
                     audioAnalysis.RunOnceDisplay();
@@ -1456,7 +1456,7 @@ namespace renbeRen.AudioAnalysis
             BtnDeleteEnabled = refTrace.GetGroup(args._gn).CurrTraceIsValid;
             if (refTrace.GetGroup(args._gn).CurrTraceIsValid)
             {
-                refTrace.GetGroup(args._gn).isNeedtoUpdate = true;
+                refTrace.GetGroup(args._gn).isNeedToUpdate = true;
                 audioAnalysis.RunOnceDisplay();
             }
             else

@@ -36,7 +36,7 @@ namespace renbeRen.AudioAnalysis
         /// <summary>
         /// Set when the graphic data must be rebuilt from the trace at the next display pass.
         /// </summary>
-        public bool isNeedtoUpdate = false;
+        public bool isNeedToUpdate = false;
         private int _currIndex = 0;
         private Trace[] traces = new Trace[TraceCount];
 
