@@ -180,8 +180,7 @@ namespace renbeRen.AudioAnalysis
             cmbScale.Items.Add("1/24 Octave");
             cmbScale.SelectedIndex = AudioAnalysis.audioParam.scale_index;
 
-            SpectrumMap map = AudioAnalysis.audioParam.displayMap;
-            switch (map)
+            switch (AudioAnalysis.audioParam.displayMap)
             {
                 case SpectrumMap.DoubleCh:
                     rdoDoubleCh.Check();
@@ -203,8 +202,7 @@ namespace renbeRen.AudioAnalysis
             sliderMagOffset.Init(UpperLimit, index, GetMagOffsetLabel, CalcMagOffsetIndexFromText);
             UpdateTransferMagOffset();
 
-            FreqRespMap freqRespMap = AudioAnalysis.audioParam.freqRespMap;
-            switch (freqRespMap)
+            switch (AudioAnalysis.audioParam.freqRespMap)
             {
                 case FreqRespMap.AmpRespAndPhaseResp:
                     rdoAmpAndPhaseResp.Check();
@@ -228,12 +226,6 @@ namespace renbeRen.AudioAnalysis
             cmbOutputSignal.Items.Add("Pink Sweep");
             cmbOutputSignal.SelectedIndex = AudioAnalysis.audioParam.output_signal_index;
 
-            // Builds -96..0 dB labels.
-            var dList = new List<string>();
-            for (int i = -96; i <= 0; i++)
-            {
-                dList.Add(string.Format("{0}dB", i));
-            }
             // Upper limit 96 covers -96..0 dB. The initial index 72 corresponds to -24 dB.
             paramSignalLevel.Init((short)96, (short)72, GetSignalLevelLabel, CalcSignalLevelIndexFromText);
         }
@@ -289,8 +281,7 @@ namespace renbeRen.AudioAnalysis
         private string GetSignalLevelLabel(short index)
         {
             index = Math.Min(Math.Max(index, (short)0), (short)96);
-            short temp = (short)(index + (-96));
-            return string.Format("{0} {1}", temp, AmpUnit);
+            return string.Format("{0} {1}", index + (-96), AmpUnit);
         }
         /// <summary>
         /// Same contract as CalcMagOffsetIndexFromText, but with whole-dB steps and a clamp to
@@ -857,8 +848,7 @@ namespace renbeRen.AudioAnalysis
         #region 电平估计
         public void UpdateSignalLevelUI(object sender, EventArgs e)
         {
-            StereoLevel stereo = sender as StereoLevel;
-            UpdateSignalLevelHandler(stereo);
+            UpdateSignalLevelHandler(sender as StereoLevel);
         }
         /// <summary>
         /// Level updates arrive on the capture thread. BeginInvoke marshals them to the UI thread
@@ -963,8 +953,7 @@ namespace renbeRen.AudioAnalysis
         }
         public void MeasDelayComplete(object sender, EventArgs e)
         {
-            Delay delay = sender as Delay;
-            MeasDelayCompleteHandler(delay);
+            MeasDelayCompleteHandler(sender as Delay);
         }
 
         private void MeasDelayCompleteHandler(Delay dr)
@@ -1018,8 +1007,7 @@ namespace renbeRen.AudioAnalysis
         #region 进度估计
         public void UpdateRecvDataProgressUI(object sender, EventArgs e)
         {
-            MeasDelayAudioDataBuffer buffer = sender as MeasDelayAudioDataBuffer;
-            UpdateRecvDataProgressHandler(buffer);
+            UpdateRecvDataProgressHandler(sender as MeasDelayAudioDataBuffer);
         }
 
         private void UpdateRecvDataProgressHandler(MeasDelayAudioDataBuffer buffer)
@@ -1182,8 +1170,7 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         private FFTSize GetCurrFFTSizeFromUI()
         {
-            int sample_size_index = cmbSampleSize.SelectedIndex;
-            switch(sample_size_index)
+            switch(cmbSampleSize.SelectedIndex)
             {
                 case 0:
                     return FFTSize.FFTSize32K;
