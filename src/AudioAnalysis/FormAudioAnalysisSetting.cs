@@ -312,7 +312,7 @@ namespace renbeRen.AudioAnalysis
                 // The delay slider range scales with the sample rate so it covers the same time
                 // span at any rate. It is 8192 samples at 48 kHz, so 16384 at 96 kHz and 7526 at
                 // 44.1 kHz (integer division).
-                return 8192 * audioAnalysis._audioBuffer.Delay.fs / 48000;
+                return audioAnalysis._audioBuffer.maxDelay;
             }
         }
 
