@@ -74,8 +74,8 @@ namespace renbeRen.AudioAnalysis
         private readonly object captureLock = new object();
         private float[] readL = new float[1 << 16];
         private float[] readR = new float[1 << 16];
-        private float[] frameL = new float[32768];
-        private float[] frameR = new float[32768];
+        private float[] frameL = new float[(int)FFTSize.FFTSize32K];
+        private float[] frameR = new float[(int)FFTSize.FFTSize32K];
         private long lastFrameAt = 0;
 
         private AudioAnalysis()

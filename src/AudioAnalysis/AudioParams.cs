@@ -14,7 +14,7 @@ namespace renbeRen.AudioAnalysis
         /// The transfer magnitude offset runs from -36 dB to +36 dB in 0.1 dB steps: 721 indices.
         /// </summary>
         public const short TransferMagOffsetMaxIndex = 720;
-        private static readonly int[] FFTSizes = { 32768, 16384, 8192 };
+        private static readonly int[] FFTSizes = { (int)FFTSize.FFTSize32K, (int)FFTSize.FFTSize16K, (int)FFTSize.FFTSize8K };
 
         public int samplingFreq = 48000;
         public short samplingAccuracy = 16;
