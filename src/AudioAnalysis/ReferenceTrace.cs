@@ -98,8 +98,8 @@ namespace renbeRen.AudioAnalysis
     /// </summary>
     public class ReferenceTrace : RefTraceBase
     {
-        public RefTraceGroup[] spGroups = new RefTraceGroup[5];
-        public RefTraceGroup[] tfGroups = new RefTraceGroup[5];
+        public RefTraceGroup[] spGroups = new RefTraceGroup[all_group.Length];
+        public RefTraceGroup[] tfGroups = new RefTraceGroup[all_group.Length];
         public RTAMode rtaMode = RTAMode.Spectrum;
         public bool isShowRefTrace = false;
         private RefTraceGroupNum spCurrGroup = RefTraceGroupNum.GroupA;
@@ -107,7 +107,7 @@ namespace renbeRen.AudioAnalysis
 
         public ReferenceTrace()
         {
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < all_group.Length; i++)
             {
                 this.spGroups[i] = new RefTraceGroup(all_group[i]);
                 this.tfGroups[i] = new RefTraceGroup(all_group[i]);
