@@ -58,7 +58,7 @@ namespace renbeRen.AudioAnalysis
         public AudioOut _audioOutput = new AudioOut();
 
         /// <summary>
-        /// Raised on the capture thread: a SteroLevel, the MeasDelayAudioDataBuffer being filled,
+        /// Raised on the capture thread: a StereoLevel, the MeasDelayAudioDataBuffer being filled,
         /// and the measured Delay, each as the sender.
         /// </summary>
         public event EventHandler SignalLevelUpdated;
@@ -74,8 +74,8 @@ namespace renbeRen.AudioAnalysis
         private readonly object captureLock = new object();
         private float[] readL = new float[1 << 16];
         private float[] readR = new float[1 << 16];
-        private float[] frameL = new float[32768];
-        private float[] frameR = new float[32768];
+        private float[] frameL = new float[(int)FFTSize.FFTSize32K];
+        private float[] frameR = new float[(int)FFTSize.FFTSize32K];
         private long lastFrameAt = 0;
 
         private AudioAnalysis()
@@ -384,7 +384,7 @@ namespace renbeRen.AudioAnalysis
             {
                 foreach (RefTraceGroup g in this._display.refTrace.currGroups)
                 {
-                    g.isNeedtoUpdate = g.isShow;
+                    g.isNeedToUpdate = g.isShow;
                 }
             }
         }
@@ -429,7 +429,7 @@ namespace renbeRen.AudioAnalysis
                 t.magOffset = this._rta.magOffset;
                 t.comment = string.Empty;
                 t.isValid = true;
-                group.isNeedtoUpdate = true;
+                group.isNeedToUpdate = true;
             }
             RunOnceDisplay();
         }

@@ -16,7 +16,7 @@ namespace renbeRen.AudioAnalysis
         #region 定义信号电平和时延的委托
         private delegate void DelayHandler(Delay dr);
         private delegate void RecvDataProgressHandler(MeasDelayAudioDataBuffer buffer);
-        private delegate void SignalLevelHandler(SteroLevel stero);
+        private delegate void SignalLevelHandler(StereoLevel stereo);
         #endregion
 
         #region 常量定义
@@ -70,7 +70,7 @@ namespace renbeRen.AudioAnalysis
         /// initial SelectedIndex values would fire cmb_SelectedIndexChanged and restart capture or
         /// output during load.
         /// </summary>
-        private void FormMICAudioFFTSetting_Load(object sender, EventArgs e)
+        private void FormAudioAnalysisSetting_Load(object sender, EventArgs e)
         {
             InitUI();
             RegisterEvents();
@@ -81,7 +81,7 @@ namespace renbeRen.AudioAnalysis
         /// Closing only hides the window unless ForceClose set the flag, so the form and its
         /// registered handlers stay alive between uses.
         /// </summary>
-        private void FormMICAudioFFTSetting_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormAudioAnalysisSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Hiding happens before the cancel check, so a forced close also leaves the window
             // hidden while it is disposed.
@@ -180,8 +180,7 @@ namespace renbeRen.AudioAnalysis
             cmbScale.Items.Add("1/24 Octave");
             cmbScale.SelectedIndex = AudioAnalysis.audioParam.scale_index;
 
-            SpectrumMap map = AudioAnalysis.audioParam.displayMap;
-            switch (map)
+            switch (AudioAnalysis.audioParam.displayMap)
             {
                 case SpectrumMap.DoubleCh:
                     rdoDoubleCh.Check();
@@ -203,8 +202,7 @@ namespace renbeRen.AudioAnalysis
             sliderMagOffset.Init(UpperLimit, index, GetMagOffsetLabel, CalcMagOffsetIndexFromText);
             UpdateTransferMagOffset();
 
-            FreqRespMap freqRespMap = AudioAnalysis.audioParam.freqRespMap;
-            switch (freqRespMap)
+            switch (AudioAnalysis.audioParam.freqRespMap)
             {
                 case FreqRespMap.AmpRespAndPhaseResp:
                     rdoAmpAndPhaseResp.Check();
@@ -228,12 +226,6 @@ namespace renbeRen.AudioAnalysis
             cmbOutputSignal.Items.Add("Pink Sweep");
             cmbOutputSignal.SelectedIndex = AudioAnalysis.audioParam.output_signal_index;
 
-            // Builds -96..0 dB labels.
-            var dList = new List<string>();
-            for (int i = -96; i <= 0; i++)
-            {
-                dList.Add(string.Format("{0}dB", i));
-            }
             // Upper limit 96 covers -96..0 dB. The initial index 72 corresponds to -24 dB.
             paramSignalLevel.Init((short)96, (short)72, GetSignalLevelLabel, CalcSignalLevelIndexFromText);
         }
@@ -289,8 +281,7 @@ namespace renbeRen.AudioAnalysis
         private string GetSignalLevelLabel(short index)
         {
             index = Math.Min(Math.Max(index, (short)0), (short)96);
-            short temp = (short)(index + (-96));
-            return string.Format("{0} {1}", temp, AmpUnit);
+            return string.Format("{0} {1}", index + (-96), AmpUnit);
         }
         /// <summary>
         /// Same contract as CalcMagOffsetIndexFromText, but with whole-dB steps and a clamp to
@@ -321,7 +312,7 @@ namespace renbeRen.AudioAnalysis
                 // The delay slider range scales with the sample rate so it covers the same time
                 // span at any rate. It is 8192 samples at 48 kHz, so 16384 at 96 kHz and 7526 at
                 // 44.1 kHz (integer division).
-                return 8192 * audioAnalysis._audioBuffer.Delay.fs / 48000;
+                return audioAnalysis._audioBuffer.maxDelay;
             }
         }
 
@@ -343,10 +334,10 @@ namespace renbeRen.AudioAnalysis
             traceGroupE.GroupShowChangedHandler += new EventHandler(GroupShowChanged);
             traceGroupE.GroupCurrIndexChangedHandler += new EventHandler(GroupCurrIndexChanged);
 
-            RegisterCmbSelectedChangedHandlder();
+            RegisterCmbSelectedChangedHandler();
         }
 
-        private void RegisterCmbSelectedChangedHandlder()
+        private void RegisterCmbSelectedChangedHandler()
         {
             cmbWaveInDevice.SelectedIndexChanged += cmb_SelectedIndexChanged;
             cmbWaveOutDevice.SelectedIndexChanged += cmb_SelectedIndexChanged;
@@ -356,7 +347,7 @@ namespace renbeRen.AudioAnalysis
             cmbScale.SelectedIndexChanged += cmb_SelectedIndexChanged;
             cmbOutputSignal.SelectedIndexChanged += cmb_SelectedIndexChanged;
         }
-        private void RemoveCmbSelectedChangedHnalder()
+        private void RemoveCmbSelectedChangedHandler()
         {
             cmbWaveInDevice.SelectedIndexChanged -= cmb_SelectedIndexChanged;
             cmbWaveOutDevice.SelectedIndexChanged -= cmb_SelectedIndexChanged;
@@ -398,7 +389,7 @@ namespace renbeRen.AudioAnalysis
         }
 
 
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
         }
 
@@ -417,7 +408,7 @@ namespace renbeRen.AudioAnalysis
 
             Text = resource._strDict["RTAOptionCaption"];
 
-            RemoveCmbSelectedChangedHnalder();
+            RemoveCmbSelectedChangedHandler();
 
             // The list is rebuilt only if the count is not the expected seven. Otherwise items are
             // replaced in place so the current selection is kept.
@@ -460,7 +451,7 @@ namespace renbeRen.AudioAnalysis
 
             Win32Utility.SetCueText(txtTraceComment, resource._strDict["TraceComment"]);
 
-            RegisterCmbSelectedChangedHandlder();
+            RegisterCmbSelectedChangedHandler();
         }
         public String FFTONState
         {
@@ -557,7 +548,7 @@ namespace renbeRen.AudioAnalysis
                         if (refTrace.spGroups[i].isShow
                             && refTrace.spGroups[i].CurrTraceIsValid)
                         {
-                            refTrace.spGroups[i].isNeedtoUpdate = true;
+                            refTrace.spGroups[i].isNeedToUpdate = true;
                         }
                     }
                     audioAnalysis.RunOnceDisplay();
@@ -857,32 +848,31 @@ namespace renbeRen.AudioAnalysis
         #region 电平估计
         public void UpdateSignalLevelUI(object sender, EventArgs e)
         {
-            SteroLevel stero = sender as SteroLevel;
-            UpdateSignalLevelHandler(stero);
+            UpdateSignalLevelHandler(sender as StereoLevel);
         }
         /// <summary>
         /// Level updates arrive on the capture thread. BeginInvoke marshals them to the UI thread
         /// without blocking it.
         /// </summary>
-        private void UpdateSignalLevelHandler(SteroLevel stero)
+        private void UpdateSignalLevelHandler(StereoLevel stereo)
         {
             if (this.InvokeRequired)
             {
                 SignalLevelHandler handler = UpdateSignalLevelHandler;
-                this.BeginInvoke(handler, new object[] { stero });
+                this.BeginInvoke(handler, new object[] { stereo });
                 return;
             }
 
-            UpdateSignalLevel(stero);
+            UpdateSignalLevel(stereo);
         }
-        private void UpdateSignalLevel(SteroLevel stero)
+        private void UpdateSignalLevel(StereoLevel stereo)
         {
-            signalLevelPanel.UpdateLevel(stero.leftCh, stero.rightCh);
+            signalLevelPanel.UpdateLevel(stereo.leftCh, stereo.rightCh);
         }
 
         private void StopMeasSignalLevel()
         {
-            signalLevelPanel.DonotUpdateLevel();
+            signalLevelPanel.DoNotUpdateLevel();
         }
 
         private void StartMeasSignalLevel()
@@ -900,7 +890,7 @@ namespace renbeRen.AudioAnalysis
             }
             else if (sender.Equals(buttonApplyMeasResult))
             {
-                ApplayMeasDelayResult();
+                ApplyMeasDelayResult();
             }
             else if (sender.Equals(buttonDeclineMeasResult))
             {
@@ -941,7 +931,7 @@ namespace renbeRen.AudioAnalysis
         /// The measured delay becomes the slider's initial value and the buffer's live delay. A
         /// null result leaves both unchanged.
         /// </summary>
-        private void ApplayMeasDelayResult()
+        private void ApplyMeasDelayResult()
         {
             buttonApplyMeasResult.Enabled = false;
             buttonDeclineMeasResult.Enabled = false;
@@ -963,8 +953,7 @@ namespace renbeRen.AudioAnalysis
         }
         public void MeasDelayComplete(object sender, EventArgs e)
         {
-            Delay delay = sender as Delay;
-            MeasDelayCompleteHandler(delay);
+            MeasDelayCompleteHandler(sender as Delay);
         }
 
         private void MeasDelayCompleteHandler(Delay dr)
@@ -1018,8 +1007,7 @@ namespace renbeRen.AudioAnalysis
         #region 进度估计
         public void UpdateRecvDataProgressUI(object sender, EventArgs e)
         {
-            MeasDelayAudioDataBuffer buffer = sender as MeasDelayAudioDataBuffer;
-            UpdateRecvDataProgressHandler(buffer);
+            UpdateRecvDataProgressHandler(sender as MeasDelayAudioDataBuffer);
         }
 
         private void UpdateRecvDataProgressHandler(MeasDelayAudioDataBuffer buffer)
@@ -1182,8 +1170,7 @@ namespace renbeRen.AudioAnalysis
         /// </summary>
         private FFTSize GetCurrFFTSizeFromUI()
         {
-            int sample_size_index = cmbSampleSize.SelectedIndex;
-            switch(sample_size_index)
+            switch(cmbSampleSize.SelectedIndex)
             {
                 case 0:
                     return FFTSize.FFTSize32K;
@@ -1456,7 +1443,7 @@ namespace renbeRen.AudioAnalysis
             BtnDeleteEnabled = refTrace.GetGroup(args._gn).CurrTraceIsValid;
             if (refTrace.GetGroup(args._gn).CurrTraceIsValid)
             {
-                refTrace.GetGroup(args._gn).isNeedtoUpdate = true;
+                refTrace.GetGroup(args._gn).isNeedToUpdate = true;
                 audioAnalysis.RunOnceDisplay();
             }
             else
@@ -2774,8 +2761,8 @@ namespace renbeRen.AudioAnalysis
             this.Name = "FormAudioAnalysisSetting";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Audio RTA Options";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMICAudioFFTSetting_FormClosing);
-            this.Load += new System.EventHandler(this.FormMICAudioFFTSetting_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormAudioAnalysisSetting_FormClosing);
+            this.Load += new System.EventHandler(this.FormAudioAnalysisSetting_Load);
             this.panelRTASelect.ResumeLayout(false);
             this.panelRefTrace.ResumeLayout(false);
             this.panelRefTrace.PerformLayout();
