@@ -188,8 +188,8 @@ namespace renbeRen
             // Init Volume
             InitVolume();
 
-            // Init EQ Control Panle
-            InitEQControlPanle();
+            // Init EQ Control Panel
+            InitEQControlPanel();
             // init Device
             ConnectDeviceHandler();
 
@@ -693,7 +693,7 @@ namespace renbeRen
         #region EQ Operate
 
 
-        private void InitEQControlPanle()
+        private void InitEQControlPanel()
         {
             panelEQMode.RegisterWorkModeChangedHandler(new EventHandler(WorkModeChanged));
         }
@@ -789,7 +789,7 @@ namespace renbeRen
             // Volume
             InitVolumeFromData();
             // EQ control Panel
-            UpdateEQControlPanle();
+            UpdateEQControlPanel();
             // EQ state
             UpdateEQPassState();
             // Music
@@ -923,7 +923,7 @@ namespace renbeRen
         /// anything. An output page shows its own Manual/Auto and the music module's work select,
         /// which its Sing/Disco write.
         /// </summary>
-        private void UpdateEQControlPanle()
+        private void UpdateEQControlPanel()
         {
             lmOutputBase output = null;
             switch (mNavigationBar.pageItem)
@@ -1092,7 +1092,7 @@ namespace renbeRen
 
             // Runs after the page has been shown, because the Pass state comes from the sub-form
             // or module of that page.
-            UpdateEQControlPanle();
+            UpdateEQControlPanel();
             UpdateEQPassState();
         }
 
