@@ -883,13 +883,13 @@ namespace renbeRen
         /// <summary>
         /// system界面不可操作
         /// </summary>
-        /// <param name="falg"></param>
-        private void SetSystemPanelEnabled(bool falg)
+        /// <param name="flag"></param>
+        private void SetSystemPanelEnabled(bool flag)
         {
-            buttonSelectLanguage.Enabled = !falg;
-            sliderMusicVolume.Enabled = !falg;
-            sliderMicVolume.Enabled = !falg;
-            sliderEffectVolume.Enabled = !falg;
+            buttonSelectLanguage.Enabled = !flag;
+            sliderMusicVolume.Enabled = !flag;
+            sliderMicVolume.Enabled = !flag;
+            sliderEffectVolume.Enabled = !flag;
         }
 
         private void SetKeyLockPasswordModeHandler(object sender, EventArgs e)
