@@ -418,7 +418,7 @@ namespace renbeRen
             }
         }
 
-        #region Connect or DisConnect
+        #region Connect or Disconnect
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
