@@ -601,7 +601,7 @@ namespace renbeRen
                 commSvc.StartOnline();
 
                 // init UI and data
-                InitUIFormData(commProcess);
+                InitUIFromData(commProcess);
             }
             else
             {
@@ -784,7 +784,7 @@ namespace renbeRen
         /// <summary>
         /// 初始化窗体界面数据
         /// </summary>
-        private void InitUIFormData(lmCommProcess commProcess)
+        private void InitUIFromData(lmCommProcess commProcess)
         {
             // Volume
             InitVolumeFromData();
