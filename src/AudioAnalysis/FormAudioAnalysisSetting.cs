@@ -8,6 +8,7 @@ using renbeRen.solvaTor;
 using renbeRen.solvaTor.Controls;
 using Microsoft.DirectX.DirectSound;
 using renbeRen.Properties;
+using renbeRen.Win32;
 
 namespace renbeRen.AudioAnalysis
 {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace renbeRen
+namespace renbeRen.Win32
 {
     public static class Win32Utility
     {
