@@ -434,10 +434,9 @@ namespace renbeRen
 
         private void ConnectDeviceHandler()
         {
-            lmUtility.ConnectHandler handler = new lmUtility.ConnectHandler(ConnectDevice);
             // BeginInvoke queues the connect to run after Load has returned, so the window appears
             // before the connection starts.
-            this.BeginInvoke(handler);
+            this.BeginInvoke(new lmUtility.ConnectHandler(ConnectDevice));
         }
 
         private void ConnectDevice()
@@ -554,8 +553,7 @@ namespace renbeRen
             // window for disposal again, so a window closed in between is skipped.
             if (formShowInfo.InvokeRequired)
             {
-                lmUtility.OutputInfoHandler handler = new lmUtility.OutputInfoHandler(CommOutputInfoHandler);
-                this.BeginInvoke(handler, new object[] { info });
+                this.BeginInvoke(new lmUtility.OutputInfoHandler(CommOutputInfoHandler), new object[] { info });
             }
             else
             {
@@ -573,10 +571,9 @@ namespace renbeRen
         {
             if (this.InvokeRequired)
             {
-                lmUtility.ConnectEndHandler handler = new lmUtility.ConnectEndHandler(ConnectEndHandler);
                 // Invoke blocks the communication thread until the UI has been updated, so the
                 // service continues only after StartOnline and the data refresh below have run.
-                this.Invoke(handler, new object[] { isConnected, commProcess});
+                this.Invoke(new lmUtility.ConnectEndHandler(ConnectEndHandler), new object[] { isConnected, commProcess});
             }
             else
             {
@@ -621,10 +618,9 @@ namespace renbeRen
         {
             if (this.InvokeRequired)
             {
-                lmUtility.OfflineHandler handler = new lmUtility.OfflineHandler(OfflineHandler);
                 // Runs synchronously on the UI thread, so the communication thread waits while the
                 // warning box is open.
-                this.Invoke(handler);
+                this.Invoke(new lmUtility.OfflineHandler(OfflineHandler));
             }
             else
             {
@@ -637,9 +633,9 @@ namespace renbeRen
             btnConnect.Enabled = true;
             btnDisconnect.Enabled = false;
 
-            string strConnectInterruption = lmResource.GetInstance()._strDict["ConnectionInterruption"];
-            string strPromptInfo = lmResource.GetInstance()._strDict["Tip"];
-            MessageBox.Show(strConnectInterruption, strPromptInfo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(lmResource.GetInstance()._strDict["ConnectionInterruption"],
+                            lmResource.GetInstance()._strDict["Tip"],
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         #endregion
         #endregion
@@ -897,9 +893,7 @@ namespace renbeRen
             // Expects InputKeyLockPasswordModeEventArgs from FormSystem.
             lmUtility.InputKeyLockPasswordModeEventArgs args = e as lmUtility.InputKeyLockPasswordModeEventArgs;
 
-            bool isLockKey = args._isFlag;
-
-            LockKeys(isLockKey);
+            LockKeys(args._isFlag);
         }
 
         /// <summary>
@@ -1525,9 +1519,7 @@ namespace renbeRen
             rect.Height = this.Height - 1;
             rect.Width = this.Width - 1;
 
-            RoundRectangle roundrect = new RoundRectangle(rect, new CornerRadius(1));
-
-            GDIHelper.DrawPathBorder(e.Graphics, roundrect);
+            GDIHelper.DrawPathBorder(e.Graphics, new RoundRectangle(rect, new CornerRadius(1)));
         }
 
         #region 窗体设计

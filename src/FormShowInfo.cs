@@ -82,8 +82,7 @@ namespace renbeRen
             // drawn inside the visible area.
             rect.Height = this.Height - 1;
             rect.Width = this.Width - 1;
-            RoundRectangle path = new RoundRectangle(rect, new CornerRadius(1));
-            GDIHelper.DrawPathBorder(e.Graphics, path);
+            GDIHelper.DrawPathBorder(e.Graphics, new RoundRectangle(rect, new CornerRadius(1)));
         }
 
         protected override void OnClosed(EventArgs e)
