@@ -494,7 +494,7 @@ namespace renbeRen
             // restarts it once the process ends successfully.
             commSvc.StopOnline();
 
-            lmUtility.DeviceModeEventArgs myEvent = e as lmUtility.DeviceModeEventArgs;
+            lmUtility.DeviceModeEventArgs args = e as lmUtility.DeviceModeEventArgs;
 
             if (formShowInfo == null || formShowInfo.IsDisposed)
             {
@@ -504,8 +504,8 @@ namespace renbeRen
 
             formShowInfo.currProcess = lmCommProcess.CallDeviceMode;
 
-            // Expects DeviceModeEventArgs. Any other EventArgs leaves myEvent null at this point.
-            commSvc.StartCallDeviceMode(myEvent.modeIndex);
+            // Expects DeviceModeEventArgs. Any other EventArgs leaves args null at this point.
+            commSvc.StartCallDeviceMode(args.modeIndex);
 
             
         }
@@ -705,14 +705,14 @@ namespace renbeRen
                 // Expects EQModeOptionEventArgs from the mode panel. Manual enables work selection
                 // and EQ editing; Auto disables work selection, and EQ editing on the Music page
                 // only. On the Mic, Effect and System pages this handler changes nothing.
-                lmUtility.EQModeOptionEventArgs e2 = e as lmUtility.EQModeOptionEventArgs;
+                lmUtility.EQModeOptionEventArgs args = e as lmUtility.EQModeOptionEventArgs;
 
-                if (e2.option == lmUtility.EQModeOption.Manual)
+                if (args.option == lmUtility.EQModeOption.Manual)
                 {
                     panelEQMode.disabledWorkSelect = false;
                     panelEQOperate.disabled = false;
                 }
-                else if (e2.option == lmUtility.EQModeOption.Auto)
+                else if (args.option == lmUtility.EQModeOption.Auto)
                 {
                     panelEQMode.disabledWorkSelect = true;
                     panelEQOperate.disabled = mNavigationBar.pageItem == PageItem.Music;
