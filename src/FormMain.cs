@@ -99,9 +99,9 @@ namespace renbeRen
         private int                 clientHeight;
                   
         /// <summary>
-        /// 记录tabControl的默认高度
+        /// 记录panelModule的默认高度
         /// </summary>
-        private int                 tabcontrolDefHeight;
+        private int                 panelModuleDefHeight;
 
         private KeyboardHookLib     _keyboardHook;
 
@@ -121,7 +121,7 @@ namespace renbeRen
 
             // Runs after InitializeComponent because it reads the designer sizes. With the
             // designer values (client 720, EQPanel 388) clientHeight becomes 720 - 388 - 18 = 314,
-            // and tabcontrolDefHeight becomes 272.
+            // and panelModuleDefHeight becomes 272.
             InitHeight();
 
             //注册输出信息处理函数
@@ -219,7 +219,7 @@ namespace renbeRen
 
             if (mNavigationBar.pageItem != PageItem.System)
             {
-                panelModule.Height = tabcontrolDefHeight;
+                panelModule.Height = panelModuleDefHeight;
             }
             else
             {
@@ -263,7 +263,7 @@ namespace renbeRen
         private void InitHeight()
         {
             clientHeight = this.ClientRectangle.Height - EQPanel.Height - 18;
-            tabcontrolDefHeight = panelModule.Height;
+            panelModuleDefHeight = panelModule.Height;
         }
 
         #endregion
@@ -1050,7 +1050,7 @@ namespace renbeRen
                 InitFormActivity();
                 // The graph's Auto lock is the Music page's alone; its refresh sets it again.
                 EQPanel.isAuto = false;
-                panelModule.Height = tabcontrolDefHeight;
+                panelModule.Height = panelModuleDefHeight;
                 EQPanel.Visible = true;
                 panelEQOperate.Visible = true;
                 audioRTAPanel.Visible = true;
