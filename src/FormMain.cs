@@ -154,20 +154,20 @@ namespace renbeRen
             }
         }
 
-        public void HookKeyPress(KeyboardHookLib.HookStruct hookStruct, out bool handle)
+        public void HookKeyPress(KeyboardHookLib.HookStruct hookStruct, out bool handled)
         {
-            handle = false;
+            handled = false;
 
             // While the hook is installed, Tab and Alt (its key code is Keys.Menu) are marked as
             // handled.
             if (hookStruct.vkCode == (int)Keys.Tab)
             {
-                handle = true;
+                handled = true;
             }
 
             if (hookStruct.vkCode == (int)Keys.Menu)
             {
-                handle = true;
+                handled = true;
             }
         }
 

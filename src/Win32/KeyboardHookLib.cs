@@ -18,7 +18,7 @@ namespace renbeRen.Win32
             public int vkCode;
         }
 
-        public delegate void ProcessKeyHandle(HookStruct hookStruct, out bool handle);
+        public delegate void ProcessKeyHandle(HookStruct hookStruct, out bool handled);
 
         private ProcessKeyHandle _callback;
 
@@ -42,9 +42,9 @@ namespace renbeRen.Win32
             }
             HookStruct hookStruct = new HookStruct();
             hookStruct.vkCode = (int)m.WParam & 0xFFFF;
-            bool handle;
-            _callback(hookStruct, out handle);
-            return handle;
+            bool handled;
+            _callback(hookStruct, out handled);
+            return handled;
         }
     }
 }
