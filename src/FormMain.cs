@@ -295,14 +295,14 @@ namespace renbeRen
 
         private void buttonSelectLanguage_Click(object sender, EventArgs e)
         {
-            lmConfig lang = lmConfig.GetInstance();
-            if (lang.defaultLanguage == lang.LanguageList[0])
+            lmConfig config = lmConfig.GetInstance();
+            if (config.defaultLanguage == config.LanguageList[0])
             {// 如果当前使用语言为中文
-                lang.defaultLanguage = lang.LanguageList[1];
+                config.defaultLanguage = config.LanguageList[1];
             }
             else
             {// 如果当前使用语言为英文
-                lang.defaultLanguage = lang.LanguageList[0];
+                config.defaultLanguage = config.LanguageList[0];
             }
             // 更新选语言按钮
             UpdateSelectedLanguageButton();
