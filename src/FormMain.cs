@@ -99,9 +99,9 @@ namespace renbeRen
         private int                 clientHeight;
                   
         /// <summary>
-        /// 记录tabControl的默认高度
+        /// 记录panelModule的默认高度
         /// </summary>
-        private int                 tabcontrolDefHeight;
+        private int                 panelModuleDefHeight;
 
         private KeyboardHookLib     _keyboardHook;
 
@@ -121,7 +121,7 @@ namespace renbeRen
 
             // Runs after InitializeComponent because it reads the designer sizes. With the
             // designer values (client 720, EQPanel 388) clientHeight becomes 720 - 388 - 18 = 314,
-            // and tabcontrolDefHeight becomes 272.
+            // and panelModuleDefHeight becomes 272.
             InitHeight();
 
             //注册输出信息处理函数
@@ -154,20 +154,20 @@ namespace renbeRen
             }
         }
 
-        public void HookKeyPress(KeyboardHookLib.HookStruct hookStruct, out bool handle)
+        public void HookKeyPress(KeyboardHookLib.HookStruct hookStruct, out bool handled)
         {
-            handle = false;
+            handled = false;
 
             // While the hook is installed, Tab and Alt (its key code is Keys.Menu) are marked as
             // handled.
             if (hookStruct.vkCode == (int)Keys.Tab)
             {
-                handle = true;
+                handled = true;
             }
 
             if (hookStruct.vkCode == (int)Keys.Menu)
             {
-                handle = true;
+                handled = true;
             }
         }
 
@@ -188,8 +188,8 @@ namespace renbeRen
             // Init Volume
             InitVolume();
 
-            // Init EQ Control Panle
-            InitEQControlPanle();
+            // Init EQ Control Panel
+            InitEQControlPanel();
             // init Device
             ConnectDeviceHandler();
 
@@ -219,7 +219,7 @@ namespace renbeRen
 
             if (mNavigationBar.pageItem != PageItem.System)
             {
-                panelModule.Height = tabcontrolDefHeight;
+                panelModule.Height = panelModuleDefHeight;
             }
             else
             {
@@ -263,7 +263,7 @@ namespace renbeRen
         private void InitHeight()
         {
             clientHeight = this.ClientRectangle.Height - EQPanel.Height - 18;
-            tabcontrolDefHeight = panelModule.Height;
+            panelModuleDefHeight = panelModule.Height;
         }
 
         #endregion
@@ -295,14 +295,14 @@ namespace renbeRen
 
         private void buttonSelectLanguage_Click(object sender, EventArgs e)
         {
-            lmConfig lang = lmConfig.GetInstance();
-            if (lang.defaultLanguage == lang.LanguageList[0])
+            lmConfig config = lmConfig.GetInstance();
+            if (config.defaultLanguage == config.LanguageList[0])
             {// 如果当前使用语言为中文
-                lang.defaultLanguage = lang.LanguageList[1];
+                config.defaultLanguage = config.LanguageList[1];
             }
             else
             {// 如果当前使用语言为英文
-                lang.defaultLanguage = lang.LanguageList[0];
+                config.defaultLanguage = config.LanguageList[0];
             }
             // 更新选语言按钮
             UpdateSelectedLanguageButton();
@@ -418,7 +418,7 @@ namespace renbeRen
             }
         }
 
-        #region Connect or DisConnect
+        #region Connect or Disconnect
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
@@ -434,10 +434,9 @@ namespace renbeRen
 
         private void ConnectDeviceHandler()
         {
-            lmUtility.ConnectHandler handler = new lmUtility.ConnectHandler(ConnectDevice);
             // BeginInvoke queues the connect to run after Load has returned, so the window appears
             // before the connection starts.
-            this.BeginInvoke(handler);
+            this.BeginInvoke(new lmUtility.ConnectHandler(ConnectDevice));
         }
 
         private void ConnectDevice()
@@ -495,7 +494,7 @@ namespace renbeRen
             // restarts it once the process ends successfully.
             commSvc.StopOnline();
 
-            lmUtility.DeviceModeEventArgs myEvent = e as lmUtility.DeviceModeEventArgs;
+            lmUtility.DeviceModeEventArgs args = e as lmUtility.DeviceModeEventArgs;
 
             if (formShowInfo == null || formShowInfo.IsDisposed)
             {
@@ -505,8 +504,8 @@ namespace renbeRen
 
             formShowInfo.currProcess = lmCommProcess.CallDeviceMode;
 
-            // Expects DeviceModeEventArgs. Any other EventArgs leaves myEvent null at this point.
-            commSvc.StartCallDeviceMode(myEvent.modeIndex);
+            // Expects DeviceModeEventArgs. Any other EventArgs leaves args null at this point.
+            commSvc.StartCallDeviceMode(args.modeIndex);
 
             
         }
@@ -554,8 +553,7 @@ namespace renbeRen
             // window for disposal again, so a window closed in between is skipped.
             if (formShowInfo.InvokeRequired)
             {
-                lmUtility.OutputInfoHandler handler = new lmUtility.OutputInfoHandler(CommOutputInfoHandler);
-                this.BeginInvoke(handler, new object[] { info });
+                this.BeginInvoke(new lmUtility.OutputInfoHandler(CommOutputInfoHandler), new object[] { info });
             }
             else
             {
@@ -573,10 +571,9 @@ namespace renbeRen
         {
             if (this.InvokeRequired)
             {
-                lmUtility.ConnectEndHandler handler = new lmUtility.ConnectEndHandler(ConnectEndHandler);
                 // Invoke blocks the communication thread until the UI has been updated, so the
                 // service continues only after StartOnline and the data refresh below have run.
-                this.Invoke(handler, new object[] { isConnected, commProcess});
+                this.Invoke(new lmUtility.ConnectEndHandler(ConnectEndHandler), new object[] { isConnected, commProcess});
             }
             else
             {
@@ -601,7 +598,7 @@ namespace renbeRen
                 commSvc.StartOnline();
 
                 // init UI and data
-                InitUIFormData(commProcess);
+                InitUIFromData(commProcess);
             }
             else
             {
@@ -621,10 +618,9 @@ namespace renbeRen
         {
             if (this.InvokeRequired)
             {
-                lmUtility.OfflineHandler handler = new lmUtility.OfflineHandler(OfflineHandler);
                 // Runs synchronously on the UI thread, so the communication thread waits while the
                 // warning box is open.
-                this.Invoke(handler);
+                this.Invoke(new lmUtility.OfflineHandler(OfflineHandler));
             }
             else
             {
@@ -637,9 +633,9 @@ namespace renbeRen
             btnConnect.Enabled = true;
             btnDisconnect.Enabled = false;
 
-            string strConnectInterruption = lmResource.GetInstance()._strDict["ConnectionInterruption"];
-            string strPromptInfo = lmResource.GetInstance()._strDict["Tip"];
-            MessageBox.Show(strConnectInterruption, strPromptInfo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(lmResource.GetInstance()._strDict["ConnectionInterruption"],
+                            lmResource.GetInstance()._strDict["Tip"],
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         #endregion
         #endregion
@@ -693,7 +689,7 @@ namespace renbeRen
         #region EQ Operate
 
 
-        private void InitEQControlPanle()
+        private void InitEQControlPanel()
         {
             panelEQMode.RegisterWorkModeChangedHandler(new EventHandler(WorkModeChanged));
         }
@@ -709,14 +705,14 @@ namespace renbeRen
                 // Expects EQModeOptionEventArgs from the mode panel. Manual enables work selection
                 // and EQ editing; Auto disables work selection, and EQ editing on the Music page
                 // only. On the Mic, Effect and System pages this handler changes nothing.
-                lmUtility.EQModeOptionEventArgs e2 = e as lmUtility.EQModeOptionEventArgs;
+                lmUtility.EQModeOptionEventArgs args = e as lmUtility.EQModeOptionEventArgs;
 
-                if (e2.option == lmUtility.EQModeOption.Manual)
+                if (args.option == lmUtility.EQModeOption.Manual)
                 {
                     panelEQMode.disabledWorkSelect = false;
                     panelEQOperate.disabled = false;
                 }
-                else if (e2.option == lmUtility.EQModeOption.Auto)
+                else if (args.option == lmUtility.EQModeOption.Auto)
                 {
                     panelEQMode.disabledWorkSelect = true;
                     panelEQOperate.disabled = mNavigationBar.pageItem == PageItem.Music;
@@ -784,12 +780,12 @@ namespace renbeRen
         /// <summary>
         /// 初始化窗体界面数据
         /// </summary>
-        private void InitUIFormData(lmCommProcess commProcess)
+        private void InitUIFromData(lmCommProcess commProcess)
         {
             // Volume
             InitVolumeFromData();
             // EQ control Panel
-            UpdateEQControlPanle();
+            UpdateEQControlPanel();
             // EQ state
             UpdateEQPassState();
             // Music
@@ -883,13 +879,13 @@ namespace renbeRen
         /// <summary>
         /// system界面不可操作
         /// </summary>
-        /// <param name="falg"></param>
-        private void SetSystemPanelEnabled(bool falg)
+        /// <param name="flag"></param>
+        private void SetSystemPanelEnabled(bool flag)
         {
-            buttonSelectLanguage.Enabled = !falg;
-            sliderMusicVolume.Enabled = !falg;
-            sliderMicVolume.Enabled = !falg;
-            sliderEffectVolume.Enabled = !falg;
+            buttonSelectLanguage.Enabled = !flag;
+            sliderMusicVolume.Enabled = !flag;
+            sliderMicVolume.Enabled = !flag;
+            sliderEffectVolume.Enabled = !flag;
         }
 
         private void SetKeyLockPasswordModeHandler(object sender, EventArgs e)
@@ -897,9 +893,7 @@ namespace renbeRen
             // Expects InputKeyLockPasswordModeEventArgs from FormSystem.
             lmUtility.InputKeyLockPasswordModeEventArgs args = e as lmUtility.InputKeyLockPasswordModeEventArgs;
 
-            bool isLockKey = args._isLockKey;
-
-            LockKeys(isLockKey);
+            LockKeys(args._isLockKey);
         }
 
         /// <summary>
@@ -923,7 +917,7 @@ namespace renbeRen
         /// anything. An output page shows its own Manual/Auto and the music module's work select,
         /// which its Sing/Disco write.
         /// </summary>
-        private void UpdateEQControlPanle()
+        private void UpdateEQControlPanel()
         {
             lmOutputBase output = null;
             switch (mNavigationBar.pageItem)
@@ -1056,7 +1050,7 @@ namespace renbeRen
                 InitFormActivity();
                 // The graph's Auto lock is the Music page's alone; its refresh sets it again.
                 EQPanel.isAuto = false;
-                panelModule.Height = tabcontrolDefHeight;
+                panelModule.Height = panelModuleDefHeight;
                 EQPanel.Visible = true;
                 panelEQOperate.Visible = true;
                 audioRTAPanel.Visible = true;
@@ -1092,7 +1086,7 @@ namespace renbeRen
 
             // Runs after the page has been shown, because the Pass state comes from the sub-form
             // or module of that page.
-            UpdateEQControlPanle();
+            UpdateEQControlPanel();
             UpdateEQPassState();
         }
 
@@ -1525,9 +1519,7 @@ namespace renbeRen
             rect.Height = this.Height - 1;
             rect.Width = this.Width - 1;
 
-            RoundRectangle roundrect = new RoundRectangle(rect, new CornerRadius(1));
-
-            GDIHelper.DrawPathBorder(e.Graphics, roundrect);
+            GDIHelper.DrawPathBorder(e.Graphics, new RoundRectangle(rect, new CornerRadius(1)));
         }
 
         #region 窗体设计
