@@ -25,8 +25,8 @@ namespace renbeRen
         {
             InitializeComponent();
             this.BackColor = renbeRen.solvaTor.SkinManager.CurrentSkin.ThemeColor;
-            RegisterRaidoCheckedChanged();
-            RegisterCommboxSelectedIndexChanged();
+            RegisterRadioCheckedChanged();
+            RegisterComboBoxSelectedIndexChanged();
             dgvFile.BorderStyle = BorderStyle.Fixed3D;
         }
 
@@ -44,15 +44,15 @@ namespace renbeRen
         /// </summary>
         private class TimeComparer : IComparer
         {
-            public int Compare(object info1, object info2)
+            public int Compare(object xPath, object yPath)
             {
-                FileInfo file1 = new FileInfo((string)info1);
-                FileInfo file2 = new FileInfo((string)info2);
-                DateTime Datetime1 = file1?.LastWriteTime ?? new DateTime();
-                DateTime Datetime2 = file2?.LastWriteTime ?? new DateTime();
-                if (Datetime1 < Datetime2)
+                FileInfo xFile = new FileInfo((string)xPath);
+                FileInfo yFile = new FileInfo((string)yPath);
+                DateTime xTime = xFile?.LastWriteTime ?? new DateTime();
+                DateTime yTime = yFile?.LastWriteTime ?? new DateTime();
+                if (xTime < yTime)
                     return -1;
-                if (Datetime1 > Datetime2)
+                if (xTime > yTime)
                     return 1;
                 return 0;
             }
@@ -106,7 +106,7 @@ namespace renbeRen
             // Detach the selection handler first; otherwise Items.Clear and the SelectedIndex
             // assignment below would fire comboBox_SelectedIndexChanged while the list is half
             // built.
-            RemoveCommboxSelectedIndexChanged();
+            RemoveComboBoxSelectedIndexChanged();
 
             comboBox1.Items.Clear();
             // Always nine modes, so _deviceModeNames must hold at least indexes 0 to 8.
@@ -119,7 +119,7 @@ namespace renbeRen
             // deviceModeCall is zero based and used directly as the list index, so it must lie in
             // 0 to 8.
             comboBox1.SelectedIndex = (int)system.deviceModeCall;//默认选择当前模式
-            RegisterCommboxSelectedIndexChanged();
+            RegisterComboBoxSelectedIndexChanged();
 
             // Set explicitly because the handler was detached when SelectedIndex changed above.
             textBox5.Text = system._deviceModeNames[(int)system.deviceModeCall].Trim();
@@ -143,7 +143,7 @@ namespace renbeRen
 
             // Detach the radio handlers while loading state from data, so setting Checked does not
             // write the same values back into system.
-            RemoveRaidoCheckedChanged();
+            RemoveRadioCheckedChanged();
 
             if (system._isAutoLockKeyboard)//设置相关按钮的值
             {
@@ -173,7 +173,7 @@ namespace renbeRen
                 rdoOFF.Checked = true;
             }
             // Reattach only after every radio pair reflects the data.
-            RegisterRaidoCheckedChanged();
+            RegisterRadioCheckedChanged();
 
             // The device id bytes are shown as a hex string in a read-only box.
             textBox6.Text = lmUtility.lmUtility.ByteToHexStr(system._deviceId);
@@ -195,12 +195,12 @@ namespace renbeRen
 
         #region : comboBox
 
-        private void RegisterCommboxSelectedIndexChanged()
+        private void RegisterComboBoxSelectedIndexChanged()
         {
             comboBox1.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
         }
 
-        private void RemoveCommboxSelectedIndexChanged()
+        private void RemoveComboBoxSelectedIndexChanged()
         {
             comboBox1.SelectedIndexChanged -= new EventHandler(comboBox_SelectedIndexChanged);
         }
@@ -226,7 +226,7 @@ namespace renbeRen
 
         #region : radioButton
 
-        private void RegisterRaidoCheckedChanged()
+        private void RegisterRadioCheckedChanged()
         {
             rdoEnableAutoKeyLock.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
             rdoDisableAutoKeyLock.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
@@ -236,7 +236,7 @@ namespace renbeRen
             rdoOFF.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
         }
 
-        private void RemoveRaidoCheckedChanged()
+        private void RemoveRadioCheckedChanged()
         {
             rdoEnableAutoKeyLock.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
             rdoDisableAutoKeyLock.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
