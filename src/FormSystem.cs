@@ -77,8 +77,7 @@ namespace renbeRen
                 try
                 {
                     string[] fileArray = Directory.GetFiles(backupFileDir, "*" + BackupFileExtensionName);
-                    IComparer timeCompare = new TimeComparer();
-                    Array.Sort(fileArray, timeCompare);
+                    Array.Sort(fileArray, new TimeComparer());
                     foreach (string filePath in fileArray)
                     {
                         int rowIndex = dgvFile.Rows.Add();
@@ -110,7 +109,7 @@ namespace renbeRen
 
             comboBox1.Items.Clear();
             // Always nine modes, so _deviceModeNames must hold at least indexes 0 to 8.
-            for (int i = 0; i < 9; ++i)//显示模式总是9个列表项
+            for (int i = 0; i < lmSystemModule.DeviceModeCount; ++i)//显示模式总是9个列表项
             {
                 string modeName = system._deviceModeNames[i].Trim();//显示模式名称的时候移除空格
                 string s = (i + 1).ToString() + "-" + modeName;
@@ -217,7 +216,7 @@ namespace renbeRen
         private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Guards against -1 from an empty or unselected list.
-            if (deviceModeIndex >= 0 && deviceModeIndex < 9)
+            if (deviceModeIndex >= 0 && deviceModeIndex < lmSystemModule.DeviceModeCount)
             {
                 textBox5.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
             }
@@ -733,7 +732,7 @@ namespace renbeRen
             if (this.CallDeviceMode != null)//判断EventHandler中是否含有绑定的事件
             {
                 system._deviceModeCall = currDeviceMode;
-                CallDeviceMode(this, new lmUtility.DeviceModeEventArgs((short)currDeviceMode));
+                CallDeviceMode(this, new lmUtility.DeviceModeEventArgs(currDeviceMode));
             }
         }
 
@@ -747,8 +746,7 @@ namespace renbeRen
             // Plain users may view mode names but not rename them.
             if (system._user == lmUser.User)
             {
-                string _str = resource._strDict["UserCannotSaveMode"];
-                MessageBox.Show(_str, resource._strDict["Tip"], MessageBoxButtons.OK);
+                MessageBox.Show(resource._strDict["UserCannotSaveMode"], resource._strDict["Tip"], MessageBoxButtons.OK);
                 return;
             }
 
@@ -999,7 +997,7 @@ namespace renbeRen
             int port = 0;
             // Ports 1 to 65535 are accepted; 0 and anything out of range are rejected and the
             // previous port kept.
-            if (int.TryParse(txtPort.Text, out port) && port > 0 && port <= 65535)
+            if (int.TryParse(txtPort.Text, out port) && port > 0 && port <= IPEndPoint.MaxPort)
             {
                 lmTCPClient.remotePort = port;
             }
