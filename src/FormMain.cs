@@ -834,7 +834,7 @@ namespace renbeRen
             // System
             if (formSystem != null)
             {
-                formSystem.InitUIFormData(true);
+                formSystem.InitUIFromData(true);
             }
 
             // 锁键盘需要输入密码
@@ -1495,7 +1495,7 @@ namespace renbeRen
             }
             else
             {
-                formSystem.InitUIFormData(true);
+                formSystem.InitUIFromData(true);
             }
             HostPage(formSystem);
         }
