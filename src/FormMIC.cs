@@ -142,8 +142,7 @@ namespace renbeRen
             // fbe
             if (sender == paramFbe)
             {
-                // The control value is truncated to an int when stored in the module.
-                micModule.fbe = (int)paramFbe.v;
+                micModule.fbe = paramFbe.v;
             }
             else if (sender == sliderHpfFreq)
             {
@@ -152,26 +151,26 @@ namespace renbeRen
                 // The high-pass filter is filter point 0 on the graph, matching ActiveFilter(0)
                 // when the slider takes focus.
                 activeFilterIndex = 0;
-                micModule.hpf = (int)sliderHpfFreq.v;
+                micModule.hpf = sliderHpfFreq.v;
                 EQPanel.UpdateFilterPoint();
                 EQPanel.UpdateDisplay();
             }
             else if (sender == sliderThreshold)
             {
                 // The compressor settings are stored as slider indices, not as physical values.
-                micModule.al = (int)sliderThreshold.currIndex;
+                micModule.al = sliderThreshold.currIndex;
             }
             else if (sender == sliderAttack)
             {
-                micModule.at = (int)sliderAttack.currIndex;
+                micModule.at = sliderAttack.currIndex;
             }
             else if (sender == sliderRelease)
             {
-                micModule.rt = (int)sliderRelease.currIndex;
+                micModule.rt = sliderRelease.currIndex;
             }
             else if (sender == sliderRatio)
             {
-                micModule.ratio = (int)sliderRatio.currIndex;
+                micModule.ratio = sliderRatio.currIndex;
             }
         }
 
@@ -190,8 +189,7 @@ namespace renbeRen
                 EQParams[i] = new lmEQParam();
                 // Columns sit side by side with a 6-pixel gap. For example, a control 50 wide puts
                 // band 3 (i = 2) at x = (50 + 6) * 2 = 112.
-                System.Drawing.Point pos = new System.Drawing.Point((EQParams[i].Width + 6) * i, 0);
-                EQParams[i].Location = pos;
+                EQParams[i].Location = new System.Drawing.Point((EQParams[i].Width + 6) * i, 0);
                 EQParams[i].Name = "EQ" + (i + 1).ToString();
                 EQParams[i].TabIndex = 1;
             }
@@ -207,8 +205,8 @@ namespace renbeRen
             panelEQ.Controls.AddRange(EQParams);
             // One scroll step moves exactly one band column, control width plus the 6-pixel gap.
             // EQParams[0] exists only when EQNum is at least 1.
-            panelEQ.HorizontalScroll.LargeChange = (int)(EQParams[0].Width + 6);
-            panelEQ.HorizontalScroll.SmallChange = (int)(EQParams[0].Width + 6);
+            panelEQ.HorizontalScroll.LargeChange = EQParams[0].Width + 6;
+            panelEQ.HorizontalScroll.SmallChange = EQParams[0].Width + 6;
             // The base call runs after the new controls are in place, because it works on the
             // EQParams array built above.
             base.InitEQParams();
@@ -221,7 +219,7 @@ namespace renbeRen
             // reused. EQNum must still match the number of columns already built.
             base.InitEQParams();
 
-            ActiveEQParam((int)micModule._currEQIndex);
+            ActiveEQParam(micModule._currEQIndex);
             UpdateEQControlPanel();
             // The shared graph is rebound to this module only while this form is the active one.
             if (isActive)
@@ -298,8 +296,7 @@ namespace renbeRen
             lmUtility.FilterChangedEventArgs eArgs = e as lmUtility.FilterChangedEventArgs;
             activeFilterIndex = 0;
             // The slider and the module both store the frequency index, not the frequency value.
-            float freq = eArgs._fPoint.EQ.freq;
-            sliderHpfFreq.v = (int)eArgs._fPoint.EQ.freqIndex;
+            sliderHpfFreq.v = eArgs._fPoint.EQ.freqIndex;
             micModule.hpf = eArgs._fPoint.EQ.freqIndex;
         }
 
