@@ -45,16 +45,16 @@ namespace renbeRen
 
         #region 事件响应
         /// <summary>
-        /// From Load
+        /// Form Load
         /// </summary>
         private void FormMusic_Load(object sender, EventArgs e)
         {
             LoadLanguage();
 
             // The slider is set up on Load rather than in the constructor, after the language is
-            // loaded, with 143 as the first Init argument and the current hpfFreq as the start
-            // value.
-            sliderHpfFreq.Init(143, musicModule.hpfFreq,
+            // loaded, with MaxMusicHpfFreqIndex as the first Init argument and the current hpfFreq as
+            // the start value.
+            sliderHpfFreq.Init(ParamLabelHelper.MaxMusicHpfFreqIndex, musicModule.hpfFreq,
                 ParamLabelHelper.GetMusicOrMicHpfFreqLabel,
                 ParamLabelHelper.CalcMusicOrMicFilterFreqIndexFromText);
         }
@@ -67,7 +67,7 @@ namespace renbeRen
             //此处需要更新UI
             InitEQs();
             base.InitEQParams();
-            ActiveEQParam((int)musicModule.currEQIndex);
+            ActiveEQParam(musicModule.currEQIndex);
             // The EQ panel is rebound only while this form is active, so an inactive form does not
             // take over the shared panel.
             if (isActive)
@@ -88,9 +88,8 @@ namespace renbeRen
         /// </summary>
         public void CheckPermissions()
         {
-            lmSystemModule sysModule = lmModules.GetInstance().system;
             // Only accounts whose role is not lmUser.User can change the input gain.
-            panelMusicInputGain.Enabled = sysModule.user != lmUser.User;
+            panelMusicInputGain.Enabled = systemModule.user != lmUser.User;
         }
 
         /// <summary>
@@ -174,7 +173,7 @@ namespace renbeRen
         }
 
         /// <summary>
-        /// RemoveHandle
+        /// RemoveHandler
         /// </summary>
         private void RemoveHandler()
         {
@@ -249,11 +248,9 @@ namespace renbeRen
             {
                 EQParams[i] = new lmEQParam();
 
-                Point location = new Point(
+                EQParams[i].Location = new Point(
                     this.lmEQParamLabel.Location.X + this.lmEQParamLabel.Width + i * (EQParams[i].Width + 6),
                     this.lmEQParamLabel.Location.Y);
-
-                EQParams[i].Location = location;
                 EQParams[i].Name = "EQ" + (i + 1).ToString();
                 EQParams[i].TabIndex = 1;
             }
@@ -298,7 +295,7 @@ namespace renbeRen
             base.InitEQParams();
             sliderHpfFreq.v = musicModule.hpfFreq;
             UpdateEQPanel();
-            ActiveEQParam((int)musicModule.currEQIndex);
+            ActiveEQParam(musicModule.currEQIndex);
             EQPanel.ActiveEQ(musicModule.currEQIndex);
         }
 
