@@ -156,7 +156,7 @@ namespace renbeRen
             this.InitEQs();
             base.InitEQParams();
 
-            this.ActiveEQParam((int)this.echoEffect.currEQIndex);
+            this.ActiveEQParam(this.echoEffect.currEQIndex);
 
             this.UpdateEQControlPanel();
             if (this.isActive)
@@ -382,9 +382,9 @@ namespace renbeRen
         
         public void LoadLanguage()
         {
-            string ErrorMessage = "";
-            if (!renbeRen.lmMultiLanguage.LoadLanguage(this, out ErrorMessage))
-                MessageBox.Show(ErrorMessage + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"], lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+            string errorMessage = "";
+            if (!renbeRen.lmMultiLanguage.LoadLanguage(this, out errorMessage))
+                MessageBox.Show(errorMessage + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"], lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -401,8 +401,8 @@ namespace renbeRen
             this.sliderEchoDirectLevel.RegisterPhaseValueChangedHandler(new EventHandler(this.PhaseValueChanged));
             // HPF sliders take 205 positions and LPF sliders take 65. Each is given its label and
             // text-parsing functions, plus its starting value from the module.
-            this.sliderEchoHpfFreq.Init(205, echoEffect.echoHPF, ParamLabelHelper.GetEffectHpfFreqLabel, ParamLabelHelper.CalcEffectHpfFreqIndexFromText);
-            this.sliderEchoLpfFreq.Init(65, echoEffect.echoLPF, ParamLabelHelper.GetEffectLpfFreqLabel, ParamLabelHelper.CalcEffectLpfFreqIndexFromText);
+            this.sliderEchoHpfFreq.Init(ParamLabelHelper.MaxEffectHpfFreqIndex, echoEffect.echoHPF, ParamLabelHelper.GetEffectHpfFreqLabel, ParamLabelHelper.CalcEffectHpfFreqIndexFromText);
+            this.sliderEchoLpfFreq.Init(ParamLabelHelper.MaxEffectLpfFreqIndex, echoEffect.echoLPF, ParamLabelHelper.GetEffectLpfFreqLabel, ParamLabelHelper.CalcEffectLpfFreqIndexFromText);
             this.sliderEchoHpfFreq.ValueChanged += this.EchoSliderValueChanged;
             this.sliderEchoLpfFreq.ValueChanged += this.EchoSliderValueChanged;
             this.sliderEchoPreDelay.RegisterValueChanged(new EventHandler(this.EchoSliderValueChanged));
@@ -417,10 +417,10 @@ namespace renbeRen
             this.sliderReverbDirectLevel.RegisterPhaseValueChangedHandler(new EventHandler(this.PhaseValueChanged));
             this.sliderMusicToReverbLevel.RegisterSliderValueChangedHandler(new EventHandler(this.ReverbSliderValueChanged));
             this.sliderMusicToReverbLevel.RegisterPhaseValueChangedHandler(new EventHandler(this.PhaseValueChanged));
-            this.sliderReverbMicHpfFreq.Init(205, reverbEffect.reverbMicHPF, ParamLabelHelper.GetEffectHpfFreqLabel, ParamLabelHelper.CalcEffectHpfFreqIndexFromText);
-            this.sliderReverbMicLpfFreq.Init(65, reverbEffect.reverbMicLPF, ParamLabelHelper.GetEffectLpfFreqLabel, ParamLabelHelper.CalcEffectLpfFreqIndexFromText);
-            this.sliderReverbMusicHpfFreq.Init(205, reverbEffect.reverbMusicHPF, ParamLabelHelper.GetEffectHpfFreqLabel, ParamLabelHelper.CalcEffectHpfFreqIndexFromText);
-            this.sliderReverbMusicLpfFreq.Init(65, reverbEffect.reverbMusicLPF, ParamLabelHelper.GetEffectLpfFreqLabel, ParamLabelHelper.CalcEffectLpfFreqIndexFromText);
+            this.sliderReverbMicHpfFreq.Init(ParamLabelHelper.MaxEffectHpfFreqIndex, reverbEffect.reverbMicHPF, ParamLabelHelper.GetEffectHpfFreqLabel, ParamLabelHelper.CalcEffectHpfFreqIndexFromText);
+            this.sliderReverbMicLpfFreq.Init(ParamLabelHelper.MaxEffectLpfFreqIndex, reverbEffect.reverbMicLPF, ParamLabelHelper.GetEffectLpfFreqLabel, ParamLabelHelper.CalcEffectLpfFreqIndexFromText);
+            this.sliderReverbMusicHpfFreq.Init(ParamLabelHelper.MaxEffectHpfFreqIndex, reverbEffect.reverbMusicHPF, ParamLabelHelper.GetEffectHpfFreqLabel, ParamLabelHelper.CalcEffectHpfFreqIndexFromText);
+            this.sliderReverbMusicLpfFreq.Init(ParamLabelHelper.MaxEffectLpfFreqIndex, reverbEffect.reverbMusicLPF, ParamLabelHelper.GetEffectLpfFreqLabel, ParamLabelHelper.CalcEffectLpfFreqIndexFromText);
             this.sliderReverbMicHpfFreq.ValueChanged += this.ReverbSliderValueChanged;
             this.sliderReverbMicLpfFreq.ValueChanged += this.ReverbSliderValueChanged;
             this.sliderReverbMusicHpfFreq.ValueChanged += this.ReverbSliderValueChanged;
