@@ -814,22 +814,22 @@ namespace renbeRen
             // MainOutput
             if (formMainOutput != null)
             {
-                formMainOutput.InitUIFormData();
+                formMainOutput.InitUIFromData();
             }
             // SurOutput
             if (formSUROutput != null)
             {
-                formSUROutput.InitUIFormData();
+                formSUROutput.InitUIFromData();
             }
             // SubOutput
             if (formAUX1 != null)
             {
-                formAUX1.InitUIFormData();
+                formAUX1.InitUIFromData();
             }
             // CenterOutput
             if (formAUX2 != null)
             {
-                formAUX2.InitUIFormData();
+                formAUX2.InitUIFromData();
             }
             // System
             if (formSystem != null)
