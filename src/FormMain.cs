@@ -814,27 +814,27 @@ namespace renbeRen
             // MainOutput
             if (formMainOutput != null)
             {
-                formMainOutput.InitUIFromData();
+                formMainOutput.InitUIFormData();
             }
             // SurOutput
             if (formSUROutput != null)
             {
-                formSUROutput.InitUIFromData();
+                formSUROutput.InitUIFormData();
             }
             // SubOutput
             if (formAUX1 != null)
             {
-                formAUX1.InitUIFromData();
+                formAUX1.InitUIFormData();
             }
             // CenterOutput
             if (formAUX2 != null)
             {
-                formAUX2.InitUIFromData();
+                formAUX2.InitUIFormData();
             }
             // System
             if (formSystem != null)
             {
-                formSystem.InitUIFromData(true);
+                formSystem.InitUIFormData(true);
             }
 
             // 锁键盘需要输入密码
@@ -1495,7 +1495,7 @@ namespace renbeRen
             }
             else
             {
-                formSystem.InitUIFromData(true);
+                formSystem.InitUIFormData(true);
             }
             HostPage(formSystem);
         }

@@ -79,7 +79,7 @@ namespace renbeRen
         /// <summary>
         /// Shows the module's values; the graph is rebound only while the page is shown.
         /// </summary>
-        public void InitUIFromData()
+        public void InitUIFormData()
         {
             this.lmOutput1.InitUIFormData();
             // Loading the filters' values selects no filter.
@@ -183,7 +183,7 @@ namespace renbeRen
             this.LoadLanguage();
             if (this.isActive)
             {
-                this.InitUIFromData();
+                this.InitUIFormData();
             }
         }
 

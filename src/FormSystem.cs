@@ -64,7 +64,7 @@ namespace renbeRen
         private void FormSystem_Load(object sender, EventArgs e)
         {
             InitBackupFilesGridView();
-            InitUIFromData();
+            InitUIFormData();
             LoadLanguage();
         }
 
@@ -136,7 +136,7 @@ namespace renbeRen
             this.labelCurrDeviceMode.Text = string.Format("{0}: {1}", str, system.deviceModeCall + 1);    //当前模式                
         }
 
-        public void InitUIFromData(bool isInitDeviceModeData = true)
+        public void InitUIFormData(bool isInitDeviceModeData = true)
         {
             lmVolMgt1.InitUIFromData();
 
