@@ -151,7 +151,7 @@ namespace renbeRen
         /// The order is EQ data, band controls, active band, bypass state and then the graph. The
         /// graph is rebound only while the form is active, and the sliders are loaded last.
         /// </summary>
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             this.InitEQs();
             base.InitEQParams();

@@ -214,7 +214,7 @@ namespace renbeRen
             base.InitEQParams();
         }
 
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             InitEQs();
             // This calls the base version, not the override, so the existing band controls are

@@ -601,7 +601,7 @@ namespace renbeRen
                 commSvc.StartOnline();
 
                 // init UI and data
-                InitUIFormData(commProcess);
+                InitUIFromData(commProcess);
             }
             else
             {
@@ -784,7 +784,7 @@ namespace renbeRen
         /// <summary>
         /// 初始化窗体界面数据
         /// </summary>
-        private void InitUIFormData(lmCommProcess commProcess)
+        private void InitUIFromData(lmCommProcess commProcess)
         {
             // Volume
             InitVolumeFromData();
@@ -795,46 +795,46 @@ namespace renbeRen
             // Music
             if (formMusic != null)
             {
-                formMusic.InitUIFormData();
+                formMusic.InitUIFromData();
             }
             if (formMusicDEQ != null)
             {
-                formMusicDEQ.InitUIFormData();
+                formMusicDEQ.InitUIFromData();
             }
             // MIC
             if (formMIC != null)
             {
-                formMIC.InitUIFormData();
+                formMIC.InitUIFromData();
             }
             // Effect
             if (formEffect != null)
             {
-                formEffect.InitUIFormData();
+                formEffect.InitUIFromData();
             }
             // MainOutput
             if (formMainOutput != null)
             {
-                formMainOutput.InitUIFormData();
+                formMainOutput.InitUIFromData();
             }
             // SurOutput
             if (formSUROutput != null)
             {
-                formSUROutput.InitUIFormData();
+                formSUROutput.InitUIFromData();
             }
             // SubOutput
             if (formAUX1 != null)
             {
-                formAUX1.InitUIFormData();
+                formAUX1.InitUIFromData();
             }
             // CenterOutput
             if (formAUX2 != null)
             {
-                formAUX2.InitUIFormData();
+                formAUX2.InitUIFromData();
             }
             // System
             if (formSystem != null)
             {
-                formSystem.InitUIFormData(true);
+                formSystem.InitUIFromData(true);
             }
 
             // 锁键盘需要输入密码
@@ -1495,7 +1495,7 @@ namespace renbeRen
             }
             else
             {
-                formSystem.InitUIFormData(true);
+                formSystem.InitUIFromData(true);
             }
             HostPage(formSystem);
         }

@@ -60,9 +60,9 @@ namespace renbeRen
         }
 
         /// <summary>
-        /// InitUIFormData
+        /// InitUIFromData
         /// </summary>
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             //此处需要更新UI
             InitEQs();
@@ -331,7 +331,7 @@ namespace renbeRen
         /// </summary>
         public void UpdateWorkStatus()
         {
-            InitUIFormData();
+            InitUIFromData();
         }
 
         /// <summary>

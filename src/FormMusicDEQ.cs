@@ -47,7 +47,7 @@ namespace renbeRen
             base.InitEQParams();
         }
 
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             this.InitEQs();
             base.InitEQParams();

@@ -79,14 +79,14 @@ namespace renbeRen
         /// <summary>
         /// Shows the module's values; the graph is rebound only while the page is shown.
         /// </summary>
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
-            this.lmOutput1.InitUIFormData();
+            this.lmOutput1.InitUIFromData();
             // Loading the filters' values selects no filter.
             int filter = this.activeFilterIndex;
-            this.lmOutput2.InitUIFormData();
+            this.lmOutput2.InitUIFromData();
             this.activeFilterIndex = filter;
-            this.EQForm.InitUIFormData();
+            this.EQForm.InitUIFromData();
             if (this.isActive && this.EQPanel != null)
             {
                 this.BindingModule(this.EQPanel);
@@ -183,7 +183,7 @@ namespace renbeRen
             this.LoadLanguage();
             if (this.isActive)
             {
-                this.InitUIFormData();
+                this.InitUIFromData();
             }
         }
 
@@ -335,7 +335,7 @@ namespace renbeRen
             base.InitEQParams();
         }
 
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             this.InitEQs();
             base.InitEQParams();

@@ -64,7 +64,7 @@ namespace renbeRen
         private void FormSystem_Load(object sender, EventArgs e)
         {
             InitBackupFilesGridView();
-            InitUIFormData();
+            InitUIFromData();
             LoadLanguage();
         }
 
@@ -137,7 +137,7 @@ namespace renbeRen
             this.labelCurrDeviceMode.Text = string.Format("{0}: {1}", str, system.deviceModeCall + 1);    //当前模式                
         }
 
-        public void InitUIFormData(bool isInitDeviceModeData = true)
+        public void InitUIFromData(bool isInitDeviceModeData = true)
         {
             lmVolMgt1.InitUIFromData();
 

@@ -398,7 +398,7 @@ namespace renbeRen.AudioAnalysis
         }
 
 
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
         }
 

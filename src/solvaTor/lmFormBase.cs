@@ -146,11 +146,11 @@ namespace renbeRen.solvaTor
             base.OnLoad(e);
             if (this.isActive)
             {
-                this.InitUIFormData();
+                this.InitUIFromData();
             }
         }
 
-        public virtual void InitUIFormData()
+        public virtual void InitUIFromData()
         {
         }
 

@@ -28,7 +28,7 @@ namespace renbeRen.solvaTor
         }
 
         /// <summary>
-        /// This only stores the reference and refreshes nothing. Call InitUIFormData afterwards to
+        /// This only stores the reference and refreshes nothing. Call InitUIFromData afterwards to
         /// show the bound values.
         /// </summary>
         public void BindingOutputBase(lmOutputBase output)
@@ -116,7 +116,7 @@ namespace renbeRen.solvaTor
         /// <summary>
         /// This pulls every setting from _output into the controls. It requires a bound output.
         /// </summary>
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
             // The mixer sliders are refreshed first, then the limiter sliders are set by index and
             // the mode last. If a setter raises its change event, the value it writes back to

@@ -228,7 +228,7 @@ namespace renbeRen.solvaTor
         /// Pushes stored values into the controls. Values are cast to short, so they must fit in
         /// that range.
         /// </summary>
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
             this.sliderHpfFreq.v = (short) this._output.hpfFreq;
             this.sliderHpfQ.v = (short) this._output.hpfQ;

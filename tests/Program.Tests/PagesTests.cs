@@ -77,8 +77,8 @@ namespace Program.Tests
 
                 // A refresh sets the sliders from the module with the handlers off, then on again:
                 // each slider keeps one handler, so an edit is written once.
-                page.InitUIFormData();
-                page.InitUIFormData();
+                page.InitUIFromData();
+                page.InitUIFromData();
                 page.sliderRatio.currIndex = 5;
                 Assert.Equal(5, modules.mic.ratio);
                 foreach (lmSliderDamp slider in new lmSliderDamp[] { page.sliderThreshold, page.sliderAttack, page.sliderRelease, page.sliderRatio })

@@ -114,7 +114,7 @@ namespace Program.Tests
 
                 // Reloading the page from other data does not write the data back.
                 System_._isAutoLockKeyboard = true;
-                page.InitUIFormData(false);
+                page.InitUIFromData(false);
                 Assert.True(System_._isAutoLockKeyboard);
                 Assert.True(Field<RadioButton>(page, "rdoEnableAutoKeyLock").Checked);
             }
