@@ -1166,7 +1166,7 @@ namespace renbeRen
                 formMusic.UpdateWorkStatus();
                 formMusic.CheckPermissions();
 
-                formMusic.BandingPanel(EQPanel);
+                formMusic.BindingPanel(EQPanel);
 
                 EQPanel.BindingMusicModule(modules.music);
                 
@@ -1196,7 +1196,7 @@ namespace renbeRen
             {
                 formMusicDEQ.isActive = true;
 
-                formMusicDEQ.BandingPanel(EQPanel);
+                formMusicDEQ.BindingPanel(EQPanel);
 
                 EQPanel.BindingDEQModule(modules.musicDEQ);
 
@@ -1225,7 +1225,7 @@ namespace renbeRen
             else
             {
 
-                formMIC.BandingPanel(EQPanel);
+                formMIC.BindingPanel(EQPanel);
 
                 EQPanel.BindingMICModule(modules.mic);
 
@@ -1266,7 +1266,7 @@ namespace renbeRen
             else
             {
                 
-                formEffect.BandingPanel(EQPanel);
+                formEffect.BindingPanel(EQPanel);
 
                 EQPanel.BindingEffectModule(modules.echoEffect, modules.reverbEffect);
 
@@ -1306,7 +1306,7 @@ namespace renbeRen
             {
                 formMainOutput.UpdateWorkStatus();
 
-                formMainOutput.BandingPanel(EQPanel);
+                formMainOutput.BindingPanel(EQPanel);
 
                 EQPanel.BindingOutputModule(modules.mainOutput);
 
@@ -1352,7 +1352,7 @@ namespace renbeRen
             {
                 formAUX1.UpdateWorkStatus();
 
-                formAUX1.BandingPanel(EQPanel);
+                formAUX1.BindingPanel(EQPanel);
 
                 EQPanel.BindingAUXModule(modules.aux1);
 
@@ -1399,7 +1399,7 @@ namespace renbeRen
 
                 formAUX2.UpdateWorkStatus();
 
-                formAUX2.BandingPanel(EQPanel);
+                formAUX2.BindingPanel(EQPanel);
 
                 EQPanel.BindingAUXModule(modules.aux2);
 
@@ -1443,7 +1443,7 @@ namespace renbeRen
             {
                 formSUROutput.UpdateWorkStatus();
 
-                formSUROutput.BandingPanel(EQPanel);
+                formSUROutput.BindingPanel(EQPanel);
 
                 EQPanel.BindingOutputModule(modules.surOutput);
 

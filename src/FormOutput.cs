@@ -109,10 +109,10 @@ namespace renbeRen
             this.lmOutput1.UpdateLevelParams();
         }
 
-        public void BandingPanel(lmEQPanel panel)
+        public void BindingPanel(lmEQPanel panel)
         {
             this.EQPanel = panel;
-            this.EQForm.BandingPanel(panel);
+            this.EQForm.BindingPanel(panel);
             this.lmOutput2.BindingEQPanel(panel);
         }
 

@@ -15,7 +15,7 @@ namespace renbeRen.solvaTor
     public class lmFormBase : Form
     {
         /// <summary>
-        /// The shared EQ graph under the page area; null until Init or BandingPanel gives it.
+        /// The shared EQ graph under the page area; null until Init or BindingPanel gives it.
         /// </summary>
         protected lmEQPanel EQPanel;
 
@@ -132,7 +132,7 @@ namespace renbeRen.solvaTor
         /// <summary>
         /// Rebinds the page to the shared graph.
         /// </summary>
-        public void BandingPanel(lmEQPanel panel)
+        public void BindingPanel(lmEQPanel panel)
         {
             this.EQPanel = panel;
         }
