@@ -185,7 +185,7 @@ namespace renbeRen.solvaTor {
 
             // Unsubscribed while the bound values load, so nothing these controls raise meanwhile
             // reaches EQValueChanged or is reported as a user edit.
-            RemoveEvnet();
+            RemoveEvent();
             SliderGain.currIndex = eq.gainIndex;
             paramGain.Init(lmEQBaseData.maxGainIndex, eq.gainIndex, 
                 lmUtility.lmUtility.EQGain2String, CalcGainIndexFromText);
@@ -277,7 +277,7 @@ namespace renbeRen.solvaTor {
             paramQ.ValueChanged += new EventHandler<EventArgs>(EQValueChanged);
         }
 
-        void RemoveEvnet() {
+        void RemoveEvent() {
             // A new delegate with the same target and method compares equal, so this removes the
             // one added in RegisterEvent.
             paramGain.ValueChanged -= new EventHandler<EventArgs>(EQValueChanged);

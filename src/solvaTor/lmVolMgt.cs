@@ -99,9 +99,9 @@ namespace renbeRen.solvaTor
         }
 
         /// <summary>
-        /// The remove evnet.
+        /// The remove event.
         /// </summary>
-        public void RemoveEvnet()
+        public void RemoveEvent()
         {
             // Music
             sliderMusicStart.RemoveEventHandler( new EventHandler( StartVolumeValueChanged ) );
