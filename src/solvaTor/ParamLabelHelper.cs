@@ -18,7 +18,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         public static readonly string Off = "Off";
 
-        public static readonly string FreqUint = "Hz";
+        public static readonly string FreqUnit = "Hz";
 
         private const string Kilo = "k";
 
@@ -112,7 +112,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -157,7 +157,7 @@ namespace renbeRen.solvaTor
             // The label is one more than the value, so 3 shows "4 Hz".
             return fbe <= 0
                        ? Off
-                       : string.Format("{0} {1}", fbe + 1, FreqUint);
+                       : string.Format("{0} {1}", fbe + 1, FreqUnit);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             short value = 0;
 
@@ -227,7 +227,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -289,7 +289,7 @@ namespace renbeRen.solvaTor
                 return MaxEffectLpfFreqIndex;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -350,7 +350,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -412,7 +412,7 @@ namespace renbeRen.solvaTor
                 return MaxOutputLpfFreqIndex;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
