@@ -402,7 +402,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         /// <param name="text">频率文本</param>
         /// <returns>频率Index</returns>
-        public static short CalOutputLpfFreqIndexFromText(string text)
+        public static short CalcOutputLpfFreqIndexFromText(string text)
         {
             string str = text.Trim().ToLower();
 
@@ -460,7 +460,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         /// <param name="text">Q文本</param>
         /// <returns>Q Index</returns>
-        public static short CalOutputXpfQIndexFromText(string text)
+        public static short CalcOutputXpfQIndexFromText(string text)
         {
             string str = text.Trim().ToLower();
 

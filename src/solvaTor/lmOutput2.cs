@@ -104,10 +104,10 @@ namespace renbeRen.solvaTor
         /// </summary>
         private void lmOutput2_Load(object sender, EventArgs e) {
             sliderHpfFreq.Init(362, 0, ParamLabelHelper.GetOutputHpfFreqLabel, ParamLabelHelper.CalcOutputHpfFreqIndexFromText);
-            sliderHpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalOutputXpfQIndexFromText);
+            sliderHpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
             
-            sliderLpfFreq.Init(362, 362, ParamLabelHelper.GetOutputLpfFreqLabel, ParamLabelHelper.CalOutputLpfFreqIndexFromText);
-            sliderLpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalOutputXpfQIndexFromText);
+            sliderLpfFreq.Init(362, 362, ParamLabelHelper.GetOutputLpfFreqLabel, ParamLabelHelper.CalcOutputLpfFreqIndexFromText);
+            sliderLpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
 
             sliderHpfFreq.ValueChanged += this.FilterParamChanged;
             sliderHpfQ.ValueChanged += this.FilterParamChanged;

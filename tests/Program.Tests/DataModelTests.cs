@@ -32,9 +32,9 @@ namespace Program.Tests
             AssertRoundTrip(ParamLabelHelper.MaxOutputHpfFreqIndex, ParamLabelHelper.GetOutputHpfFreqLabel,
                 ParamLabelHelper.CalcOutputHpfFreqIndexFromText, "output hpf");
             AssertRoundTrip(ParamLabelHelper.MaxOutputLpfFreqIndex, ParamLabelHelper.GetOutputLpfFreqLabel,
-                ParamLabelHelper.CalOutputLpfFreqIndexFromText, "output lpf");
+                ParamLabelHelper.CalcOutputLpfFreqIndexFromText, "output lpf");
             AssertRoundTrip(ParamLabelHelper.MaxOutputXpfQIndex, ParamLabelHelper.GetOutputXpfQLabel,
-                ParamLabelHelper.CalOutputXpfQIndexFromText, "output q");
+                ParamLabelHelper.CalcOutputXpfQIndexFromText, "output q");
 
             // Off sits at index 0 of a high-pass and at the top of a low-pass; the one below the
             // top still reads a frequency.
