@@ -103,11 +103,11 @@ namespace renbeRen.solvaTor
         /// reaches FilterParamChanged or _output.
         /// </summary>
         private void lmOutput2_Load(object sender, EventArgs e) {
-            sliderHpfFreq.Init(362, 0, ParamLabelHelper.GetOutputHpfFreqLabel, ParamLabelHelper.CalcOutputHpfFreqIndexFromText);
-            sliderHpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
+            sliderHpfFreq.Init(ParamLabelHelper.MaxOutputHpfFreqIndex, 0, ParamLabelHelper.GetOutputHpfFreqLabel, ParamLabelHelper.CalcOutputHpfFreqIndexFromText);
+            sliderHpfQ.Init(ParamLabelHelper.MaxOutputXpfQIndex, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
             
-            sliderLpfFreq.Init(362, 362, ParamLabelHelper.GetOutputLpfFreqLabel, ParamLabelHelper.CalcOutputLpfFreqIndexFromText);
-            sliderLpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
+            sliderLpfFreq.Init(ParamLabelHelper.MaxOutputLpfFreqIndex, ParamLabelHelper.MaxOutputLpfFreqIndex, ParamLabelHelper.GetOutputLpfFreqLabel, ParamLabelHelper.CalcOutputLpfFreqIndexFromText);
+            sliderLpfQ.Init(ParamLabelHelper.MaxOutputXpfQIndex, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
 
             sliderHpfFreq.ValueChanged += this.FilterParamChanged;
             sliderHpfQ.ValueChanged += this.FilterParamChanged;
