@@ -117,8 +117,8 @@ namespace renbeRen.solvaTor
             sliderLpfQ.ValueChanged += this.FilterParamChanged;
             comboBox2.SelectedIndexChanged += comboBox_SelectedIndexChanged;
 
-            comboBox1.GotFocus += lmSliderFilter_GotFocus;
-            comboBox2.GotFocus += lmSliderFilter_GotFocus;
+            comboBox1.GotFocus += comboBox_GotFocus;
+            comboBox2.GotFocus += comboBox_GotFocus;
 
             comboBox1.MouseWheel += comboBox_MouseWheel;
             comboBox2.MouseWheel += comboBox_MouseWheel;            
@@ -146,7 +146,7 @@ namespace renbeRen.solvaTor
             }
         }
 
-        private void lmSliderFilter_GotFocus(object sender, EventArgs e)
+        private void comboBox_GotFocus(object sender, EventArgs e)
         {
             if (EQPanel != null)
             {
