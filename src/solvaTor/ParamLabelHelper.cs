@@ -133,9 +133,7 @@ namespace renbeRen.solvaTor
             // settings.
             if (float.TryParse(str, out value))
             {
-                var freqIndex = lmEQData.CalcFilterFreqIndex(value * factor);
-
-                return freqIndex;
+                return lmEQData.CalcFilterFreqIndex(value * factor);
             }
 
             return -1;
@@ -245,9 +243,7 @@ namespace renbeRen.solvaTor
 
             if (float.TryParse(str, out value))
             {
-                var freqIndex = lmEQData.CalcFilterFreqIndex(value * factor);
-
-                return freqIndex;
+                return lmEQData.CalcFilterFreqIndex(value * factor);
             }
 
             return -1;
@@ -368,9 +364,7 @@ namespace renbeRen.solvaTor
 
             if (float.TryParse(str, out value))
             {
-                var freqIndex = lmEQData.CalcFilterFreqIndex(value * factor);
-
-                return freqIndex;
+                return lmEQData.CalcFilterFreqIndex(value * factor);
             }
 
             return -1;

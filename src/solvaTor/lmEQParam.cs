@@ -220,8 +220,7 @@ namespace renbeRen.solvaTor {
             string s = text.Trim();
             float f;
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcGainIndex(f);
-                return index;
+                return lmEQData.CalcGainIndex(f);
             }
             return -1;
         }
@@ -242,8 +241,7 @@ namespace renbeRen.solvaTor {
                 }
             }
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcFreqIndex(f*withoutUnit);
-                return index;
+                return lmEQData.CalcFreqIndex(f*withoutUnit);
             }
             return -1;
         }
@@ -252,8 +250,7 @@ namespace renbeRen.solvaTor {
             string s = text.Trim().ToLower();
             float f;
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcQIndex(f);
-                return index;
+                return lmEQData.CalcQIndex(f);
             }
             return -1;
         }
@@ -262,8 +259,7 @@ namespace renbeRen.solvaTor {
             string s = text.Trim().ToLower();
             float f;
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcSIndex(f);
-                return index;
+                return lmEQData.CalcSIndex(f);
             }
             return -1;
         }
