@@ -308,7 +308,7 @@ namespace renbeRen.solvaTor {
             }
             set {
                 // Out-of-range values are pinned to 0..maxFreqIndex; for example -5 becomes 0.
-                value = (short)lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxFreqIndex);
+                value = lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxFreqIndex);
                 paramFreq.initV = value;
             }
         }
@@ -318,7 +318,7 @@ namespace renbeRen.solvaTor {
                 return (short)paramGain.v;
             }
             set {
-                value = (short)lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxGainIndex);
+                value = lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxGainIndex);
                 paramGain.initV = value;
                 SliderGain.currIndex = value;
             }
