@@ -232,16 +232,16 @@ namespace renbeRen.solvaTor {
         short CalcFreqIndexFromText(string text) {
             string s = text.Trim().ToLower();
             float f;
-            float withoutUnit = 1;
+            float factor = 1;
             if (s.EndsWith(lmEQParam.Kilo)) {
                 int index = s.IndexOf(lmEQParam.Kilo);
                 if (index > 0) {
                     s = s.Remove(index);
-                    withoutUnit = 1000f;
+                    factor = 1000f;
                 }
             }
             if (float.TryParse(s, out f)) {
-                return lmEQData.CalcFreqIndex(f*withoutUnit);
+                return lmEQData.CalcFreqIndex(f*factor);
             }
             return -1;
         }
