@@ -21,19 +21,19 @@ namespace renbeRen.solvaTor
             InitializeComponent();
         }
 
-        private void lmSliderVol_Load(object sender, EventArgs e)
+        private void lmSliderSysVolume_Load(object sender, EventArgs e)
         {
             // Reapplied at load so the slider range is 0..100 even if designer values were
             // changed.
             lmVolumeSlider.maximum = maxVolume; 
 
-            lmVolumeSlider.ValueChanged += lmHSlider_ValueChanged;
+            lmVolumeSlider.ValueChanged += lmVolumeSlider_ValueChanged;
             // Called once by hand so the text box shows the starting value before any change event
             // fires.
-            lmHSlider_ValueChanged(this.lmVolumeSlider, EventArgs.Empty);
+            lmVolumeSlider_ValueChanged(this.lmVolumeSlider, EventArgs.Empty);
         }
 
-        private void lmHSlider_ValueChanged(object sender, EventArgs e)
+        private void lmVolumeSlider_ValueChanged(object sender, EventArgs e)
         {
             UpdateDisplay();
         }
@@ -135,7 +135,7 @@ namespace renbeRen.solvaTor
             Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
             Name = "lmSliderSysVolume";
             Size = new Size(28, 212);
-            Load += lmSliderVol_Load;
+            Load += lmSliderSysVolume_Load;
             ResumeLayout(false);
         }
     }
