@@ -65,7 +65,7 @@ namespace renbeRen.solvaTor
             set
             {
                 _controlMode = value;
-                this.UpdateBtnBackColor();
+                this.UpdateBtnImages();
             }
 
             get
@@ -102,10 +102,10 @@ namespace renbeRen.solvaTor
             {
                 ModeChangedHandler(this, EventArgs.Empty);
             }
-            UpdateBtnBackColor();
+            UpdateBtnImages();
         }
 
-        private void UpdateBtnBackColor()
+        private void UpdateBtnImages()
         {
             // A mode outside the three leaves the images as they were.
             if (_controlMode == lmDEQControlMode.Off)
