@@ -34,8 +34,7 @@ namespace renbeRen.solvaTor
 
         private static SkinTheme GetSkinTheme()
         {
-            SkinTheme skin = new SkinThemeBlueSea();
-            return skin;
+            return new SkinThemeBlueSea();
         }
 	}
 }
