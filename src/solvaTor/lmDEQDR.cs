@@ -45,8 +45,7 @@ namespace renbeRen.solvaTor
         /// <param name="e"></param>
         protected override void lmHSlider_ValueChanged(object sender, EventArgs e)
         {
-            int sliderValue = this.lmHSlider.Value;
-            float drValue = values[sliderValue];
+            float drValue = values[this.lmHSlider.Value];
             // Values below 12 always show one decimal, so 3 shows "3.0". From 12 up the default
             // format is used, so 12 shows "12" and 12.5 shows "12.5".
             if (drValue < 12)

@@ -46,8 +46,7 @@ namespace renbeRen.solvaTor
         /// <param name="e"></param>
         protected override void lmHSlider_ValueChanged(object sender, EventArgs e)
         {
-            int lmSliderValue = this.lmHSlider.Value;
-            textBox.Text = values[lmSliderValue].ToString();
+            textBox.Text = values[this.lmHSlider.Value].ToString();
             textBox.Update();
             // Reports with this control as sender, not the slider.
             base.lmHSlider_ValueChanged(this, EventArgs.Empty);
