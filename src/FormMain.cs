@@ -791,46 +791,46 @@ namespace renbeRen
             // Music
             if (formMusic != null)
             {
-                formMusic.InitUIFormData();
+                formMusic.InitUIFromData();
             }
             if (formMusicDEQ != null)
             {
-                formMusicDEQ.InitUIFormData();
+                formMusicDEQ.InitUIFromData();
             }
             // MIC
             if (formMIC != null)
             {
-                formMIC.InitUIFormData();
+                formMIC.InitUIFromData();
             }
             // Effect
             if (formEffect != null)
             {
-                formEffect.InitUIFormData();
+                formEffect.InitUIFromData();
             }
             // MainOutput
             if (formMainOutput != null)
             {
-                formMainOutput.InitUIFormData();
+                formMainOutput.InitUIFromData();
             }
             // SurOutput
             if (formSUROutput != null)
             {
-                formSUROutput.InitUIFormData();
+                formSUROutput.InitUIFromData();
             }
             // SubOutput
             if (formAUX1 != null)
             {
-                formAUX1.InitUIFormData();
+                formAUX1.InitUIFromData();
             }
             // CenterOutput
             if (formAUX2 != null)
             {
-                formAUX2.InitUIFormData();
+                formAUX2.InitUIFromData();
             }
             // System
             if (formSystem != null)
             {
-                formSystem.InitUIFormData(true);
+                formSystem.InitUIFromData(true);
             }
 
             // 锁键盘需要输入密码
@@ -1160,7 +1160,7 @@ namespace renbeRen
                 formMusic.UpdateWorkStatus();
                 formMusic.CheckPermissions();
 
-                formMusic.BandingPanel(EQPanel);
+                formMusic.BindingPanel(EQPanel);
 
                 EQPanel.BindingMusicModule(modules.music);
                 
@@ -1190,7 +1190,7 @@ namespace renbeRen
             {
                 formMusicDEQ.isActive = true;
 
-                formMusicDEQ.BandingPanel(EQPanel);
+                formMusicDEQ.BindingPanel(EQPanel);
 
                 EQPanel.BindingDEQModule(modules.musicDEQ);
 
@@ -1219,7 +1219,7 @@ namespace renbeRen
             else
             {
 
-                formMIC.BandingPanel(EQPanel);
+                formMIC.BindingPanel(EQPanel);
 
                 EQPanel.BindingMICModule(modules.mic);
 
@@ -1260,7 +1260,7 @@ namespace renbeRen
             else
             {
                 
-                formEffect.BandingPanel(EQPanel);
+                formEffect.BindingPanel(EQPanel);
 
                 EQPanel.BindingEffectModule(modules.echoEffect, modules.reverbEffect);
 
@@ -1300,7 +1300,7 @@ namespace renbeRen
             {
                 formMainOutput.UpdateWorkStatus();
 
-                formMainOutput.BandingPanel(EQPanel);
+                formMainOutput.BindingPanel(EQPanel);
 
                 EQPanel.BindingOutputModule(modules.mainOutput);
 
@@ -1346,7 +1346,7 @@ namespace renbeRen
             {
                 formAUX1.UpdateWorkStatus();
 
-                formAUX1.BandingPanel(EQPanel);
+                formAUX1.BindingPanel(EQPanel);
 
                 EQPanel.BindingAUXModule(modules.aux1);
 
@@ -1393,7 +1393,7 @@ namespace renbeRen
 
                 formAUX2.UpdateWorkStatus();
 
-                formAUX2.BandingPanel(EQPanel);
+                formAUX2.BindingPanel(EQPanel);
 
                 EQPanel.BindingAUXModule(modules.aux2);
 
@@ -1437,7 +1437,7 @@ namespace renbeRen
             {
                 formSUROutput.UpdateWorkStatus();
 
-                formSUROutput.BandingPanel(EQPanel);
+                formSUROutput.BindingPanel(EQPanel);
 
                 EQPanel.BindingOutputModule(modules.surOutput);
 
@@ -1489,7 +1489,7 @@ namespace renbeRen
             }
             else
             {
-                formSystem.InitUIFormData(true);
+                formSystem.InitUIFromData(true);
             }
             HostPage(formSystem);
         }

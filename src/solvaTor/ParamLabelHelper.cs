@@ -18,7 +18,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         public static readonly string Off = "Off";
 
-        public static readonly string FreqUint = "Hz";
+        public static readonly string FreqUnit = "Hz";
 
         private const string Kilo = "k";
 
@@ -112,7 +112,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -133,9 +133,7 @@ namespace renbeRen.solvaTor
             // settings.
             if (float.TryParse(str, out value))
             {
-                var freqIndex = lmEQData.CalcFilterFreqIndex(value * factor);
-
-                return freqIndex;
+                return lmEQData.CalcFilterFreqIndex(value * factor);
             }
 
             return -1;
@@ -157,7 +155,7 @@ namespace renbeRen.solvaTor
             // The label is one more than the value, so 3 shows "4 Hz".
             return fbe <= 0
                        ? Off
-                       : string.Format("{0} {1}", fbe + 1, FreqUint);
+                       : string.Format("{0} {1}", fbe + 1, FreqUnit);
         }
 
         /// <summary>
@@ -174,7 +172,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             short value = 0;
 
@@ -227,7 +225,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -245,9 +243,7 @@ namespace renbeRen.solvaTor
 
             if (float.TryParse(str, out value))
             {
-                var freqIndex = lmEQData.CalcFilterFreqIndex(value * factor);
-
-                return freqIndex;
+                return lmEQData.CalcFilterFreqIndex(value * factor);
             }
 
             return -1;
@@ -289,7 +285,7 @@ namespace renbeRen.solvaTor
                 return MaxEffectLpfFreqIndex;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -350,7 +346,7 @@ namespace renbeRen.solvaTor
                 return 0;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -368,9 +364,7 @@ namespace renbeRen.solvaTor
 
             if (float.TryParse(str, out value))
             {
-                var freqIndex = lmEQData.CalcFilterFreqIndex(value * factor);
-
-                return freqIndex;
+                return lmEQData.CalcFilterFreqIndex(value * factor);
             }
 
             return -1;
@@ -402,7 +396,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         /// <param name="text">频率文本</param>
         /// <returns>频率Index</returns>
-        public static short CalOutputLpfFreqIndexFromText(string text)
+        public static short CalcOutputLpfFreqIndexFromText(string text)
         {
             string str = text.Trim().ToLower();
 
@@ -412,7 +406,7 @@ namespace renbeRen.solvaTor
                 return MaxOutputLpfFreqIndex;
             }
 
-            str = str.Replace(FreqUint.ToLower(), string.Empty).Trim();
+            str = str.Replace(FreqUnit.ToLower(), string.Empty).Trim();
 
             float value;
             float factor = 1f;
@@ -460,7 +454,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         /// <param name="text">Q文本</param>
         /// <returns>Q Index</returns>
-        public static short CalOutputXpfQIndexFromText(string text)
+        public static short CalcOutputXpfQIndexFromText(string text)
         {
             string str = text.Trim().ToLower();
 

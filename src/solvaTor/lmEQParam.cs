@@ -185,7 +185,7 @@ namespace renbeRen.solvaTor {
 
             // Unsubscribed while the bound values load, so nothing these controls raise meanwhile
             // reaches EQValueChanged or is reported as a user edit.
-            RemoveEvnet();
+            RemoveEvent();
             SliderGain.currIndex = eq.gainIndex;
             paramGain.Init(lmEQBaseData.maxGainIndex, eq.gainIndex, 
                 lmUtility.lmUtility.EQGain2String, CalcGainIndexFromText);
@@ -220,8 +220,7 @@ namespace renbeRen.solvaTor {
             string s = text.Trim();
             float f;
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcGainIndex(f);
-                return index;
+                return lmEQData.CalcGainIndex(f);
             }
             return -1;
         }
@@ -233,17 +232,16 @@ namespace renbeRen.solvaTor {
         short CalcFreqIndexFromText(string text) {
             string s = text.Trim().ToLower();
             float f;
-            float withoutUnit = 1;
+            float factor = 1;
             if (s.EndsWith(lmEQParam.Kilo)) {
                 int index = s.IndexOf(lmEQParam.Kilo);
                 if (index > 0) {
                     s = s.Remove(index);
-                    withoutUnit = 1000f;
+                    factor = 1000f;
                 }
             }
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcFreqIndex(f*withoutUnit);
-                return index;
+                return lmEQData.CalcFreqIndex(f*factor);
             }
             return -1;
         }
@@ -252,8 +250,7 @@ namespace renbeRen.solvaTor {
             string s = text.Trim().ToLower();
             float f;
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcQIndex(f);
-                return index;
+                return lmEQData.CalcQIndex(f);
             }
             return -1;
         }
@@ -262,8 +259,7 @@ namespace renbeRen.solvaTor {
             string s = text.Trim().ToLower();
             float f;
             if (float.TryParse(s, out f)) {
-                short index = lmEQData.CalcSIndex(f);
-                return index;
+                return lmEQData.CalcSIndex(f);
             }
             return -1;
         }
@@ -277,7 +273,7 @@ namespace renbeRen.solvaTor {
             paramQ.ValueChanged += new EventHandler<EventArgs>(EQValueChanged);
         }
 
-        void RemoveEvnet() {
+        void RemoveEvent() {
             // A new delegate with the same target and method compares equal, so this removes the
             // one added in RegisterEvent.
             paramGain.ValueChanged -= new EventHandler<EventArgs>(EQValueChanged);
@@ -312,7 +308,7 @@ namespace renbeRen.solvaTor {
             }
             set {
                 // Out-of-range values are pinned to 0..maxFreqIndex; for example -5 becomes 0.
-                value = (short)lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxFreqIndex);
+                value = lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxFreqIndex);
                 paramFreq.initV = value;
             }
         }
@@ -322,7 +318,7 @@ namespace renbeRen.solvaTor {
                 return (short)paramGain.v;
             }
             set {
-                value = (short)lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxGainIndex);
+                value = lmUtility.lmUtility.ConstrainValue(value, 0, lmEQBaseData.maxGainIndex);
                 paramGain.initV = value;
                 SliderGain.currIndex = value;
             }

@@ -103,11 +103,11 @@ namespace renbeRen.solvaTor
         /// reaches FilterParamChanged or _output.
         /// </summary>
         private void lmOutput2_Load(object sender, EventArgs e) {
-            sliderHpfFreq.Init(362, 0, ParamLabelHelper.GetOutputHpfFreqLabel, ParamLabelHelper.CalcOutputHpfFreqIndexFromText);
-            sliderHpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalOutputXpfQIndexFromText);
+            sliderHpfFreq.Init(ParamLabelHelper.MaxOutputHpfFreqIndex, 0, ParamLabelHelper.GetOutputHpfFreqLabel, ParamLabelHelper.CalcOutputHpfFreqIndexFromText);
+            sliderHpfQ.Init(ParamLabelHelper.MaxOutputXpfQIndex, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
             
-            sliderLpfFreq.Init(362, 362, ParamLabelHelper.GetOutputLpfFreqLabel, ParamLabelHelper.CalOutputLpfFreqIndexFromText);
-            sliderLpfQ.Init(22 + 1, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalOutputXpfQIndexFromText);
+            sliderLpfFreq.Init(ParamLabelHelper.MaxOutputLpfFreqIndex, ParamLabelHelper.MaxOutputLpfFreqIndex, ParamLabelHelper.GetOutputLpfFreqLabel, ParamLabelHelper.CalcOutputLpfFreqIndexFromText);
+            sliderLpfQ.Init(ParamLabelHelper.MaxOutputXpfQIndex, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
 
             sliderHpfFreq.ValueChanged += this.FilterParamChanged;
             sliderHpfQ.ValueChanged += this.FilterParamChanged;
@@ -117,8 +117,8 @@ namespace renbeRen.solvaTor
             sliderLpfQ.ValueChanged += this.FilterParamChanged;
             comboBox2.SelectedIndexChanged += comboBox_SelectedIndexChanged;
 
-            comboBox1.GotFocus += lmSliderFilter_GotFocus;
-            comboBox2.GotFocus += lmSliderFilter_GotFocus;
+            comboBox1.GotFocus += comboBox_GotFocus;
+            comboBox2.GotFocus += comboBox_GotFocus;
 
             comboBox1.MouseWheel += comboBox_MouseWheel;
             comboBox2.MouseWheel += comboBox_MouseWheel;            
@@ -146,7 +146,7 @@ namespace renbeRen.solvaTor
             }
         }
 
-        private void lmSliderFilter_GotFocus(object sender, EventArgs e)
+        private void comboBox_GotFocus(object sender, EventArgs e)
         {
             if (EQPanel != null)
             {
@@ -228,7 +228,7 @@ namespace renbeRen.solvaTor
         /// Pushes stored values into the controls. Values are cast to short, so they must fit in
         /// that range.
         /// </summary>
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
             this.sliderHpfFreq.v = (short) this._output.hpfFreq;
             this.sliderHpfQ.v = (short) this._output.hpfQ;
