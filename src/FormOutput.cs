@@ -9,8 +9,8 @@ using renbeRen.solvaTor.Controls;
 namespace renbeRen
 {
     /// <summary>
-    /// An output page: the module's EQ bands (EQForm), its mixer and limiter (lmOutput1) and its
-    /// high-pass and low-pass filters (lmOutput2), side by side in the page area.
+    /// An output page: the module's EQ bands (EQForm), its mixer and limiter (lmOutputMixerLimiter) and its
+    /// high-pass and low-pass filters (lmOutputFilters), side by side in the page area.
     /// </summary>
     public class FormOutput : Form
     {
@@ -30,9 +30,9 @@ namespace renbeRen
             InitializeComponent();
 
             this.EQPanel = panel;
-            this.lmOutput1.BindingOutputBase(module);
-            this.lmOutput2.BindingOutputBase(module);
-            this.lmOutput2.BindingEQPanel(panel);
+            this.lmOutputMixerLimiter.BindingOutputBase(module);
+            this.lmOutputFilters.BindingOutputBase(module);
+            this.lmOutputFilters.BindingEQPanel(panel);
             this.EQForm.BindingOutputBase(module);
             this.EQForm.Init(panel);
             this.EQForm.Show();
@@ -66,12 +66,12 @@ namespace renbeRen
         }
 
         /// <summary>
-        /// The filter selected in lmOutput2: 0 high-pass, 1 low-pass, negative for none.
+        /// The filter selected in lmOutputFilters: 0 high-pass, 1 low-pass, negative for none.
         /// </summary>
         public int activeFilterIndex
         {
-            get { return this.lmOutput2.activeFilterIndex; }
-            set { this.lmOutput2.activeFilterIndex = value; }
+            get { return this.lmOutputFilters.activeFilterIndex; }
+            set { this.lmOutputFilters.activeFilterIndex = value; }
         }
         #endregion
 
@@ -81,10 +81,10 @@ namespace renbeRen
         /// </summary>
         public void InitUIFromData()
         {
-            this.lmOutput1.InitUIFromData();
+            this.lmOutputMixerLimiter.InitUIFromData();
             // Loading the filters' values selects no filter.
             int filter = this.activeFilterIndex;
-            this.lmOutput2.InitUIFromData();
+            this.lmOutputFilters.InitUIFromData();
             this.activeFilterIndex = filter;
             this.EQForm.InitUIFromData();
             if (this.isActive && this.EQPanel != null)
@@ -106,14 +106,14 @@ namespace renbeRen
         /// </summary>
         public void UpdateWorkStatus()
         {
-            this.lmOutput1.UpdateLevelParams();
+            this.lmOutputMixerLimiter.UpdateLevelParams();
         }
 
         public void BindingPanel(lmEQPanel panel)
         {
             this.EQPanel = panel;
             this.EQForm.BindingPanel(panel);
-            this.lmOutput2.BindingEQPanel(panel);
+            this.lmOutputFilters.BindingEQPanel(panel);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace renbeRen
         /// </summary>
         public void RegisterFilterChangedHandler(lmEQPanel panel)
         {
-            panel.RegisterFilterChangeEventHandler(new EventHandler(this.lmOutput2.FilterChanged));
+            panel.RegisterFilterChangeEventHandler(new EventHandler(this.lmOutputFilters.FilterChanged));
         }
 
         /// <summary>
@@ -215,8 +215,8 @@ namespace renbeRen
         private void InitializeComponent()
         {
             this.formOutputEQ = new renbeRen.FormOutputEQ();
-            this.lmOutput1 = new renbeRen.solvaTor.lmOutput1();
-            this.lmOutput2 = new renbeRen.solvaTor.lmOutput2();
+            this.lmOutputMixerLimiter = new renbeRen.solvaTor.lmOutputMixerLimiter();
+            this.lmOutputFilters = new renbeRen.solvaTor.lmOutputFilters();
             this.SuspendLayout();
             // 
             // formOutputEQ
@@ -227,25 +227,25 @@ namespace renbeRen
             this.formOutputEQ.TabIndex = 0;
             this.formOutputEQ.TopLevel = false;
             // 
-            // lmOutput1
+            // lmOutputMixerLimiter
             // 
-            this.lmOutput1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
-            this.lmOutput1.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.lmOutput1.Location = new System.Drawing.Point(568, 0);
-            this.lmOutput1.Margin = new System.Windows.Forms.Padding(0);
-            this.lmOutput1.Name = "lmOutput1";
-            this.lmOutput1.Size = new System.Drawing.Size(308, 265);
-            this.lmOutput1.TabIndex = 1;
+            this.lmOutputMixerLimiter.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
+            this.lmOutputMixerLimiter.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lmOutputMixerLimiter.Location = new System.Drawing.Point(568, 0);
+            this.lmOutputMixerLimiter.Margin = new System.Windows.Forms.Padding(0);
+            this.lmOutputMixerLimiter.Name = "lmOutputMixerLimiter";
+            this.lmOutputMixerLimiter.Size = new System.Drawing.Size(308, 265);
+            this.lmOutputMixerLimiter.TabIndex = 1;
             // 
-            // lmOutput2
+            // lmOutputFilters
             // 
-            this.lmOutput2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
-            this.lmOutput2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.lmOutput2.Location = new System.Drawing.Point(876, 0);
-            this.lmOutput2.Margin = new System.Windows.Forms.Padding(0);
-            this.lmOutput2.Name = "lmOutput2";
-            this.lmOutput2.Size = new System.Drawing.Size(376, 265);
-            this.lmOutput2.TabIndex = 2;
+            this.lmOutputFilters.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
+            this.lmOutputFilters.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lmOutputFilters.Location = new System.Drawing.Point(876, 0);
+            this.lmOutputFilters.Margin = new System.Windows.Forms.Padding(0);
+            this.lmOutputFilters.Name = "lmOutputFilters";
+            this.lmOutputFilters.Size = new System.Drawing.Size(376, 265);
+            this.lmOutputFilters.TabIndex = 2;
             // 
             // FormOutput
             // 
@@ -253,8 +253,8 @@ namespace renbeRen
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
             this.ClientSize = new System.Drawing.Size(1252, 272);
             this.Controls.Add(this.formOutputEQ);
-            this.Controls.Add(this.lmOutput1);
-            this.Controls.Add(this.lmOutput2);
+            this.Controls.Add(this.lmOutputMixerLimiter);
+            this.Controls.Add(this.lmOutputFilters);
             this.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.Name = "FormOutput";
             this.Text = "FormOutput";
@@ -266,8 +266,8 @@ namespace renbeRen
 
         private System.ComponentModel.IContainer components = null;
         private FormOutputEQ formOutputEQ;
-        public lmOutput1 lmOutput1;
-        public lmOutput2 lmOutput2;
+        public lmOutputMixerLimiter lmOutputMixerLimiter;
+        public lmOutputFilters lmOutputFilters;
     }
 
     /// <summary>

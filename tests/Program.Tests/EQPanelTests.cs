@@ -128,7 +128,7 @@ namespace Program.Tests
         public void Output2WritesADraggedLowPassPointWithoutTheOffset()
         {
             var output = new lmOutputModule(lmModuleIndex.MainOutput);
-            var filters = new lmOutput2();
+            var filters = new lmOutputFilters();
             filters.BindingOutputBase(output);
             var panel = new TestPanel { Size = new Size(800, 300) };
             filters.BindingEQPanel(panel);

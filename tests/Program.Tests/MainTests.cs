@@ -170,7 +170,7 @@ namespace Program.Tests
             Application.DoEvents();
             Assert.Equal(-1, Field<int>(graph, "_activeFilterIndex"));
             FormOutput output = Field<FormOutput>(form, "formMainOutput");
-            Field<MSliderParam>(output.lmOutput2, "sliderHpfFreq").v += 3;
+            Field<MSliderParam>(output.lmOutputFilters, "sliderHpfFreq").v += 3;
             Field<MParam>(output.EQForm.EQParams[4], "paramGain").v += 6;
             navigation.pageItem = PageItem.Mic;
             Application.DoEvents();

@@ -134,7 +134,7 @@ namespace Program.Tests
             var main = new FormMainOutput(new lmEQPanel()) { isActive = true };
             using (Host(main))
             {
-                main.lmOutput1.sliderMixerMusic.value = 64;
+                main.lmOutputMixerLimiter.sliderMixerMusic.value = 64;
                 Assert.Equal(64, modules.mainOutput.musicLevel);
                 Assert.NotEqual(64, modules.surOutput.musicLevel);
             }
@@ -142,7 +142,7 @@ namespace Program.Tests
             var aux = new FormAUX1(new lmEQPanel()) { isActive = true };
             using (Host(aux))
             {
-                Field<MSliderParam>(aux.lmOutput2, "sliderHpfFreq").v = 57;
+                Field<MSliderParam>(aux.lmOutputFilters, "sliderHpfFreq").v = 57;
                 Assert.Equal(57, modules.aux1.hpfFreq);
                 Assert.NotEqual(57, modules.aux2.hpfFreq);
             }

@@ -107,7 +107,7 @@ namespace Program.Tests
         [Fact]
         public void OutputMixerAndLimiterEditsReachTheBoundOutput()
         {
-            var panel = new lmOutput1();
+            var panel = new lmOutputMixerLimiter();
             var output = new lmOutputBase(lmModuleIndex.MainOutput);
             panel.BindingOutputBase(output);
             Load(panel);

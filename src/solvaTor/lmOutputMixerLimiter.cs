@@ -6,7 +6,7 @@ using lmCore;
 
 namespace renbeRen.solvaTor
 {
-    public class lmOutput1 : UserControl
+    public class lmOutputMixerLimiter : UserControl
     {
         /// <summary>
         /// Null until BindingOutputBase is called. Every handler and refresh method dereferences
@@ -14,7 +14,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         private lmOutputBase _output;
 
-        public lmOutput1()
+        public lmOutputMixerLimiter()
         {
             InitializeComponent();
             Init();
@@ -36,7 +36,7 @@ namespace renbeRen.solvaTor
             _output = output;
         }
 
-        private void lmOutput1_Load(object sender, EventArgs e)
+        private void lmOutputMixerLimiter_Load(object sender, EventArgs e)
         {
             // Handlers are attached in Load rather than the constructor. The designer values set
             // in InitializeComponent therefore never reach _output.
@@ -500,15 +500,15 @@ namespace renbeRen.solvaTor
             this.sliderMixerMusic.ThumbEndX = 108;
             this.sliderMixerMusic.value = ((short)(0));
             // 
-            // lmOutput1
+            // lmOutputMixerLimiter
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
-            this.Name = "lmOutput1";
+            this.Name = "lmOutputMixerLimiter";
             this.Size = new System.Drawing.Size(308, 254);
-            this.Load += new System.EventHandler(this.lmOutput1_Load);
+            this.Load += new System.EventHandler(this.lmOutputMixerLimiter_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.panel1.ResumeLayout(false);

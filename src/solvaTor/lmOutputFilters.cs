@@ -14,7 +14,7 @@ namespace renbeRen.solvaTor
     /// redraw the bound EQ panel. Filter index 0 is the high-pass and 1 is the low-pass, here and
     /// in EQPanel.ActiveFilter.
     /// </summary>
-    public class lmOutput2 : UserControl
+    public class lmOutputFilters : UserControl
     {
         private lmOutputBase _output        = null;
 
@@ -49,7 +49,7 @@ namespace renbeRen.solvaTor
         /// </summary>
         public int activeFilterIndex = -1;
 
-        public lmOutput2()
+        public lmOutputFilters()
         {
             InitializeComponent();
 
@@ -102,7 +102,7 @@ namespace renbeRen.solvaTor
         /// Change handlers are attached only on Load, so a ValueChanged raised before Load never
         /// reaches FilterParamChanged or _output.
         /// </summary>
-        private void lmOutput2_Load(object sender, EventArgs e) {
+        private void lmOutputFilters_Load(object sender, EventArgs e) {
             sliderHpfFreq.Init(ParamLabelHelper.MaxOutputHpfFreqIndex, 0, ParamLabelHelper.GetOutputHpfFreqLabel, ParamLabelHelper.CalcOutputHpfFreqIndexFromText);
             sliderHpfQ.Init(ParamLabelHelper.MaxOutputXpfQIndex, 10, ParamLabelHelper.GetOutputXpfQLabel, ParamLabelHelper.CalcOutputXpfQIndexFromText);
             
@@ -276,7 +276,7 @@ namespace renbeRen.solvaTor
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(lmOutput2));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(lmOutputFilters));
             this.lmPanelWithLabel1 = new renbeRen.solvaTor.Controls.lmPanelWithLabel();
             this.sliderLpfQ = new renbeRen.solvaTor.MSliderParam();
             this.sliderLpfFreq = new renbeRen.solvaTor.MSliderParam();
@@ -452,14 +452,14 @@ namespace renbeRen.solvaTor
             this.labelLPFMode.TabIndex = 12;
             this.labelLPFMode.Text = "       LPF Mode";
             // 
-            // lmOutput2
+            // lmOutputFilters
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.lmPanelWithLabel1);
             this.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
-            this.Name = "lmOutput2";
+            this.Name = "lmOutputFilters";
             this.Size = new System.Drawing.Size(376, 249);
-            this.Load += new System.EventHandler(this.lmOutput2_Load);
+            this.Load += new System.EventHandler(this.lmOutputFilters_Load);
             this.lmPanelWithLabel1.ResumeLayout(false);
             this.lmPanelWithLabel1.PerformLayout();
             this.ResumeLayout(false);
