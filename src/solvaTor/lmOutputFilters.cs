@@ -263,8 +263,8 @@ namespace renbeRen.solvaTor
             }
             else {
                 // The EQ display numbers low-pass points with an added offset, so it is removed
-                // before use. For example, freqIndex 400 with lpfIndexOffset 362 gives slider
-                // index 38.
+                // before use. For example, freqIndex 300 with lpfIndexOffset 1 gives slider
+                // index 299.
                 short result = (short)(args._fPoint.EQ.freqIndex - _output.lpfIndexOffset);
                 this.sliderLpfFreq.v = result;
                 this._output.lpfFreq = result;
