@@ -421,7 +421,7 @@ namespace renbeRen
         /// </summary>
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 8)//退格键
+            if (e.KeyChar == (char)Keys.Back)//退格键
             {
 
             }
@@ -438,7 +438,7 @@ namespace renbeRen
         {
             // IP box accepts digits, dots and backspace; the format itself is checked in
             // CheckIPAddress.
-            if (char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == 8)
+            if (char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == (char)Keys.Back)
             {
 
             }
@@ -454,7 +454,7 @@ namespace renbeRen
         private void deviceModeNametextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             //1.除英文大小写字母和数字外，其它字符不允许输入
-            if (char.IsLetterOrDigit(e.KeyChar) || (e.KeyChar == 8))//8:退格键
+            if (char.IsLetterOrDigit(e.KeyChar) || (e.KeyChar == (char)Keys.Back))//退格键
             {
 
             }
