@@ -117,11 +117,11 @@ namespace renbeRen
             }
             // deviceModeCall is zero based and used directly as the list index, so it must lie in
             // 0 to 8.
-            comboBox1.SelectedIndex = (int)system.deviceModeCall;//默认选择当前模式
+            comboBox1.SelectedIndex = system.deviceModeCall;//默认选择当前模式
             RegisterComboBoxSelectedIndexChanged();
 
             // Set explicitly because the handler was detached when SelectedIndex changed above.
-            textBox5.Text = system._deviceModeNames[(int)system.deviceModeCall].Trim();
+            textBox5.Text = system._deviceModeNames[system.deviceModeCall].Trim();
         }
 
         public void UpdateCurrentDeviceModeLabel()

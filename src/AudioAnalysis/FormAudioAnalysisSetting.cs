@@ -228,7 +228,7 @@ namespace renbeRen.AudioAnalysis
             cmbOutputSignal.SelectedIndex = AudioAnalysis.audioParam.output_signal_index;
 
             // Upper limit 96 covers -96..0 dB. The initial index 72 corresponds to -24 dB.
-            paramSignalLevel.Init((short)96, (short)72, GetSignalLevelLabel, CalcSignalLevelIndexFromText);
+            paramSignalLevel.Init(96, 72, GetSignalLevelLabel, CalcSignalLevelIndexFromText);
         }
 
         private string GetMagOffsetLabel(short index)
